@@ -1,0 +1,6 @@
+using System.Runtime;
+
+namespace AudioSoundRecorderApi
+{
+    internal delegate void CallbackSetLastError(int nLastError);
+}

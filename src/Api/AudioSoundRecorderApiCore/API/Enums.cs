@@ -1,0 +1,663 @@
+using System.ComponentModel;
+
+namespace AudioSoundRecorderApi
+{
+    internal enum enumFileTypes
+    {
+        SOUNDTYPE_MP3, // 0
+        SOUNDTYPE_WAV, // 1
+        SOUNDTYPE_MP2, // 2
+        SOUNDTYPE_MP1, // 3
+        SOUNDTYPE_OGG, // 4
+        SOUNDTYPE_WMA, // 5
+        SOUNDTYPE_MOD, // 6
+        SOUNDTYPE_MTM, // 7
+        SOUNDTYPE_S3M, // 8
+        SOUNDTYPE_XM, // 9
+        SOUNDTYPE_IT, // 10
+        SOUNDTYPE_MO3, // 11
+        SOUNDTYPE_CD, // 12
+        SOUNDTYPE_AIFF, // 13
+        SOUNDTYPE_FLAC, // 14
+        SOUNDTYPE_AAC, // 15
+        SOUNDTYPE_MP4, // 16
+        SOUNDTYPE_AC3, // 17
+        SOUNDTYPE_ALAC, // 18
+        SOUNDTYPE_WV, // 19
+        SOUNDTYPE_WAV_ENCODED, // 20
+        SOUNDTYPE_AU, // 21
+        SOUNDTYPE_PAF, // 22
+        SOUNDTYPE_SVX, // 23
+        SOUNDTYPE_NIST, // 24
+        SOUNDTYPE_VOC, // 25
+        SOUNDTYPE_IRCAM, // 26
+        SOUNDTYPE_W64, // 27
+        SOUNDTYPE_PVF, // 28
+        SOUNDTYPE_CAF, // 29
+        SOUNDTYPE_RAW, // 30
+        SOUNDTYPE_APE, // 31
+        SOUNDTYPE_MPC, // 32
+        SOUNDTYPE_SPX, // 33
+        SOUNDTYPE_MIDI, // 34
+        SOUNDTYPE_MIDI_INSTRUMENT, // 35
+        SOUNDTYPE_OPUS, // 36
+        SOUNDTYPE_EXT_PLUGIN_ADX = 1000,
+        SOUNDTYPE_EXT_PLUGIN_AIX,
+        SOUNDTYPE_EXT_PLUGIN_OFR,
+        SOUNDTYPE_EXT_PLUGIN_TTA,
+        SOUNDTYPE_EXT_PLUGIN_OPUS
+    }
+
+    // Errors
+    public enum enumErrorCodes
+    {
+        ERR_NOERROR = 0,
+        ERR_INVALID_PLAYER = -1,
+        ERR_NOT_ENOUGH_MEMORY = -2,
+        ERR_VALUE_OUT_OF_RANGE = -3,
+        ERR_INVALID_WINDOW = -4,
+        ERR_INVALID_DS_CARD = -5,
+        ERR_INVALID_FILE = -6,
+        ERR_INVALID_PLAYLIST_FILE = -7,
+        ERR_CANNOT_CREATE_FILE = -8,
+        ERR_INVALID_SOURCE_POS = -9,
+        ERR_INVALID_DEST_POS = -10,
+        ERR_INVALID_MIXER = -11,
+        ERR_FX_EFFECT_UNAVAILABLE = -12,
+        ERR_BUFFERING = -13,
+        ERR_ALREADY_INITIALIZED = -14,
+        ERR_INTERNET_UNAVAILABLE = -15,
+        ERR_TIMEOUT = -16,
+        ERR_EAX_UNAVAILABLE = -17,
+        ERR_DMOFX_UNAVAILABLE = -18,
+        ERR_DIRECTX_OLDER = -19,
+        ERR_SOUND_NOT_LOADED = -20,
+        ERR_INVALID_FORMAT = -21,
+        ERR_INVALID_DRIVER = -22,
+        ERR_CANNOT_LOAD_FOR_MIXING = -23,
+        ERR_NOT_LOADED_FOR_MIXING = -24,
+        ERR_CHANGING_TEMPO = -25,
+        ERR_CHANGING_RATE = -26,
+        ERR_CHANGING_PITCH = -27,
+        ERR_EQUALIZER_BAND_UNAVAILABLE = -28,
+        ERR_FEEDBACK_ALREADY_AVAILABLE = -29,
+        ERR_FEEDBACK_NOT_CREATED = -30,
+        ERR_CANNOT_FADE_ON_SAME_PLAYER = -31,
+        ERR_FADER_NOT_READY = -32,
+        ERR_TRIGGER_ALREADY_EXISTS = -33,
+        ERR_TRIGGER_NOT_FOUND = -34,
+        ERR_INVALID_CD_DRIVE = -35,
+        ERR_CD_DRIVE_NOT_READY = -36,
+        ERR_CD_INVALID_TRACK = -37,
+        ERR_CD_INVALID_ACTION = -38,
+        ERR_CD_INVALID_IDENTIF_CODE = -39,
+        ERR_CD_IDENTIF_UNAVAIL = -40,
+        ERR_CD_TRACK_NOAUDIO = -41,
+        ERR_CD_DRIVE_BUSY = -42,
+        ERR_CANNOT_FADE_PLAYER_A = -43,
+        ERR_CANNOT_FADE_PLAYER_B = -44,
+        ERR_CANNOT_FADE_SMALL_SONGS = -45,
+        ERR_FADER_BOTH_PLAYING = -46,
+        ERR_CANNOT_LOAD_FOR_FADING = -47,
+        ERR_INFO_UNAVAILABLE = -48,
+        ERR_NOT_INITIALIZED = -49,
+        ERR_INVALID_INPUT_DEVICE = -50,
+        ERR_INVALID_INPUT_CHANNEL = -51,
+        ERR_INVALID_RECORDER = -52,
+        ERR_INVALID_INPUT_FORMAT = -53,
+        ERR_OPENING_REC_SILENCE_LOGFILE = -54,
+        ERR_CD_COVER_URL_NOT_AVAILABLE = -55,
+        ERR_CD_COVER_FILE_NOT_AVAILABLE = -56,
+        ERR_CDDB_QUERY_FAILED = -57,
+        ERR_CDDB_INFO_NOT_AVAIL = -58,
+        ERR_CDDB_DATA_NOT_AVAIL = -59,
+        ERR_CDDB_SERVERS_NOT_AVAIL = -60,
+        ERR_CDDB_CONNECTION_FAILURE = -61,
+        ERR_CD_MCI_ERROR = -62,
+        ERR_INTERNET_NOT_CONNECTED = -63,
+        ERR_RECORDER_BUSY = -64,
+        ERR_SOUND_WAVEFORM_NOT_ANALYSED = -65,
+        ERR_SPEAKERS_DISABLED = -66,
+        ERR_SPEAKER_REAR_UNSUPPORTED = -67,
+        ERR_SPEAKER_CENTER_LFE_UNSUPPORTED = -68,
+        ERR_SPEAKER_REAR_CENTER_UNSUPPORTED = -69,
+        ERR_SPEAKER_NEEDS_MONO = -70,
+        ERR_INVALID_SPEAKERS_CONFIG = -71,
+        ERR_SOUND_WAV_NOT_IN_MEMORY = -72,
+        ERR_RECORDER_EMPTY = -73,
+        ERR_REVERSED_SOUND_NOT_AVAIL = -74,
+        ERR_INVALID_EQUALIZER_FILE = -75,
+        ERR_EQUALIZER_BAND_NOT_AVAIL = -76,
+        ERR_ACM_CODEC_FORMAT_UNSUPPORTED = -77,
+        ERR_ACM_CODEC_CANCEL = -78,
+        ERR_WAV_DATA_NOT_ENOUGH_ROOM = -79,
+        ERR_INVALID_POSITION = -80,
+        ERR_NO_SELECTION_AVAIL = -81,
+        ERR_INVALID_EXPORT_SETTINGS = -82,
+        ERR_ENCODER_NOT_AVAILABLE = -83,
+        ERR_ENCODER_ERROR = -84,
+        ERR_CANNOT_MIX_REMOTE_URL = -85,
+        ERR_FTP_CONNECTION_FAILED = -86,
+        ERR_FTP_DIRECTORY_NOT_FOUND = -87,
+        ERR_FTP_UPLOAD_FAILURE = -88,
+        ERR_FTP_UPLOAD_CANCELED = -89,
+        ERR_SOCKET_NOT_AVAILABLE = -90,
+        ERR_DSP_INVALID_DLL = -91,
+        ERR_DSP_FUNCTION_NOT_AVAIL = -92,
+        ERR_DSP_INVALID_ID = -93,
+        ERR_DSP_FAILURE = -94,
+        ERR_DSP_IS_NOT_EXTERNAL = -95,
+        ERR_REVERSE_NOT_AVAILABLE = -96,
+        ERR_MEMORY_REC_SESSION = -97,
+        ERR_UNAVAIL_EDITION = -98,
+        ERROR_TOO_MANY_PLAYERS = -99,
+        ERR_GENERIC = -100,
+        ERR_VST_FILE_NOT_FOUND = -101,
+        ERR_VST_INVALID_ID = -102,
+        ERR_VST_FAILURE = -103,
+        ERR_VST_NOT_LOADED = -104,
+        ERR_VST_NOT_COMPATIBLE = -105,
+        ERR_VST_NO_EDITOR_AVAIL = -106,
+        ERR_VST_EDITOR_IS_VISIBLE = -107,
+        ERR_VST_INVALID_PROGRAM = -108,
+        ERR_INVALID_EDITOR = -109,
+        ERR_EDITOR_BUSY = -110,
+        ERR_EDITOR_EMPTY = -111,
+        ERR_ALREADY_EXISTS = -112,
+        ERR_NOT_FOUND = -113,
+        ERR_PLAYER_BUSY = -114,
+        ERR_DELAYED_PLAYBACK_OVERLAP = -115,
+        ERR_NO_UNDO_AVAILABLE = -116,
+        ERR_RAW_PCM_WITHOUT_HEADER = -117,
+        ERR_INCOHERENT_REC_SESSION = -118,
+        ERR_INVALID_FILTER_NAME = -119,
+        ERR_INVALID_FILTER_TYPE = -120,
+        ERR_INVALID_WINDOW_TYPE = -121,
+        ERR_CANNOT_ADD_PLAYER_TO_MIXER = -122,
+        ERR_OUTPUT_NOT_FOR_MIXING = -123,
+        ERR_INVALID_CASTING_ID = 124,
+        ERR_INVALID_ENCODE_MODE = 125,
+        ERR_INVALID_SERVER_ADDRESS = -126,
+        ERR_CONNECTION_FAILED = -127,
+        ERR_INVALID_PASSWORD = -128,
+        ERR_CASTING_ALREADY_STARTED = -129,
+        ERR_CONNECTION_DIED = 130,
+        ERR_INVALID_STREAM_MIXER = -131,
+        ERR_ASIO_INVALID_DEVICE = -132,
+        ERR_ASIO_INVALID_CHANNEL = -133,
+        ERR_ASIO_CPANEL_NOT_AVAILABLE = -134,
+        ERR_ASIO_SYSTEM_NOT_INITIALIZED = -135,
+        ERR_ASIO_DEVICE_NOT_INITIALIZED = -136,
+        ERR_ASIO_CANNOT_START_DEVICE = -137,
+        ERR_ASIO_INPUT_CHAN_BUSY = -138,
+        ERR_INVALID_DEVICE = -139,
+        ERR_CANNOT_CREATE_DS_BUFFER = -140,
+        ERR_INVALID_DRIVER_TYPE = -141,
+        ERR_ASIO_DEVICE_ALREADY_STARTED = -142,
+        ERR_NOT_IMPLEMENTED = -143,
+        ERR_CANNOT_INIT_GDIPLUS = -144,
+        ERR_INVALID_ENCR_KEY = -145,
+        ERR_NOT_QUEUED_SOUND = -146,
+        ERR_MISSING_NOISE_PROFILE = -147,
+        ERR_INVALID_BITRATE = -148,
+        ERR_AUDIO_RENDERERS_ENUM_FAILED = -149,
+        ERR_NO_AUDIO_RENDERERS = -150,
+        ERR_INVALID_VIDEO_MIXER_ID = -151,
+        ERR_PLAYER_NOT_ON_MIXER = -152,
+        ERR_FONT_NOT_GDIPLUS_COMPATIBLE = -153,
+        ERR_PL_NOT_AUTOMATION_MODE = -154,
+        ERR_INVALID_PLATFORM = -155,
+        ERR_NOT_MULTISTREAM = -156,
+        ERR_INVALID_FRAME_ID = -157,
+        ERR_CANNOT_CREATE_BITMAP = -158,
+        ERR_STRING_TOO_SHORT = -159,
+        ERR_STRING_TOO_LONG = -160,
+        ERR_INVALID_RECORDING_MODE = -161,
+        ERR_INVALID_OUTPUT_FORMAT = -162,
+        ERR_SOUND_NOT_STEREO = -163,
+        ERR_INVALID_STATE = -164,
+        ERR_FFDSHOW_NOT_AVAILABLE = -165,
+        ERR_SOUND_NOT_MONO = -166,
+        ERR_OUTPUT_FORMAT_NOT_STEREO = -167,
+        ERR_INVALID_CURVE_DESIGNER_ID = -168,
+        ERR_FULLSCREEN_NOT_PREDISPOSED = -169,
+        ERR_NOT_MIDI = -170,
+        ERR_INVALID_MIDI_SOUNDFONT_ID = -171,
+        ERR_INVALID_MIDI_PARAM = -172,
+        ERR_LIST_EMPTY = -173,
+        ERR_INVALID_MIDI_EVENT_ID = -174,
+        ERR_NO_DEFAULT_SOUNDFONT = -175,
+        ERR_INVALID_KEYBOARD = -176,
+        ERR_MIDI_DEVICE_ALREADY_STARTED = -177,
+        ERR_MIDI_DEVICE_NOT_STARTED = -178,
+        ERR_INVALID_RANGE = -179,
+        ERR_WASAPI_SYSTEM_NOT_INITIALIZED = -180,
+        ERR_WASAPI_DEVICE_NOT_STARTED = -181,
+        ERR_WASAPI_CANNOT_START_DEVICE = -182,
+        ERR_WASAPI_DEVICE_ALREADY_STARTED = -183,
+        ERR_WASAPI_DEVICE_BUSY = -184,
+        ERR_WASAPI_VOLUME_UNAVAIL = -185,
+        ERR_UNSUPPORTED_AUDIO_FORMAT = -186,
+        ERR_ASIO_DEVICE_NOT_STARTED = -187,
+        ERR_CODEC_NOT_AVAILABLE = -188,
+        ERR_INVALID_FUNC = -189,
+        ERR_INVALID_PLUGIN = -190,
+        ERR_DOWNLOADER_REMOTE_FILE_FAILURE = -191,
+        ERR_DOWNLOADER_LOCAL_FILE_FAILURE = -192,
+        ERR_DOWNLOADER_INVALID_SERVICE = -193,
+        ERR_DOWNLOADER_INVALID_PARAM = -194,
+        ERR_DOWNLOADER_INVALID_MEMORY = -195,
+        ERR_DOWNLOADER_CONNECTION_TIMEOUT = -196,
+        ERR_DOWNLOADER_DATA_TIMEOUT = -197,
+        ERR_DOWNLOADER_URL_NOT_FOUND = -198,
+        ERR_DOWNLOADER_FILE_NOT_FOUND = -199,
+        ERR_SOUNDGEN_CHANNEL_EMPTY = -200,
+        ERR_SOUNDGEN_INVALID_TYPE = -201,
+        ERR_SOUNDCOMPOSER_EMPTY = -202,
+        ERR_SAPI_VOICE_CANNOT_CREATE = -203,
+        ERR_SAPI_STREAM_CANNOT_CREATE = -204,
+        ERR_SAPI_VOICE_INVALID_OUTPUT = -205,
+        ERR_SAPI_VOICE_CANNOT_SPEAK = -206,
+        ERR_SAPI_VOICE_CANNOT_ENUM = -207,
+        ERR_SAPI_VOICE_CANNOT_SET = -208,
+        ERR_SOUNDCOMPOSER_INVALID_CHANNEL = -209,
+        ERR_INVALID_CHANNEL_PAIR = -210
+    }
+
+    public enum enumEventTypesRec
+    {
+        EVENT_TYPE_RECORDER = 0,
+        EVENT_TYPE_REC_SOUND_DONE,
+        EVENT_TYPE_REC_SOUND_STATUS_CHANGED,
+        EVENT_TYPE_REC_WAVE_SEL_CHANGED,
+        EVENT_TYPE_REC_WAVE_RANGE_CHANGED,
+        EVENT_TYPE_REC_WAVE_WIDTH_CHANGED,
+        EVENT_TYPE_REC_WAVE_MOUSE,
+        EVENT_TYPE_REC_WAVE_VERT_LINE_MOVED,
+        EVENT_TYPE_REC_WAVE_VERT_LINE_REACHED,
+        EVENT_TYPE_REC_WAVE_PAINT_DONE,
+        EVENT_TYPE_REC_WAVE_SCROLL_MOUSE,
+        EVENT_TYPE_REC_WAVE_SCROLL_MANUAL,
+        EVENT_TYPE_REC_WAVE_HORZ_LINE_MOVED,
+        EVENT_TYPE_REC_WAVE_HORZ_LINE_REACHED,
+        EVENT_TYPE_REC_WAVE_HORZ_LINE_LEAVED,
+        EVENT_TYPE_REC_WAVE_RANGE_REACHED,
+        EVENT_TYPE_REC_WAVE_RANGE_LEAVED,
+        EVENT_TYPE_REC_WAVE_ITEM_CLICK,
+        EVENT_TYPE_REC_WAVE_ITEM_DBL_CLICK,
+        EVENT_TYPE_REC_VU_METER,
+        EVENT_TYPE_REC_COREAUDIO,
+        EVENT_TYPE_REC_WAVE_SPECTRAL_START,
+        EVENT_TYPE_REC_WAVE_SPECTRAL_DONE,
+        EVENT_TYPE_REC_DEVICE_CHANGE,
+        EVENT_TYPE_REC_ZIP_PERC,
+        EVENT_TYPE_REC_WAVEFORM_VALUE,
+        EVENT_TYPE_REC_DOWNLOADER
+    }
+
+    internal enum enumFeedbacks
+    {
+        FBK_VUMETER,
+        FBK_SPECTRUM,
+        FBK_OSCILLOSCOPE,
+        FBK_WAVEFORM,
+        FBK_FADERDISPLAY,
+        FBK_SPECTR_ENH
+    }
+
+    public enum enumFilterNames
+    {
+        FILTER_NAME_BESSEL, // 0
+        FILTER_NAME_BUTTERWORTH,
+        FILTER_NAME_HAMMING,
+        FILTER_NAME_HANNING,
+        FILTER_NAME_BLACKMAN,
+        FILTER_NAME_RECTANGULAR,
+        FILTER_NAME_KAISER
+    }
+
+    public enum enumFilterTypes
+    {
+        FILTER_TYPE_LOW_PASS, // 0
+        FILTER_TYPE_HIGH_PASS,
+        FILTER_TYPE_BAND_PASS,
+        FILTER_TYPE_BAND_STOP
+    }
+
+    public enum enumFLACEncodeModes
+    {
+        FLAC_ENCODE_PCM_S8, // 0
+        FLAC_ENCODE_PCM_S16,
+        FLAC_ENCODE_PCM_S24
+    }
+
+    public enum enumGraphicBarOrientations
+    {
+        GRAPHIC_BAR_ORIENT_VERTICAL,
+        GRAPHIC_BAR_ORIENT_HORIZONTAL
+    }
+
+    public enum enumGraphicBarShapes
+    {
+        GRAPHIC_BAR_SHAPE_RECT,
+        GRAPHIC_BAR_SHAPE_ROUND_RECT,
+        GRAPHIC_BAR_SHAPE_ELLIPSE
+    }
+
+    public enum enumGraphicFormats
+    {
+        GRAPHIC_FORMAT_BMP,			// 0
+        GRAPHIC_FORMAT_JPEG,		// 1
+        GRAPHIC_FORMAT_PNG,			// 2
+        GRAPHIC_FORMAT_GIF,			// 3
+        GRAPHIC_FORMAT_TIFF			// 4
+    }
+
+    public enum enumGraphicItemMaskValues
+    {
+        MASK_GRAPHIC_ITEM_NONE = 0,
+        MASK_GRAPHIC_ITEM_VERTICAL_LINE = 1,
+        MASK_GRAPHIC_ITEM_HORIZONTAL_LINE = 2,
+        MASK_GRAPHIC_ITEM_WAVE_RANGE = 4
+    }
+
+    public enum enumGraphicItemType
+    {
+        GRAPHIC_ITEM_VERTICAL_LINE,
+        GRAPHIC_ITEM_HORIZONTAL_LINE,
+        GRAPHIC_ITEM_WAVE_RANGE
+    }
+
+    public enum enumHorizontalLineChannel
+    {
+        HORZ_LINE_CHANNEL_ALL,
+        HORZ_LINE_CHANNEL_LEFT,
+        HORZ_LINE_CHANNEL_RIGHT
+    }
+
+    public enum enumHorizontalLineHeadlineType
+    {
+        HORZ_LINE_HEADLINE_RECT,
+        HORZ_LINE_HEADLINE_ROUNDRECT
+    }
+
+    public enum enumIRCAMEncodeModes
+    {
+        IRCAM_ENCODE_PCM_S16, // 0
+        IRCAM_ENCODE_PCM_S24,
+        IRCAM_ENCODE_PCM_S32,
+        IRCAM_ENCODE_FLOAT32,
+        IRCAM_ENCODE_G711_ULAW,
+        IRCAM_ENCODE_G711_ALAW
+    }
+
+    public enum enumInputChannelTypes
+    {
+        INPUT_CHANNEL_TYPE_UNDEF, // 0
+        INPUT_CHANNEL_TYPE_MIC,
+        INPUT_CHANNEL_TYPE_LINEIN,
+        INPUT_CHANNEL_TYPE_DIGITAL_INTERFACE,
+        INPUT_CHANNEL_TYPE_MIDI_SYNTH,
+        INPUT_CHANNEL_TYPE_ANALOG_AUDIO_CD,
+        INPUT_CHANNEL_TYPE_PHONE,
+        INPUT_CHANNEL_TYPE_PC_SPEAKER,
+        INPUT_CHANNEL_TYPE_WAVEMIX,
+        INPUT_CHANNEL_TYPE_AUX,
+        INPUT_CHANNEL_TYPE_ANALOG
+    }
+
+    public enum enumLineCaps
+    {
+        LINE_CAP_SQUARE,
+        LINE_CAP_ROUND,
+        LINE_CAP_TRIANGLE,
+        LINE_CAP_SQUARE_ANCHOR,
+        LINE_CAP_ROUND_ANCHOR,
+        LINE_CAP_DIAMOND_ANCHOR,
+        LINE_CAP_ARROW_ANCHOR
+    }
+
+    public enum enumLineDashCaps
+    {
+        LINE_DASH_CAP_FLAT,
+        LINE_DASH_CAP_ROUND,
+        LINE_DASH_CAP_TRIANGLE
+    }
+
+    public enum enumMouseActions
+    {
+        MOUSE_ACTION_LEFT_DOWN,
+        MOUSE_ACTION_LEFT_UP,
+        MOUSE_ACTION_LEFT_CLICK,
+        MOUSE_ACTION_LEFT_DBLCLICK,
+        MOUSE_ACTION_RIGHT_DOWN,
+        MOUSE_ACTION_RIGHT_UP,
+        MOUSE_ACTION_RIGHT_CLICK,
+        MOUSE_ACTION_RIGHT_DBLCLICK,
+        MOUSE_ACTION_MOVE,
+        MOUSE_ACTION_MIDDLE_DOWN,
+        MOUSE_ACTION_MIDDLE_UP,
+        MOUSE_ACTION_MIDDLE_CLICK,
+        MOUSE_ACTION_MIDDLE_DBLCLICK,
+        MOUSE_ACTION_WHEEL_SCROLL_BACK,
+        MOUSE_ACTION_WHEEL_SCROLL_FORWARD
+    }
+
+    public enum enumMouseButtons
+    {
+        MOUSE_BTN_LEFT,
+        MOUSE_BTN_RIGHT,
+        MOUSE_BTN_MIDDLE
+    }
+
+    public enum enumMp2EncodeModes
+    {
+        MP2_ENCODE_CBR, // 0
+        MP2_ENCODE_CUSTOM
+    }
+
+    public enum enumMp3EncodeModes
+    {
+        MP3_ENCODE_PRESETS, // 0
+        MP3_ENCODE_CBR,
+        MP3_ENCODE_ABR,
+        MP3_ENCODE_CUSTOM
+    }
+
+    public enum enumMp3EncodePresets
+    {
+        MP3_PRESET_MEDIUM,
+        MP3_PRESET_STANDARD,
+        MP3_PRESET_EXTREME,
+        MP3_PRESET_INSANE
+    }
+
+    public enum enumNISTEncodeModes
+    {
+        NIST_ENCODE_PCM_S8, // 0
+        NIST_ENCODE_PCM_S16,
+        NIST_ENCODE_PCM_S24,
+        NIST_ENCODE_PCM_S32,
+        NIST_ENCODE_G711_ULAW,
+        NIST_ENCODE_G711_ALAW
+    }
+
+    public enum enumOggEncodeModes
+    {
+        OGG_ENCODE_QUALITY, // 0
+        OGG_ENCODE_BITRATE,
+        OGG_ENCODE_CUSTOM
+    }
+
+    public enum enumOpusDownmixModes
+    {
+        OPUS_DOWNMIX_NONE, // 0
+        OPUS_DOWNMIX_MONO,
+        OPUS_DOWNMIX_STEREO
+    }
+
+    public enum enumOpusEncodeModes
+    {
+        OPUS_ENCODE_VBR, // 0
+        OPUS_ENCODE_CONSTR_VBR,
+        OPUS_ENCODE_HARD_CBR,
+        OPUS_ENCODE_CUSTOM
+    }
+
+    public enum enumOscillType
+    {
+        OSCILL_TYPE_LINES,
+        OSCILL_TYPE_DOTS
+    }
+
+    public enum enumPAFEncodeModes
+    {
+        PAF_ENCODE_PCM_S8, // 0
+        PAF_ENCODE_PCM_S16,
+        PAF_ENCODE_PCM_S24
+    }
+
+    public enum enumPlaybackStatus
+    {
+        PLAYBACK_NO_SOUND,
+        PLAYBACK_PLAYING,
+        PLAYBACK_PAUSED,
+        PLAYBACK_STOPPED
+    }
+
+    public enum enumPVFEncodeModes
+    {
+        PVF_ENCODE_PCM_S8, // 0
+        PVF_ENCODE_PCM_S16,
+        PVF_ENCODE_PCM_S32
+    }
+
+    public enum enumRAWEncodeModes
+    {
+        RAW_ENCODE_PCM_U8, // 0
+        RAW_ENCODE_PCM_S8,
+        RAW_ENCODE_PCM_S16,
+        RAW_ENCODE_PCM_S24,
+        RAW_ENCODE_PCM_S32,
+        RAW_ENCODE_FLOAT32,
+        RAW_ENCODE_G711_ULAW,
+        RAW_ENCODE_G711_ALAW,
+        RAW_ENCODE_GSM_610,
+        RAW_ENCODE_DIALOGIC_VOX
+    }
+
+    public enum enumRecorderEvents
+    {
+        EV_CD_RIPPING_PERC = 0,
+        EV_CD_RIPPING_ENCODE_PERC,
+        EV_CD_RIPPING_SIZE,
+        EV_CD_RIPPING_START,
+        EV_CD_RIPPING_STOP,
+        EV_CD_RIPPING_AUTOMATION_START,
+        EV_CD_RIPPING_AUTOMATION_TOTAL_PERC,
+        EV_CD_RIPPING_AUTOMATION_STOP,
+        EV_CD_RIPPING_EXTRACT_PERC,
+        EV_CD_RIPPING_NORM_PERC,
+        EV_REC_START,
+        EV_REC_STOP,
+        EV_REC_AUDIBLE_DATA,
+        EV_REC_SILENT_DATA,
+        EV_REC_SIZE,
+        EV_REC_PAUSED,
+        EV_REC_RESUMED,
+        EV_REC_DURATION,
+        EV_REC_POSITION,
+        EV_REC_PERC,
+        EV_REC_SPLIT_SIZE,
+        EV_REC_WAV_CHUNK_SAVED,
+        EV_REC_FINALIZATION_STARTED,
+        EV_REC_FINALIZATION_DONE,
+        EV_REC_OUTPUT_FILE_SWITCH,
+        EV_REC_CONNECTION_STARTED,
+        EV_REC_CONNECTION_DONE,
+        EV_CD_ERROR,
+        EV_CD_SPEED_CHANGE,
+        EV_REC_CDDB_SERVERS_AVAIL,
+        EV_REC_CDDB_ALBUM_INFO_AVAIL,
+        EV_REC_CD_COVER_URLS_AVAIL,
+        EV_REC_CD_COVER_SMALL_FILE_AVAIL,
+        EV_REC_CD_COVER_MEDIUM_FILE_AVAIL,
+        EV_REC_CD_COVER_LARGE_FILE_AVAIL,
+        EV_REC_WAVE_ANALYSIS_PERC,
+        EV_REC_SOUND_UPLOAD_PERC,
+        EV_REC_SPECTRAL_ANALYSIS_PERC,
+        EV_REC_SOUND_EXPORT_PERC,
+        EV_REC_AUDIO_EXTRACT_PERC,
+        EV_REC_DURATION_AFTER_SWITCH
+    }
+
+    public enum enumRecorderStates
+    {
+        RECORD_STATUS_NOT_READY = -1,
+        [EditorBrowsable(EditorBrowsableState.Never)] RECORD_STATUS_NONE = 0,
+        RECORD_STATUS_READY = 0,
+        RECORD_STATUS_RECORDING,
+        RECORD_STATUS_SILENT,
+        RECORD_STATUS_CD_RIPPING,
+        RECORD_STATUS_PAUSED,
+        RECORD_STATUS_PLAYING,
+        RECORD_STATUS_PLAYING_PAUSED,
+        RECORD_STATUS_RECORDING_URL,
+        RECORD_STATUS_RECORDING_FILE,
+        RECORD_STATUS_RECORDING_MEMORY,
+        RECORD_STATUS_RECORDING_CLIPBOARD
+    }
+
+    public enum enumRecordingModes
+    {
+        REC_MODE_NEW, // 0
+        REC_MODE_APPEND,
+        REC_MODE_MIX,
+        REC_MODE_INSERT, // inserts the source audio into the destination document at the current position
+        REC_MODE_OVERWRITE
+    }
+
+    public enum enumResampleModes
+    {
+        RESAMPLE_MODE_CUSTOM_FORMAT,    // Means resampling the opened document with the settings of rec. sound object
+        RESAMPLE_MODE_NATIVE_FORMAT     // Resampling the opened document with original resolution, channel count and sample rate
+    }
+
+    public enum enumScaleUnits
+    {
+        SCALE_MILLISECONDS, // 0
+        SCALE_SECONDS,
+        SCALE_MINUTES,
+        SCALE_HOURS,
+        SCALE_PERCENTAGE
+    }
+
+    public enum enumScrollbarWaveVisibleRangeType
+    {
+        SCROLL_WAVE_VISIBLE_LINES, // 0
+        SCROLL_WAVE_VISIBLE_LINE_TOP,
+        SCROLL_WAVE_VISIBLE_LINE_BOTTOM,
+        SCROLL_WAVE_VISIBLE_TRANSP_GLASS_INNER,
+        SCROLL_WAVE_VISIBLE_TRANSP_GLASS_OUTER
+    }
+
+    public enum enumSoundActivationSystemModes
+    {
+        SOUND_ACTIVATION_SYSTEM_DISABLED, // 0
+        SOUND_ACTIVATION_SYSTEM_DISCARD_SILENCE,
+        SOUND_ACTIVATION_SYSTEM_KEEP_SILENCE
+    }
+
+    // Sound Direction (used in Visual Waveform Control, Graphic Items)
+    public enum enumSoundDirections
+    {
+        DIRECTION_FORWARD, // 0
+        DIRECTION_REVERSE // 1
+    }
+
+    public enum enumSVXEncodeModes
+    {
+        SVX_ENCODE_PCM_S8, // 0
+        SVX_ENCODE_PCM_S16
+    }
+}

@@ -1,0 +1,77 @@
+using System;
+
+using System.Runtime.InteropServices;
+
+namespace AudioSoundRecorderApi
+{
+    [ClassInterface(ClassInterfaceType.None)]
+    [ProgId("AudioSoundRecorderApi.EncodePVF")]
+    [Guid("031E5F12-62A8-4EC3-8146-78EB22F725C3")]
+    [ComVisible(true)]
+    public class EncodePVF : IEncodePVF
+    {
+        private AudioSoundRecorderApiObj m_recorder;
+
+        internal enumPVFEncodeModes m_nEncodeMode;
+
+        public EncodePVF()
+        {
+            m_nEncodeMode = enumPVFEncodeModes.PVF_ENCODE_PCM_S16;
+        }
+
+        internal void Init(AudioSoundRecorderApiObj sender)
+        {
+            m_recorder = sender;
+        }
+
+        public enumPVFEncodeModes EncodeMode
+        {
+            set
+            {
+                m_nEncodeMode = value;
+            }
+
+            get
+            {
+                return m_nEncodeMode;
+            }
+        }
+
+        public Int16 GetEncodeModesCount()
+        {
+            Int16 nCount = m_recorder.DJ.GetEncodeModesCount(enumClassIndex.G_ENCODEPVF_INDEX);
+
+            if (nCount > 0)
+            {
+                m_recorder.m_errorLast = enumErrorCodes.ERR_NOERROR;
+                return nCount;
+            }
+            else
+            {
+                m_recorder.m_errorLast = (enumErrorCodes)nCount;
+                return (Int16)m_recorder.m_errorLast;
+            }
+        }
+
+        public string GetEncodeModeDesc(Int16 nEncodeModeIndex)
+        {
+            char[] szDesc = new char[1024];
+
+            Int64 nError = m_recorder.DJ.GetEncodeModeDescDotNet(
+                enumClassIndex.G_ENCODEPVF_INDEX, nEncodeModeIndex, szDesc, 1024);
+
+            if (nError == 0)
+            {
+                m_recorder.m_errorLast = enumErrorCodes.ERR_NOERROR;
+                string s = new string(szDesc);
+                s = s.Trim();
+                return s;
+            }
+            else
+            {
+                m_recorder.m_errorLast = (enumErrorCodes)nError;
+                return "";
+            }
+        }
+    }
+}
