@@ -57,7 +57,7 @@ namespace AudioSoundRecorderApi
 		{
 			SPECTR_ENH_GENERAL_SETTINGS_DLL SettingsDll = new SPECTR_ENH_GENERAL_SETTINGS_DLL();
 			this.m_recorder.m_errorLast = (enumErrorCodes)this.m_recorder.DJ.SpectrumEnhGetGeneralSettings((short)(this.m_recorder.m_nRecorderIndex+1000), ref SettingsDll);
-			if(this.m_recorder.m_errorLast!=enumErrorCodes.ERR_NO_ERROR) return this.m_recorder.m_errorLast;
+			if(this.m_recorder.m_errorLast!=enumErrorCodes.ERR_NOERROR) return this.m_recorder.m_errorLast;
 			settings.bAppearance3d = (SettingsDll.bAppearance3d==1?true:false);
 			settings.nResolution = SettingsDll.nResolution;
 			settings.nGraphType = (enumSpectrumEnhTypes)SettingsDll.nGraphType;
@@ -77,7 +77,7 @@ namespace AudioSoundRecorderApi
 		public enumErrorCodes SettingsGeneralGet(ref SPECTR_ENH_GENERAL_SETTINGS_DLL settings)
 		{
 			this.m_recorder.m_errorLast = (enumErrorCodes)this.m_recorder.DJ.SpectrumEnhGetGeneralSettings((short)(this.m_recorder.m_nRecorderIndex+1000), ref settings);
-			if(this.m_recorder.m_errorLast!=enumErrorCodes.ERR_NO_ERROR) return this.m_recorder.m_errorLast;
+			if(this.m_recorder.m_errorLast!=enumErrorCodes.ERR_NOERROR) return this.m_recorder.m_errorLast;
 			return this.m_recorder.m_errorLast;
 		}
 		public enumErrorCodes SettingsGeneralSet(SPECTR_ENH_GENERAL_SETTINGS settings)
@@ -113,7 +113,7 @@ namespace AudioSoundRecorderApi
 			ADJ_LOGFONT_DLL fnt = new ADJ_LOGFONT_DLL();
 			this.m_recorder.m_errorLast = (enumErrorCodes)this.m_recorder.DJ.SpectrumEnhGetRulersSettings((short)(this.m_recorder.m_nRecorderIndex+1000), ref SettingsDll, 
 																										   ref fnt, cLogFontName, ref nTmpLength);
-			if(this.m_recorder.m_errorLast!=enumErrorCodes.ERR_NO_ERROR) return this.m_recorder.m_errorLast;
+			if(this.m_recorder.m_errorLast!=enumErrorCodes.ERR_NOERROR) return this.m_recorder.m_errorLast;
 			settings.bLinearScale = (SettingsDll.bLinearScale==1?true:false);
 			settings.bScaleTopVisible = (SettingsDll.bScaleTopVisible==1?true:false);
 			settings.bScaleBottomVisible = (SettingsDll.bScaleBottomVisible==1?true:false);
@@ -150,7 +150,7 @@ namespace AudioSoundRecorderApi
 			ADJ_LOGFONT_DLL fnt = new ADJ_LOGFONT_DLL();
 			this.m_recorder.m_errorLast = (enumErrorCodes)this.m_recorder.DJ.SpectrumEnhGetRulersSettings((short)(this.m_recorder.m_nRecorderIndex+1000), ref settings, 
 				ref fnt, cLogFontName, ref nTmpLength);
-			if(this.m_recorder.m_errorLast!=enumErrorCodes.ERR_NO_ERROR) return this.m_recorder.m_errorLast;
+			if(this.m_recorder.m_errorLast!=enumErrorCodes.ERR_NOERROR) return this.m_recorder.m_errorLast;
 			//convert fnt to LOGFONT		
 			LOGFONT SpectEnhlogfont = new LOGFONT();
 			SpectEnhlogfont.lfHeight = fnt.lfHeight;
@@ -196,7 +196,7 @@ namespace AudioSoundRecorderApi
 		{
 			SPECTR_ENH_WAVE_SETTINGS_DLL SettingsDll = new SPECTR_ENH_WAVE_SETTINGS_DLL();
 			this.m_recorder.m_errorLast = (enumErrorCodes)this.m_recorder.DJ.SpectrumEnhGetWaveSettings((short)(this.m_recorder.m_nRecorderIndex+1000), ref SettingsDll);
-			if(this.m_recorder.m_errorLast!=enumErrorCodes.ERR_NO_ERROR) return this.m_recorder.m_errorLast;
+			if(this.m_recorder.m_errorLast!=enumErrorCodes.ERR_NOERROR) return this.m_recorder.m_errorLast;
 			settings.nAreaTransparency = SettingsDll.nAreaTransparency;
 			settings.bClearSpectralViewOnEnd = (SettingsDll.bClearSpectralViewOnEnd==1?true:false);
 			this.m_recorder.IntToColor(SettingsDll.colorLineTopLeftChan, ref settings.colorLineTopLeftChan);

@@ -302,7 +302,8 @@ namespace AudioSoundRecorderApi
         FBK_OSCILLOSCOPE,
         FBK_WAVEFORM,
         FBK_FADERDISPLAY,
-        FBK_SPECTR_ENH
+        FBK_SPECTR_ENH,
+        FBK_INTERNAL_RECORDER
     }
 
     public enum enumFilterNames
