@@ -1,0 +1,102 @@
+/*
+ * Stand-in for AdjRenvatecEng64, the maker's native audio engine, which can't be had here.
+ * It is a plain replacement written from the calls that JalteBex.DJx64 makes: it keeps the
+ * state the library sets and reads back, and does the audio work on PCM kept in memory.
+ * Devices, the renderer of the display windows and remote services are stand-ins.
+ */
+#ifndef ENGINE_H
+#define ENGINE_H
+
+#include <stdint.h>
+#include <stdlib.h>
+#include <string.h>
+#include <pthread.h>
+#include "errors.h"
+#include "api.h"
+
+#define MAX_RECORDERS 32
+#define PLAYER_BASE 1000 /* the library names a recorder's player-side parts as its index + 1000 */
+
+/* enumRecorderStates */
+enum {
+	RECORD_STATUS_NOT_READY = -1, RECORD_STATUS_READY = 0, RECORD_STATUS_RECORDING, RECORD_STATUS_SILENT,
+	RECORD_STATUS_CD_RIPPING, RECORD_STATUS_PAUSED, RECORD_STATUS_PLAYING, RECORD_STATUS_PLAYING_PAUSED,
+	RECORD_STATUS_RECORDING_URL, RECORD_STATUS_RECORDING_FILE, RECORD_STATUS_RECORDING_MEMORY,
+	RECORD_STATUS_RECORDING_CLIPBOARD
+};
+
+/* the callbacks a recorder keeps, one slot for each Callback...Set of the library */
+enum {
+	CB_RECORDER_EVENTS, CB_SOUND_DONE, CB_SOUND_STATUS, CB_SET_LAST_ERROR, CB_VU_VALUE, CB_WAVEFORM_VALUE,
+	CB_WA_SELECTION, CB_WA_RANGE, CB_WA_WIDTH, CB_WA_MOUSE, CB_WA_LINE_MOVED, CB_WA_LINE_REACHED,
+	CB_WA_PAINT_DONE, CB_WS_MOUSE, CB_WS_MANUAL_SCROLL, CB_WA_HLINE_MOVED, CB_WA_HLINE_REACHED,
+	CB_WA_HLINE_LEAVED, CB_WA_RANGE_REACHED, CB_WA_RANGE_LEAVED, CB_WA_ITEM_CLICK, CB_WA_ITEM_DBLCLICK,
+	CB_WA_SPECTRAL_START, CB_WA_SPECTRAL_DONE, CB_ZIP_PERC, CB_COUNT
+};
+
+typedef void (*cb_recorder_events_t)(int32_t nEvent, int32_t nData1, int32_t nData2, int32_t nDataHigh3,
+	int32_t nDataLow3, int32_t nDataHigh4, int32_t nDataLow4);
+typedef void (*cb_void_t)(void);
+typedef void (*cb_int_t)(int32_t n);
+typedef void (*cb_int2_t)(int32_t a, int32_t b);
+typedef void (*cb_short2_t)(int16_t a, int16_t b);
+typedef void (*cb_short_int_t)(int16_t a, int32_t b);
+typedef void (*cb_short_int2_t)(int16_t a, int32_t b, int32_t c);
+typedef void (*cb_int4_t)(int32_t a, int32_t b, int32_t c, int32_t d);
+typedef void (*cb_int5_t)(int32_t a, int32_t b, int32_t c, int32_t d, int32_t e);
+
+typedef struct {
+	int used;
+	int status;           /* enumRecorderStates */
+	int16_t player;       /* the player linked to it, -1 when none */
+	intptr_t hwnd;        /* the control's unique id */
+	/* the recorded sound: interleaved float samples */
+	float *pcm;
+	int64_t frames;
+	int rate;
+	int channels;
+	void *cb[CB_COUNT];
+	pthread_mutex_t lock;
+} recorder_t;
+
+extern recorder_t g_rec[MAX_RECORDERS];
+extern void *g_cb_core_audio;     /* cb_int4_t */
+extern void *g_cb_device_change;  /* cb_void_t */
+extern void *g_cb_downloader;     /* cb_int5_t */
+extern char g_temp_folder[1024];
+
+/* the recorder of an index, or of an index + PLAYER_BASE; NULL when there's none */
+recorder_t *rec_get(int idx);
+int rec_index(const recorder_t *r);
+
+/* recorder events: 64-bit data travel as high and low halves */
+void fire_recorder_event(recorder_t *r, int32_t nEvent, int32_t nData1, int32_t nData2, int64_t nData3, int64_t nData4);
+
+/* work that ConsoleWait runs while it waits (the parts register theirs) */
+typedef void (*poller_t)(void);
+void engine_add_poller(poller_t p);
+void engine_poll(void);
+
+/* strings: a char[] buffer of the library is UTF-16, padded with spaces that the library trims */
+void put_wstr(uint16_t *buf, int32_t len, const char *utf8);
+char *w2u(const uint16_t *w); /* malloc-ed UTF-8 copy, "" for NULL */
+int64_t now_ms(void);
+
+/* the LOGFONT of a handle made by CreateFontIndirect, NULL when unknown */
+const LOGFONT *font_from_handle(intptr_t hFont);
+
+/* enumRecorderEvents */
+enum {
+	EV_CD_RIPPING_PERC = 0, EV_CD_RIPPING_ENCODE_PERC, EV_CD_RIPPING_SIZE, EV_CD_RIPPING_START, EV_CD_RIPPING_STOP,
+	EV_CD_RIPPING_AUTOMATION_START, EV_CD_RIPPING_AUTOMATION_TOTAL_PERC, EV_CD_RIPPING_AUTOMATION_STOP,
+	EV_CD_RIPPING_EXTRACT_PERC, EV_CD_RIPPING_NORM_PERC, EV_REC_START, EV_REC_STOP, EV_REC_AUDIBLE_DATA,
+	EV_REC_SILENT_DATA, EV_REC_SIZE, EV_REC_PAUSED, EV_REC_RESUMED, EV_REC_DURATION, EV_REC_POSITION, EV_REC_PERC,
+	EV_REC_SPLIT_SIZE, EV_REC_WAV_CHUNK_SAVED, EV_REC_FINALIZATION_STARTED, EV_REC_FINALIZATION_DONE,
+	EV_REC_OUTPUT_FILE_SWITCH, EV_REC_CONNECTION_STARTED, EV_REC_CONNECTION_DONE, EV_CD_ERROR, EV_CD_SPEED_CHANGE,
+	EV_REC_CDDB_SERVERS_AVAIL, EV_REC_CDDB_ALBUM_INFO_AVAIL, EV_REC_CD_COVER_URLS_AVAIL, EV_REC_CD_COVER_SMALL_FILE_AVAIL,
+	EV_REC_CD_COVER_MEDIUM_FILE_AVAIL, EV_REC_CD_COVER_LARGE_FILE_AVAIL, EV_REC_WAVE_ANALYSIS_PERC,
+	EV_REC_SOUND_UPLOAD_PERC, EV_REC_SPECTRAL_ANALYSIS_PERC, EV_REC_SOUND_EXPORT_PERC, EV_REC_AUDIO_EXTRACT_PERC,
+	EV_REC_DURATION_AFTER_SWITCH
+};
+
+#endif
