@@ -85,6 +85,26 @@ int64_t now_ms(void);
 /* the LOGFONT of a handle made by CreateFontIndirect, NULL when unknown */
 const LOGFONT *font_from_handle(intptr_t hFont);
 
+/* enumEncodingFormats */
+enum {
+	ENC_NOFILE, ENC_WAV, ENC_MP3, ENC_WMA, ENC_OGG, ENC_WAV_IEEE_FLOAT, ENC_AAC, ENC_ACM, ENC_AIFF, ENC_AU, ENC_PAF,
+	ENC_SVX, ENC_NIST, ENC_IRCAM, ENC_VOC, ENC_W64, ENC_PVF, ENC_CAF, ENC_RAW, ENC_FLAC, ENC_MP2, ENC_OPUS, ENC_AAC_PLUS
+};
+
+/* a sound in memory: interleaved float samples */
+typedef struct {
+	float *pcm;
+	int64_t frames;
+	int rate;
+	int channels;
+} sound_t;
+
+/* read anything libsndfile reads; ERR_INVALID_FILE when it can't */
+int sound_read_file(const char *path, sound_t *s);
+int sound_read_memory(const void *buf, int64_t len, sound_t *s);
+/* write in an enumEncodingFormats format; subformat is libsndfile's (0: the format's plainest), for MP2 the bitrate in kbps */
+int sound_write_file(const char *path, int format, int subformat, const sound_t *s);
+
 /* enumRecorderEvents */
 enum {
 	EV_CD_RIPPING_PERC = 0, EV_CD_RIPPING_ENCODE_PERC, EV_CD_RIPPING_SIZE, EV_CD_RIPPING_START, EV_CD_RIPPING_STOP,
