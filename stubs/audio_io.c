@@ -166,3 +166,38 @@ int sound_write_file(const char *path, int format, int subformat, const sound_t 
 	sf_close(f);
 	return ERR_NOERROR;
 }
+
+/* changes a sound's rate (linear interpolation) and channels (mono to all, all to mono, or the first ones); <= 0 keeps */
+int sound_convert(sound_t *s, int rate, int channels)
+{
+	int64_t frames;
+	float *out;
+	if (rate <= 0) rate = s->rate;
+	if (channels <= 0) channels = s->channels;
+	if (rate == s->rate && channels == s->channels) return ERR_NOERROR;
+	frames = s->rate > 0 ? (int64_t)((double)s->frames * rate / s->rate) : 0;
+	out = malloc(sizeof(float) * (frames ? frames : 1) * channels);
+	if (!out) return ERR_NOT_ENOUGH_MEMORY;
+	for (int64_t i = 0; i < frames; i++) {
+		double pos = (double)i * s->rate / rate;
+		int64_t a = (int64_t)pos, b = a + 1 < s->frames ? a + 1 : a;
+		double t = pos - a;
+		for (int c = 0; c < channels; c++) {
+			double va = 0, vb = 0;
+			if (s->channels == 1 || channels == s->channels || c < s->channels) {
+				int sc = s->channels == 1 ? 0 : c;
+				if (channels == 1 && s->channels > 1) {
+					for (int k = 0; k < s->channels; k++) { va += s->pcm[a * s->channels + k]; vb += s->pcm[b * s->channels + k]; }
+					va /= s->channels; vb /= s->channels;
+				} else { va = s->pcm[a * s->channels + sc]; vb = s->pcm[b * s->channels + sc]; }
+			} else { va = s->pcm[a * s->channels]; vb = s->pcm[b * s->channels]; }
+			out[i * channels + c] = (float)(va + (vb - va) * t);
+		}
+	}
+	free(s->pcm);
+	s->pcm = out;
+	s->frames = frames;
+	s->rate = rate;
+	s->channels = channels;
+	return ERR_NOERROR;
+}

@@ -12,6 +12,8 @@ void *g_cb_core_audio;
 void *g_cb_device_change;
 void *g_cb_downloader;
 char g_temp_folder[1024] = "/tmp";
+int g_asio_started[STANDIN_ASIO];
+int g_wasapi_started[2][STANDIN_WASAPI_CAPTURE];
 
 static pthread_mutex_t g_lock = PTHREAD_MUTEX_INITIALIZER;
 static poller_t g_pollers[16];

@@ -104,6 +104,13 @@ int sound_read_file(const char *path, sound_t *s);
 int sound_read_memory(const void *buf, int64_t len, sound_t *s);
 /* write in an enumEncodingFormats format; subformat is libsndfile's (0: the format's plainest), for MP2 the bitrate in kbps */
 int sound_write_file(const char *path, int format, int subformat, const sound_t *s);
+/* to another rate and channel count (<= 0 keeps the sound's own) */
+int sound_convert(sound_t *s, int rate, int channels);
+
+/* the stand-in device sets: fixed counts; devices.c names them and keeps their state, a capture delivers ASR_STANDIN_INPUT */
+enum { STANDIN_INPUTS = 2, STANDIN_OUTPUTS = 2, STANDIN_MIXERS = 1, STANDIN_ASIO = 1, STANDIN_WASAPI_RENDER = 2, STANDIN_WASAPI_CAPTURE = 2 };
+extern int g_asio_started[STANDIN_ASIO];              /* AsioDeviceStart/Stop */
+extern int g_wasapi_started[2][STANDIN_WASAPI_CAPTURE]; /* WasapiDeviceStart/Stop: [0] render (loopback capture), [1] capture */
 
 /* enumRecorderEvents */
 enum {

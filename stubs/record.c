@@ -1,6 +1,29 @@
 /* Engine stand-in: record. */
 #include "engine.h"
 
+static int g_format[MAX_RECORDERS] = { [0 ... MAX_RECORDERS - 1] = ENC_WAV }; /* the output format of each recorder */
+
+/* a conversion: the source sound becomes the recorded sound, written to the output file in the chosen format */
+static int16_t convert(int16_t nRecorder, int rate, int channels, const char *strOutputPath, sound_t *in, int err)
+{
+	recorder_t *r = rec_get(nRecorder);
+	if (!r) { free(in->pcm); return ERR_INVALID_RECORDER; }
+	if (err != ERR_NOERROR) return err;
+	if (r->status != RECORD_STATUS_READY) { free(in->pcm); return ERR_RECORDER_BUSY; }
+	fire_recorder_event(r, EV_REC_START, 0, 0, 0, 0);
+	if ((err = sound_convert(in, rate, channels)) != ERR_NOERROR) { free(in->pcm); return err; }
+	err = sound_write_file(strOutputPath, g_format[rec_index(r)], 0, in);
+	pthread_mutex_lock(&r->lock);
+	free(r->pcm);
+	r->pcm = in->pcm;
+	r->frames = in->frames;
+	r->rate = in->rate;
+	r->channels = in->channels;
+	pthread_mutex_unlock(&r->lock);
+	fire_recorder_event(r, EV_REC_STOP, 0, 0, 0, 0);
+	return err;
+}
+
 int16_t djACMCreate(void)
 {
 	return 0;
@@ -330,7 +353,9 @@ int16_t djRecorderStartFromEditingSession(int16_t nRecorder, int32_t hWndEditorC
 
 int16_t djRecorderStartFromFile(int16_t nRecorder, int16_t nResampleNativeFormat, const char *strOutputPath, const char *strInputPath)
 {
-	return 0;
+	sound_t in;
+	int err = sound_read_file(strInputPath, &in);
+	return convert(nRecorder, 0, 0, strOutputPath, &in, err);
 }
 
 int16_t djRecorderStartFromFileEncrypted(int16_t nRecorder, int16_t nResampleNativeFormat, const char *strOutputPath, const char *strInputPath, const char *strDecryptionKey)
@@ -410,7 +435,9 @@ int16_t djRecorderStartParamFromClipboardW(int16_t nRecorder, int32_t nResampleC
 
 int16_t djRecorderStartParamFromFile(int16_t nRecorder, int32_t nResampleCustomFrequency, int16_t nResampleCustomChannels, int32_t nValue, const char *strOutputPath, const char *strInputPath)
 {
-	return 0;
+	sound_t in;
+	int err = sound_read_file(strInputPath, &in);
+	return convert(nRecorder, nResampleCustomFrequency, nResampleCustomChannels, strOutputPath, &in, err);
 }
 
 int16_t djRecorderStartParamFromFileEncrypted(int16_t nRecorder, int32_t nResampleCustomFrequency, int16_t nResampleCustomChannels, int32_t nValue, const char *strOutputPath, const char *strInputPath, const char *strDecryptionKey)
@@ -545,7 +572,10 @@ int16_t djSetRecordingMode(int16_t nRecorder, int16_t nMode)
 
 int16_t djSetRecordingParameters(int16_t nRecorder, RECORDING_DESC *recParams)
 {
-	return 0;
+	recorder_t *r = rec_get(nRecorder);
+	if (!r) return ERR_INVALID_RECORDER;
+	g_format[rec_index(r)] = recParams->nEncodeFormatForRecording;
+	return ERR_NOERROR;
 }
 
 int16_t djSetRecordingParametersAac(int16_t nRecorder, RECORDING_AAC_DESC *recParams2)

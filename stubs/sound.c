@@ -153,7 +153,9 @@ int16_t djRecordedSoundFreeMemory(int16_t nRecorder)
 
 int32_t djRecordedSoundGetDuration(int16_t nRecorder)
 {
-	return 0;
+	recorder_t *r = rec_get(nRecorder);
+	if (!r) return ERR_INVALID_RECORDER;
+	return r->rate ? (int32_t)(r->frames * 1000 / r->rate) : 0;
 }
 
 int64_t djRecordedSoundGetDuration64(int16_t nRecorder)
