@@ -12,6 +12,8 @@ void *g_cb_core_audio;
 void *g_cb_device_change;
 void *g_cb_downloader;
 char g_temp_folder[1024] = "/tmp";
+sound_t g_clipboard;
+pthread_mutex_t g_clipboard_lock = PTHREAD_MUTEX_INITIALIZER;
 int g_asio_started[STANDIN_ASIO];
 int g_wasapi_started[2][STANDIN_WASAPI_CAPTURE];
 

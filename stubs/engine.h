@@ -107,6 +107,10 @@ int sound_write_file(const char *path, int format, int subformat, const sound_t 
 /* to another rate and channel count (<= 0 keeps the sound's own) */
 int sound_convert(sound_t *s, int rate, int channels);
 
+/* the engine's own clipboard: CopyRangeToClipboard (sound.c) fills it, StartFromClipboard (record.c) reads it */
+extern sound_t g_clipboard;
+extern pthread_mutex_t g_clipboard_lock;
+
 /* the stand-in device sets: fixed counts; devices.c names them and keeps their state, a capture delivers ASR_STANDIN_INPUT */
 enum { STANDIN_INPUTS = 2, STANDIN_OUTPUTS = 2, STANDIN_MIXERS = 1, STANDIN_ASIO = 1, STANDIN_WASAPI_RENDER = 2, STANDIN_WASAPI_CAPTURE = 2 };
 extern int g_asio_started[STANDIN_ASIO];              /* AsioDeviceStart/Stop */

@@ -335,3 +335,23 @@ int16_t djZipSaveFile(int16_t nRecorder)
 	return 0;
 }
 
+int16_t djRecorderEncryptCurrentSession(int16_t nRecorder, const char *strOutputPath, const char *strEncryptionKey, int32_t bFreeContents)
+{
+	return 0;
+}
+
+int16_t djRecorderEncryptFile(const char *strInputPath, const char *strOutputPath, const char *strEncryptionKey, int32_t bDeleteInputFile)
+{
+	return 0;
+}
+
+int16_t djRecorderStartFromFileEncrypted(int16_t nRecorder, int16_t nResampleNativeFormat, const char *strOutputPath, const char *strInputPath, const char *strDecryptionKey)
+{
+	return 0;
+}
+
+int16_t djRecorderStartParamFromFileEncrypted(int16_t nRecorder, int32_t nResampleCustomFrequency, int16_t nResampleCustomChannels, int32_t nValue, const char *strOutputPath, const char *strInputPath, const char *strDecryptionKey)
+{
+	return 0;
+}
+

@@ -276,16 +276,6 @@ int16_t djRecorderDisableSecondaryThreads(int16_t nRecorder, int32_t bValue)
 	return 0;
 }
 
-int16_t djRecorderEncryptCurrentSession(int16_t nRecorder, const char *strOutputPath, const char *strEncryptionKey, int32_t bFreeContents)
-{
-	return 0;
-}
-
-int16_t djRecorderEncryptFile(const char *strInputPath, const char *strOutputPath, const char *strEncryptionKey, int32_t bDeleteInputFile)
-{
-	return 0;
-}
-
 int16_t djRecorderPause(int16_t nRecorder)
 {
 	return 0;
@@ -297,11 +287,6 @@ int16_t djRecorderResume(int16_t nRecorder)
 }
 
 int16_t djRecorderSendDataToQueue(int16_t nRecorder, uint8_t *pBuffer, int32_t nBufferLength)
-{
-	return 0;
-}
-
-int16_t djRecorderSetDownmixFilterQuality(int16_t nRecorder, int16_t nQuality)
 {
 	return 0;
 }
@@ -356,11 +341,6 @@ int16_t djRecorderStartFromFile(int16_t nRecorder, int16_t nResampleNativeFormat
 	sound_t in;
 	int err = sound_read_file(strInputPath, &in);
 	return convert(nRecorder, 0, 0, strOutputPath, &in, err);
-}
-
-int16_t djRecorderStartFromFileEncrypted(int16_t nRecorder, int16_t nResampleNativeFormat, const char *strOutputPath, const char *strInputPath, const char *strDecryptionKey)
-{
-	return 0;
 }
 
 int16_t djRecorderStartFromFileRaw(int16_t nRecorder, int16_t nResampleNativeFormat, const char *strOutputPath, const char *strInputPath, int16_t nEncodeMode, int32_t bIsBigEndian, int32_t nFrequency, int32_t nChannels)
@@ -438,11 +418,6 @@ int16_t djRecorderStartParamFromFile(int16_t nRecorder, int32_t nResampleCustomF
 	sound_t in;
 	int err = sound_read_file(strInputPath, &in);
 	return convert(nRecorder, nResampleCustomFrequency, nResampleCustomChannels, strOutputPath, &in, err);
-}
-
-int16_t djRecorderStartParamFromFileEncrypted(int16_t nRecorder, int32_t nResampleCustomFrequency, int16_t nResampleCustomChannels, int32_t nValue, const char *strOutputPath, const char *strInputPath, const char *strDecryptionKey)
-{
-	return 0;
 }
 
 int16_t djRecorderStartParamFromFileRaw(int16_t nRecorder, int32_t nResampleCustomFrequency, int16_t nResampleCustomChannels, int32_t nValue, const char *strOutputPath, const char *strInputPath, int16_t nEncodeMode, int32_t bIsBigEndian, int32_t nFrequency, int32_t nChannels)

@@ -388,3 +388,8 @@ int16_t djStreamPeakLevelsGet(int16_t nRecorder, intptr_t pointer, int32_t nLeng
 	return 0;
 }
 
+int16_t djRecorderSetDownmixFilterQuality(int16_t nRecorder, int16_t nQuality)
+{
+	return 0;
+}
+
