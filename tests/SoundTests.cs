@@ -196,7 +196,8 @@ namespace AudioSoundRecorderApi.Tests
         public void LoadedSoundGivesPeakLevelsAndKeepsItsVolume()
         {
             string dir = TestSound.Dir(), path = Path.Combine(dir, "load.wav");
-            TestSound.Write(path, 8000, 2, Enumerable.Range(0, 4000).SelectMany(i => new[] { i % 2 == 0 ? 0.25f : -0.25f, 0.5f }).ToArray());
+            // louder in its first half than in its second
+            TestSound.Write(path, 8000, 2, Enumerable.Range(0, 4000).SelectMany(i => i < 2000 ? new[] { i % 2 == 0 ? 0.25f : -0.25f, 0.5f } : new[] { 0.125f, 0.125f }).ToArray());
             var rec = TestSound.NewRecorder();
             Assert.Equal(enumErrorCodes.ERR_NOERROR, rec.EnableSoundPreloadForPlayback(true));
             Assert.Equal(enumErrorCodes.ERR_NOERROR, rec.LoadSoundForPlayback(path));
@@ -210,6 +211,9 @@ namespace AudioSoundRecorderApi.Tests
             Assert.InRange(levels[0], 39.5f, 39.6f); // rms of both channels together
             rec.StreamPeakLevelsGet(levels, 50, false, false, enumVolumeScales.SCALE_LOG);
             Assert.InRange(levels[0], 87.9f, 88.0f);
+            rec.RecordedSound.SeekPlayPosition(400, enumScaleUnits.SCALE_MILLISECONDS);
+            rec.StreamPeakLevelsGet(levels, 50, false, true, enumVolumeScales.SCALE_LINEAR);
+            Assert.Equal(new[] { 12.5f, 12.5f }, levels);
 
             Assert.Equal(enumErrorCodes.ERR_NOERROR, rec.OutputVolumeSet(40, enumVolumeScales.SCALE_LINEAR));
             Assert.Equal(40f, rec.OutputVolumeGet(enumVolumeScales.SCALE_LINEAR), 3);
@@ -340,10 +344,17 @@ namespace AudioSoundRecorderApi.Tests
             string dir = TestSound.Dir();
             var rec = Recorded(dir, 8000, 2, Level(16000, 0.5f));
             int calls = 0, bytes = 0, user = 0;
+            bool floats = false;
             DSPCallbackFunction halve = (buffer, length, data) => {
-                var s = new short[length / 2];
-                Marshal.Copy(buffer, s, 0, s.Length);
-                Marshal.Copy(s.Select(v => (short)(v / 2)).ToArray(), 0, buffer, s.Length);
+                if (floats) {
+                    var f = new float[length / 4];
+                    Marshal.Copy(buffer, f, 0, f.Length);
+                    Marshal.Copy(f.Select(v => v / 2).ToArray(), 0, buffer, f.Length);
+                } else {
+                    var s = new short[length / 2];
+                    Marshal.Copy(buffer, s, 0, s.Length);
+                    Marshal.Copy(s.Select(v => (short)(v / 2)).ToArray(), 0, buffer, s.Length);
+                }
                 calls++; bytes += length; user = data;
             };
             int id = rec.CustomDSP.InternalLoad();
@@ -357,6 +368,11 @@ namespace AudioSoundRecorderApi.Tests
             Assert.True(calls >= 2);
             Assert.Equal(8000 * 2 * 2, bytes);
             Assert.Equal(7, user);
+            floats = true;
+            bytes = 0;
+            Assert.Equal(enumErrorCodes.ERR_NOERROR, rec.CustomDSP.UseFloatSamples(true));
+            Assert.InRange(Export(rec, Path.Combine(dir, "dsp-float.wav")).Max(), 0.2499f, 0.2501f);
+            Assert.Equal(8000 * 2 * 4, bytes);
 
             Assert.Equal(enumErrorCodes.ERR_NOERROR, rec.CustomDSP.Free(id));
             Assert.InRange(Export(rec, Path.Combine(dir, "none.wav")).Min(), 0.4999f, 0.5001f);
