@@ -1,5 +1,6 @@
 /* Engine stand-in: recorders, players, callbacks, events, versions, licence and common helpers. */
 #include "engine.h"
+#include "sound.h"
 #include <stdio.h>
 #include <time.h>
 #include <unistd.h>
@@ -125,6 +126,7 @@ int16_t djRemoveRecorder(int16_t nRecorder)
 {
 	recorder_t *r = rec_get(nRecorder);
 	if (!r) return ERR_INVALID_RECORDER;
+	snd_forget(rec_index(r));
 	free(r->pcm);
 	r->pcm = NULL;
 	r->used = 0;

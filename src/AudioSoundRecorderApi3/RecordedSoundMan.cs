@@ -379,6 +379,7 @@ namespace AudioSoundRecorderApi
                 m_recorder.m_errorLast = enumErrorCodes.ERR_NOERROR;
                 m_recorder.DJ.GetFormattedTime(0 /*never show year*/, (uint)nCursorPosition, chTemp, 64, bShowHour, bShowMs);
                 string sBack = new string(chTemp);
+                sBack = sBack.Trim();
                 return sBack;
             }
             else
