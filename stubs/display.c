@@ -1,759 +1,598 @@
-/* Engine stand-in: display. */
-#include "engine.h"
+/* Engine stand-in: the real-time displays (VU meter, spectrum, oscilloscope, waveform, enhanced spectrum), the graphic
+ * bars and the waveform scrollers. The renderer draws nothing: windows, positions and settings are kept and read back,
+ * and what the displays would show (levels, spectrum bands) is computed from the recorded sound. */
+#include "display.h"
+#include <math.h>
+#include <stdio.h>
 
-int16_t djCancelAnalyseSoundWaveform(int16_t nRecorder)
+enum { FBK_VUMETER, FBK_SPECTRUM, FBK_OSCILLOSCOPE, FBK_WAVEFORM, FBK_FADERDISPLAY, FBK_SPECTR_ENH, FBK_INTERNAL_RECORDER, FBK_COUNT };
+
+typedef struct {
+	int created, shown;
+	intptr_t hwnd;
+	int32_t left, top, width, height;
+	char *picture;       /* back picture from a file, */
+	int32_t hpicture;    /* or from a bitmap handle */
+} fbk_t;
+
+typedef struct {
+	int init;
+	fbk_t fbk[FBK_COUNT];
+	VU_PARAMS_DESC vu;
+	SPECTR_PARAMS_DESC sp;
+	OSCILL_PARAMS_DESC osc;
+	WAVEFORM_DISPLAY_DESC wf;
+	int16_t bands;
+	int32_t logarithmic;
+	SPECTR_ENH_GENERAL_SETTINGS_DLL se_gen;
+	SPECTR_ENH_RULERS_SETTINGS_DLL se_rul;
+	SPECTR_ENH_WAVE_SETTINGS_DLL se_wave;
+	LOGFONT se_font;
+	int64_t seen_frames, last_ms;   /* the poller's last look at the recorded sound */
+} disp_t;
+
+static disp_t g_disp[MAX_RECORDERS];
+static int g_fbk_with_fx;
+static void disp_poll(void);
+static void scrollers_drop(int rec);
+
+/* --- shared helpers --- */
+
+void disp_font_default(LOGFONT *lf)
 {
-	return 0;
+	memset(lf, 0, sizeof *lf);
+	lf->lfHeight = -11;
+	lf->lfWeight = 400;
+	put_wstr(lf->lfFaceName, 6, "Tahoma");
+}
+
+void disp_font_from_handle(LOGFONT *lf, int32_t hFont)
+{
+	const LOGFONT *f = font_from_handle(hFont);
+	if (f) *lf = *f;
+}
+
+void disp_font_get(const LOGFONT *lf, ADJ_LOGFONT_DLL *fnt, uint16_t *name, int32_t *len)
+{
+	uint16_t face[33] = { 0 };
+	char *s;
+	if (fnt) memcpy(fnt, lf, sizeof *fnt); /* the LOGFONT without its face name */
+	memcpy(face, lf->lfFaceName, sizeof lf->lfFaceName);
+	s = w2u(face);
+	if (name && len) put_wstr(name, *len, s);
+	free(s);
+}
+
+int disp_picture(char **path, const char *file)
+{
+	FILE *f = file && *file ? fopen(file, "rb") : NULL;
+	if (!f) return ERR_INVALID_FILE;
+	fclose(f);
+	free(*path);
+	*path = strdup(file);
+	return ERR_NOERROR;
+}
+
+/* --- the recorder's displays --- */
+
+static void disp_reset(disp_t *d)
+{
+	for (int i = 0; i < FBK_COUNT; i++) free(d->fbk[i].picture);
+	memset(d, 0, sizeof *d);
+	d->init = 1;
+	d->vu = (VU_PARAMS_DESC){ 0x000000, 0x0000ff, 0x00ff00, 0, 1, 100 };
+	d->sp = (SPECTR_PARAMS_DESC){ 0x000000, 0x0000ff, 0x00ff00, 4, 1, 100 };
+	d->osc = (OSCILL_PARAMS_DESC){ 0x000000, 0x00ff00, 1, 0, 100 };
+	d->wf = (WAVEFORM_DISPLAY_DESC){ 0x000000, 0x00ff00, 1, 100 };
+	d->bands = 32;
+	d->se_gen = (SPECTR_ENH_GENERAL_SETTINGS_DLL){ 1, 1024, 0, 0, 1, 1, 0, 0, 0, 0x000000, 0x404040, 0x404040, 0x202020 };
+	d->se_rul = (SPECTR_ENH_RULERS_SETTINGS_DLL){ 0, 0, 1, 1, 0, 0x303030, 0xc0c0c0, 0xffffff };
+	d->se_wave = (SPECTR_ENH_WAVE_SETTINGS_DLL){ 50, 1, 0x00ff00, 0x0000ff, 0x008000, 0x000080, 0x00c000, 0x0000c0, 0x006000, 0x000060, 0xffffff };
+	disp_font_default(&d->se_font);
+}
+
+static disp_t *disp_of(int16_t nRecorder)
+{
+	recorder_t *r = rec_get(nRecorder);
+	disp_t *d = r ? &g_disp[rec_index(r)] : NULL;
+	if (d && !d->init) disp_reset(d);
+	return d;
+}
+
+#define DISP(d, n) disp_t *d = disp_of(n); if (!d) return ERR_INVALID_RECORDER
+#define FBK(f, d, t) if (t < 0 || t >= FBK_COUNT) return ERR_VALUE_OUT_OF_RANGE; fbk_t *f = &d->fbk[t]; if (!f->created) return ERR_FEEDBACK_NOT_CREATED
+
+static int16_t feedback_create(int16_t nRecorder, int16_t nType, intptr_t hWnd, int32_t l, int32_t t, int32_t w, int32_t h)
+{
+	static int polling;
+	DISP(d, nRecorder);
+	if (nType < 0 || nType >= FBK_COUNT) return ERR_VALUE_OUT_OF_RANGE;
+	if (nType == FBK_INTERNAL_RECORDER) {
+		/* made once for each new recorder: its displays start afresh */
+		disp_reset(d);
+		wa_reset(d - g_disp);
+		scrollers_drop(d - g_disp);
+		if (!polling++) engine_add_poller(disp_poll);
+	} else if (!hWnd && nType != FBK_SPECTRUM) return ERR_INVALID_WINDOW;
+	else if (d->fbk[nType].created) return ERR_FEEDBACK_ALREADY_AVAILABLE;
+	d->fbk[nType] = (fbk_t){ 1, 1, hWnd, l, t, w, h, NULL, 0 };
+	return ERR_NOERROR;
 }
 
 int16_t djCreateFeedback(int16_t nRecorder, int16_t nType, intptr_t hWndTarget)
 {
-	return 0;
+	return feedback_create(nRecorder, nType, hWndTarget, 0, 0, 0, 0);
 }
 
 int16_t djCreateFeedbackEx(int16_t nRecorder, int16_t nType, intptr_t hWndParent, int32_t nLeft, int32_t nTop, int32_t nWidth, int32_t nHeight)
 {
-	return 0;
-}
-
-int16_t djCreateSoundWaveformOnSizedBitmap(int16_t nRecorder, int32_t nStartPos, int32_t nEndPos, int32_t nBitmapWidth, int32_t nBitmapHeight, int16_t nWaveformType, const char *strValue)
-{
-	return 0;
-}
-
-int16_t djCreateSoundWaveformOnSizedBitmap2(int16_t nRecorder, int32_t nStartPos, int32_t nEndPos, int32_t nBitmapWidth, int32_t nBitmapHeight, int16_t nWaveformType, const char *strPathname, int16_t nFormat, int32_t nFormatParameter)
-{
-	return 0;
-}
-
-int16_t djCreateWaveSnapshotViewOnSizedBitmap(int16_t nRecorder, int16_t nMode, int32_t nStartPos, int32_t nEndPos, int32_t nBitmapWidth, int32_t nBitmapHeight, int16_t nChannel, const char *strPathname, int16_t nFormat, int32_t nFormatParameter)
-{
-	return 0;
-}
-
-int16_t djDrawWaveSnapshotViewOnHDC(int16_t nRecorder, int16_t nMode, int32_t hDC, int32_t nPosLeft, int32_t nPosTop, int32_t nWidth, int32_t nHeight, int16_t nChannel, int32_t bShowMaskedGraphicItems, int32_t nStartPos, int32_t nEndPos)
-{
-	return 0;
-}
-
-int16_t djDrawWaveformOnHDC(int16_t nRecorder, int32_t hDC, int32_t nPosLeft, int32_t nPosTop, int32_t nWidth, int32_t nHeight, int16_t nWaveformStereoMode, int32_t bUseHalfColorsForPeaks, int32_t bShowMaskedGraphicItems, int32_t nStartPos, int32_t nEndPos)
-{
-	return 0;
-}
-
-int16_t djGetConfigOscilloscope(int16_t nRecorder, OSCILL_PARAMS_DESC *config)
-{
-	return 0;
-}
-
-int16_t djGetConfigSpectrum(int16_t nRecorder, SPECTR_PARAMS_DESC *config)
-{
-	return 0;
-}
-
-int16_t djGetConfigVuMeter(int16_t nRecorder, VU_PARAMS_DESC *config)
-{
-	return 0;
-}
-
-int16_t djGetConfigWaveform(int16_t nRecorder, WAVEFORM_DISPLAY_DESC *config)
-{
-	return 0;
-}
-
-intptr_t djGetSoundWaveformBitmap(int16_t nRecorder)
-{
-	return 0;
-}
-
-int16_t djGetSoundWaveformMinMaxPeakLevelsForRange(int16_t nRecorder, int32_t nBeginPosInMs, int32_t nEndPosInMs, float *fPeakMin, float *fPeakMax, int16_t nWaveformType)
-{
-	return 0;
-}
-
-int16_t djGetSoundWaveformPeakLevelsForRange(int16_t nRecorder, int16_t nChannel, int32_t nStartPos, int32_t nEndPos, int32_t bValueInPerc, int16_t *pBufferMin, int16_t *pBufferMax, int32_t nBufferLength)
-{
-	return 0;
-}
-
-int16_t djGetSoundWaveformPeakLevelsForRangeSize(int16_t nRecorder, int32_t nStartPos, int32_t nEndPos, int32_t *nBufferLength)
-{
-	return 0;
-}
-
-int32_t djGetSoundWaveformPeaksNumForRange(int16_t nRecorder, int32_t nStartPos, int32_t nEndPos)
-{
-	return 0;
-}
-
-int16_t djGetSpectrumTable(int16_t nRecorder, int16_t *tableValues, uint32_t nTableLength)
-{
-	return 0;
-}
-
-intptr_t djGraphicBarCreateDotNet(int32_t hWndParent, int32_t nValue, int32_t nLeft, int32_t nTop, int32_t nWidth, int32_t nHeight, int32_t nColorVB)
-{
-	return 0;
-}
-
-int16_t djGraphicBarDestroy(int32_t hWndGraphicBar)
-{
-	return 0;
-}
-
-int16_t djGraphicBarGetRange(int32_t hWndGraphicBar, int32_t *nMinValue, int32_t *nMaxValue)
-{
-	return 0;
-}
-
-int16_t djGraphicBarGetSettings(int32_t hWndGraphicBar, GRAPHIC_BAR_SETTINGS_DLL *modif)
-{
-	return 0;
-}
-
-int16_t djGraphicBarGetValue(int32_t hWndGraphicBar, int32_t *nValue)
-{
-	return 0;
-}
-
-int16_t djGraphicBarMove(int32_t hWndGraphicBar, int32_t nLeft, int32_t nTop, int32_t nWidth, int32_t nHeight)
-{
-	return 0;
-}
-
-int16_t djGraphicBarRefresh(int32_t hWndGraphicBar)
-{
-	return 0;
-}
-
-int16_t djGraphicBarSetFlatBorder(int32_t hWndGraphicBar, int16_t nWidth, int32_t nColor)
-{
-	return 0;
-}
-
-int16_t djGraphicBarSetRange(int32_t hWndGraphicBar, int32_t nMinValue, int32_t nMaxValue)
-{
-	return 0;
-}
-
-int16_t djGraphicBarSetSettings(int32_t hWndGraphicBar, GRAPHIC_BAR_SETTINGS_DLL *modif)
-{
-	return 0;
-}
-
-int16_t djGraphicBarSetValue(int32_t hWndGraphicBar, int32_t nValue)
-{
-	return 0;
-}
-
-int16_t djGraphicBarShow(int32_t hWndGraphicBar, int32_t bShow)
-{
-	return 0;
-}
-
-int16_t djGraphicBarsDestroyFromCtrl(intptr_t hCtrlHandle)
-{
-	return 0;
-}
-
-int16_t djRecFeedbacksWithDspFx(int32_t bEnable)
-{
-	return 0;
+	if (nWidth < 0 || nHeight < 0) return ERR_VALUE_OUT_OF_RANGE;
+	return feedback_create(nRecorder, nType, hWndParent, nLeft, nTop, nWidth, nHeight);
 }
 
 int16_t djResizeFeedback(int16_t nRecorder, int16_t nType, uint32_t nWidth, uint32_t nHeight)
 {
-	return 0;
-}
-
-int16_t djSetConfigOscilloscope(int16_t nRecorder, OSCILL_PARAMS_DESC *config)
-{
-	return 0;
-}
-
-int16_t djSetConfigSpectrum(int16_t nRecorder, SPECTR_PARAMS_DESC *config)
-{
-	return 0;
-}
-
-int16_t djSetConfigVuMeter(int16_t nRecorder, VU_PARAMS_DESC *config)
-{
-	return 0;
-}
-
-int16_t djSetConfigWaveform(int16_t nRecorder, WAVEFORM_DISPLAY_DESC *config)
-{
-	return 0;
-}
-
-int16_t djSetFeedbackBackPictureFromFile(int16_t nRecorder, int16_t nFeedbackType, const char *strPathname)
-{
-	return 0;
-}
-
-int16_t djSetFeedbackBackPictureFromHandle(int16_t nRecorder, int16_t nFeedbackType, int32_t hBitmap)
-{
-	return 0;
-}
-
-int16_t djSetFeedbackHwnd(int16_t nRecorder, int16_t nType, intptr_t hWndTarget)
-{
-	return 0;
-}
-
-int16_t djSetSpectrumNumberOfBands(int16_t nRecorder, int16_t nBands)
-{
-	return 0;
+	DISP(d, nRecorder);
+	FBK(f, d, nType);
+	if (nWidth > 0x7fffffff || nHeight > 0x7fffffff) return ERR_VALUE_OUT_OF_RANGE;
+	f->width = (int32_t)nWidth;
+	f->height = (int32_t)nHeight;
+	return ERR_NOERROR;
 }
 
 int16_t djShowFeedback(int16_t nRecorder, int16_t nType, int32_t bShow)
 {
-	return 0;
+	DISP(d, nRecorder);
+	FBK(f, d, nType);
+	f->shown = bShow != 0;
+	return ERR_NOERROR;
 }
 
-int16_t djSoundWaveformPeaksLoad(int16_t nRecorder, const char *strPathname)
+int16_t djSetFeedbackHwnd(int16_t nRecorder, int16_t nType, intptr_t hWndTarget)
 {
-	return 0;
+	DISP(d, nRecorder);
+	FBK(f, d, nType);
+	if (!hWndTarget && nType != FBK_SPECTRUM) return ERR_INVALID_WINDOW;
+	f->hwnd = hWndTarget;
+	return ERR_NOERROR;
 }
 
-int16_t djSoundWaveformPeaksLoadFromMemory(int16_t nRecorder, uint8_t *pBuffer, int32_t nBufferLength)
+int16_t djSetFeedbackBackPictureFromFile(int16_t nRecorder, int16_t nFeedbackType, const char *strPathname)
 {
-	return 0;
+	DISP(d, nRecorder);
+	FBK(f, d, nFeedbackType);
+	int err = disp_picture(&f->picture, strPathname);
+	if (!err) f->hpicture = 0;
+	return err;
 }
 
-int16_t djSoundWaveformPeaksSave(int16_t nRecorder, const char *strPathname)
+int16_t djSetFeedbackBackPictureFromHandle(int16_t nRecorder, int16_t nFeedbackType, int32_t hBitmap)
 {
-	return 0;
+	DISP(d, nRecorder);
+	FBK(f, d, nFeedbackType);
+	free(f->picture);
+	f->picture = NULL;
+	f->hpicture = hBitmap;
+	return ERR_NOERROR;
 }
 
-int16_t djSpectrumEnhGetGeneralSettings(int16_t nRecorder, SPECTR_ENH_GENERAL_SETTINGS_DLL *settingsDll)
+int16_t djRecFeedbacksWithDspFx(int32_t bEnable) { g_fbk_with_fx = bEnable != 0; return ERR_NOERROR; }
+
+/* the configuration of each display: what Set stores, Get returns */
+#define CONFIG(name, type, field) \
+	int16_t djGetConfig##name(int16_t nRecorder, type *config) { DISP(d, nRecorder); if (!config) return ERR_VALUE_OUT_OF_RANGE; *config = d->field; return ERR_NOERROR; } \
+	int16_t djSetConfig##name(int16_t nRecorder, type *config) { DISP(d, nRecorder); if (!config || config->nZoomPerc <= 0) return ERR_VALUE_OUT_OF_RANGE; d->field = *config; return ERR_NOERROR; }
+
+CONFIG(VuMeter, VU_PARAMS_DESC, vu)
+CONFIG(Spectrum, SPECTR_PARAMS_DESC, sp)
+CONFIG(Oscilloscope, OSCILL_PARAMS_DESC, osc)
+CONFIG(Waveform, WAVEFORM_DISPLAY_DESC, wf)
+
+/* --- levels of the latest samples: VU meter and waveform values while recording, and for a conversion's sound --- */
+
+static int16_t to16(float v)
 {
-	return 0;
+	return (int16_t)lrintf((v > 1 ? 1 : v < -1 ? -1 : v) * 32767);
 }
 
-int16_t djSpectrumEnhGetRulersSettings(int16_t nRecorder, SPECTR_ENH_RULERS_SETTINGS_DLL *settingsDll, ADJ_LOGFONT_DLL *fnt, uint16_t *cLogFontName, int32_t *nTmpLength)
+/* the peak of each of the first two channels (mono: both the same) and the lowest and highest sample of the last ms */
+static void levels(recorder_t *r, int ms, float pk[2], float *lo, float *hi)
 {
-	put_wstr(cLogFontName, 0, "");
-	return 0;
+	pk[0] = pk[1] = *lo = *hi = 0;
+	pthread_mutex_lock(&r->lock);
+	if (r->pcm && r->frames > 0 && r->rate > 0) {
+		int64_t n = (int64_t)r->rate * ms / 1000, from = r->frames > n ? r->frames - n : 0;
+		for (int64_t i = from * r->channels; i < r->frames * r->channels; i++) {
+			float v = r->pcm[i];
+			int c = (int)(i % r->channels);
+			if (c < 2 && fabsf(v) > pk[c]) pk[c] = fabsf(v);
+			if (v < *lo) *lo = v;
+			if (v > *hi) *hi = v;
+		}
+		if (r->channels == 1) pk[1] = pk[0];
+	}
+	pthread_mutex_unlock(&r->lock);
 }
 
-int16_t djSpectrumEnhGetWaveSettings(int16_t nRecorder, SPECTR_ENH_WAVE_SETTINGS_DLL *settingsDll)
+static int recording(int s)
 {
-	return 0;
+	return s == RECORD_STATUS_RECORDING || s == RECORD_STATUS_SILENT || s == RECORD_STATUS_CD_RIPPING || s >= RECORD_STATUS_RECORDING_URL;
 }
 
-int16_t djSpectrumEnhMove(int16_t nRecorder, int32_t nLeft, int32_t nTop, int32_t nWidth, int32_t nHeight)
+/* run by ConsoleWait: every 50 ms while a recorder records, and once when its sound changed */
+static void disp_poll(void)
 {
-	return 0;
+	for (int i = 0; i < MAX_RECORDERS; i++) {
+		recorder_t *r = &g_rec[i];
+		disp_t *d = &g_disp[i];
+		int64_t now = now_ms(), frames;
+		float pk[2], lo, hi;
+		if (!r->used || !d->init) continue;
+		pthread_mutex_lock(&r->lock);
+		frames = r->frames;
+		pthread_mutex_unlock(&r->lock);
+		if (frames == d->seen_frames && !(recording(r->status) && now - d->last_ms >= 50)) continue;
+		d->seen_frames = frames;
+		d->last_ms = now;
+		levels(r, 50, pk, &lo, &hi);
+		if (r->cb[CB_VU_VALUE]) ((cb_short2_t)r->cb[CB_VU_VALUE])(to16(pk[0]), to16(pk[1]));
+		if (r->cb[CB_WAVEFORM_VALUE]) ((cb_short2_t)r->cb[CB_WAVEFORM_VALUE])(to16(lo), to16(hi));
+	}
 }
 
-int16_t djSpectrumEnhSetGeneralSettings(int16_t nRecorder, SPECTR_ENH_GENERAL_SETTINGS_DLL *settingsDll)
+/* --- spectrum: bands of an FFT of the latest samples --- */
+
+static void fft(double *re, double *im, int n)
 {
-	return 0;
+	for (int i = 1, j = 0; i < n; i++) {
+		int bit = n >> 1;
+		for (; j & bit; bit >>= 1) j ^= bit;
+		j ^= bit;
+		if (i < j) { double t = re[i]; re[i] = re[j]; re[j] = t; t = im[i]; im[i] = im[j]; im[j] = t; }
+	}
+	for (int len = 2; len <= n; len <<= 1) {
+		double a = -2 * M_PI / len;
+		for (int i = 0; i < n; i += len)
+			for (int k = 0; k < len / 2; k++) {
+				double wr = cos(a * k), wi = sin(a * k), *ur = &re[i + k], *ui = &im[i + k];
+				double vr = re[i + k + len / 2] * wr - im[i + k + len / 2] * wi, vi = re[i + k + len / 2] * wi + im[i + k + len / 2] * wr;
+				re[i + k + len / 2] = *ur - vr; im[i + k + len / 2] = *ui - vi;
+				*ur += vr; *ui += vi;
+			}
+	}
 }
 
-int16_t djSpectrumEnhSetRulersSettings(int16_t nRecorder, SPECTR_ENH_RULERS_SETTINGS_DLL *settingsDll, int32_t hFontText)
+int16_t djSetSpectrumNumberOfBands(int16_t nRecorder, int16_t nBands)
 {
-	return 0;
-}
-
-int16_t djSpectrumEnhSetWaveSettings(int16_t nRecorder, SPECTR_ENH_WAVE_SETTINGS_DLL *settingsDll)
-{
-	return 0;
+	DISP(d, nRecorder);
+	if (nBands < 1 || nBands > 1024) return ERR_VALUE_OUT_OF_RANGE;
+	d->bands = nBands;
+	return ERR_NOERROR;
 }
 
 int16_t djSpectrumUseLogarithmicGet(int16_t nRecorder, int32_t *bUseLogarithmic)
 {
-	return 0;
+	DISP(d, nRecorder);
+	if (bUseLogarithmic) *bUseLogarithmic = d->logarithmic;
+	return ERR_NOERROR;
 }
 
 int16_t djSpectrumUseLogarithmicSet(int16_t nRecorder, int32_t value)
 {
-	return 0;
-}
-
-int16_t djWaveformAnalyzerAnalyzeSound(int16_t nRecorder)
-{
-	return 0;
-}
-
-int16_t djWaveformAnalyzerAutoZoomEnable(int16_t nRecorder, int32_t bEnable)
-{
-	return 0;
-}
-
-int16_t djWaveformAnalyzerCreateDotNet(int16_t nRecorder, intptr_t hWndParent, int32_t nLeft, int32_t nTop, int32_t nWidth, int32_t nHeight, int32_t colorr)
-{
-	return 0;
-}
-
-int16_t djWaveformAnalyzerDestroy(int16_t nRecorder)
-{
-	return 0;
-}
-
-int16_t djWaveformAnalyzerEnableGraphicItemsMouseMove(int16_t nRecorder, int32_t nGraphicItemsMask, int32_t bEnable)
-{
-	return 0;
-}
-
-int16_t djWaveformAnalyzerEnableSelection(int16_t nRecorder, int32_t bEnable)
-{
-	return 0;
-}
-
-int16_t djWaveformAnalyzerEnableSettings2(void)
-{
-	return 0;
-}
-
-int16_t djWaveformAnalyzerFormattedTimeSettings(int16_t nRecorder, int32_t bShowHour, const char *strHourSeparator, const char *strMsSeparator, int16_t nNumberOfMsDigits, int32_t bRemoveZeroes)
-{
-	return 0;
-}
-
-int16_t djWaveformAnalyzerFreeMemory(int16_t nRecorder)
-{
-	return 0;
-}
-
-int16_t djWaveformAnalyzerGetDisplayRange(int16_t nRecorder, int32_t *nBeginPosInMs, int32_t *nEndPosInMs)
-{
-	return 0;
-}
-
-int16_t djWaveformAnalyzerGetDisplayWidth(int16_t nRecorder, int32_t *nWidthInMs, int32_t *nWidthInPixels)
-{
-	return 0;
-}
-
-int16_t djWaveformAnalyzerGetGeneralSettings(int16_t nRecorder, WANALYZER_GENERAL_SETTINGS_DLL *nValue)
-{
-	return 0;
-}
-
-int16_t djWaveformAnalyzerGetRectangle(int16_t nRecorder, int16_t nIdRectangle, int16_t nIdSecondary, int32_t *nLeft, int32_t *nTop, int32_t *nWidth, int32_t *nHeight)
-{
-	return 0;
-}
-
-int16_t djWaveformAnalyzerGetRulersSettings(int16_t nRecorder, WANALYZER_RULERS_SETTINGS_DLL *nValue, ADJ_LOGFONT_DLL *font, uint16_t *fontNameBuffer, int32_t *fontNameBufferSize)
-{
-	put_wstr(fontNameBuffer, 0, "");
-	return 0;
-}
-
-int16_t djWaveformAnalyzerGetScrollbarsSettings(int16_t nRecorder, WANALYZER_SCROLLBARS_SETTINGS_DLL *nValue)
-{
-	return 0;
-}
-
-int16_t djWaveformAnalyzerGetSelection(int16_t nRecorder, int32_t *bSelectionAvailable, int32_t *nBeginPosInMs, int32_t *nEndPosInMs)
-{
-	return 0;
-}
-
-int16_t djWaveformAnalyzerGetWaveSettings(int16_t nRecorder, WANALYZER_WAVEFORM_SETTINGS_DLL *nValue)
-{
-	return 0;
-}
-
-int16_t djWaveformAnalyzerGraphicItemBuddyPictureGet(int16_t nRecorder, int16_t nUniqueID, int32_t *nValue)
-{
-	return 0;
-}
-
-int16_t djWaveformAnalyzerGraphicItemBuddyPictureGetParams(int16_t nRecorder, int16_t nUniqueID, WANALYZER_BUDDY_PICTURE_DLL *nValue)
-{
-	return 0;
-}
-
-int16_t djWaveformAnalyzerGraphicItemBuddyPictureSet(int16_t nRecorder, int16_t nUniqueID, const char *strPathname, WANALYZER_BUDDY_PICTURE_DLL *nValue)
-{
-	return 0;
-}
-
-int16_t djWaveformAnalyzerGraphicItemBuddyPictureSetFromHandle(int16_t nRecorder, int16_t nUniqueID, intptr_t hBitmap, WANALYZER_BUDDY_PICTURE_DLL *nValue)
-{
-	return 0;
-}
-
-int16_t djWaveformAnalyzerGraphicItemBuddyPictureSetFromMemory(int16_t nRecorder, int16_t nUniqueID, uint8_t *buf, int32_t nBufLength, WANALYZER_BUDDY_PICTURE_DLL *nValue)
-{
-	return 0;
-}
-
-int16_t djWaveformAnalyzerGraphicItemBuddyPictureSetParams(int16_t nRecorder, int16_t nUniqueID, WANALYZER_BUDDY_PICTURE_DLL *nValue)
-{
-	return 0;
-}
-
-int16_t djWaveformAnalyzerGraphicItemBuddyTextGet(int16_t nRecorder, int16_t nUniqueID, uint16_t *pText, int32_t *nTextMaxSize, ADJ_LOGFONT_DLL *font, uint16_t *pFontName, int32_t *nFontNameMaxSize)
-{
-	put_wstr(pText, 0, "");
-	put_wstr(pFontName, 0, "");
-	return 0;
-}
-
-int16_t djWaveformAnalyzerGraphicItemBuddyTextGetParams(int16_t nRecorder, int16_t nUniqueID, WANALYZER_BUDDY_TEXT_DLL *nValue)
-{
-	return 0;
-}
-
-int16_t djWaveformAnalyzerGraphicItemBuddyTextSet(int16_t nRecorder, int16_t nUniqueID, const char *strText, WANALYZER_BUDDY_TEXT_DLL *nValue, ADJ_LOGFONT_DLL *font, const char *strFontName)
-{
-	return 0;
-}
-
-int16_t djWaveformAnalyzerGraphicItemBuddyTextSetParams(int16_t nRecorder, int16_t nUniqueID, WANALYZER_BUDDY_TEXT_DLL *nValue)
-{
-	return 0;
-}
-
-int16_t djWaveformAnalyzerGraphicItemGetDescription(int16_t nRecorder, int16_t nUniqueId, uint16_t *pNewStr, int32_t *nMaxSize)
-{
-	put_wstr(pNewStr, 0, "");
-	return 0;
-}
-
-int16_t djWaveformAnalyzerGraphicItemGetName(int16_t nRecorder, int16_t nUniqueId, uint16_t *pNewStr, int32_t *nMaxSize)
-{
-	put_wstr(pNewStr, 0, "");
-	return 0;
-}
-
-int16_t djWaveformAnalyzerGraphicItemGetType(int16_t nRecorder, int16_t nUniqueID, int16_t *nValue)
-{
-	return 0;
-}
-
-int16_t djWaveformAnalyzerGraphicItemHorizontalLineAddEx(int16_t nRecorder, const char *strFriendlyName, const char *strDescription, int32_t nStartPosInMs, int32_t nEndPosInMs, WANALYZER_HORIZONTAL_LINE_DLL *nValue)
-{
-	return 0;
-}
-
-int16_t djWaveformAnalyzerGraphicItemHorizontalLineGetParamsEx(int16_t nRecorder, int16_t nUniqueID, WANALYZER_HORIZONTAL_LINE_DLL *nValue)
-{
-	return 0;
-}
-
-int16_t djWaveformAnalyzerGraphicItemHorizontalLineSetParamsEx(int16_t nRecorder, int16_t nUniqueID, WANALYZER_HORIZONTAL_LINE_DLL *nValue)
-{
-	return 0;
-}
-
-int16_t djWaveformAnalyzerGraphicItemPositionGet(int16_t nRecorder, int16_t nUniqueID, int32_t *nStartPosInMs, int32_t *nEndPosInMs)
-{
-	return 0;
-}
-
-int16_t djWaveformAnalyzerGraphicItemPositionSet(int16_t nRecorder, int16_t nUniqueID, int32_t nStartPosInMs, int32_t nEndPosInMs)
-{
-	return 0;
-}
-
-int16_t djWaveformAnalyzerGraphicItemRemove(int16_t nRecorder, int16_t nUniqueID)
-{
-	return 0;
-}
-
-int16_t djWaveformAnalyzerGraphicItemSetDescription(int16_t nRecorder, int16_t nUniqueId, const char *strDescription)
-{
-	return 0;
-}
-
-int16_t djWaveformAnalyzerGraphicItemSetName(int16_t nRecorder, int16_t nUniqueId, const char *strFriendlyName)
-{
-	return 0;
-}
-
-int16_t djWaveformAnalyzerGraphicItemShow(int16_t nRecorder, int16_t nUniqueID, int32_t bShow)
-{
-	return 0;
-}
-
-int16_t djWaveformAnalyzerGraphicItemUniqueIdGet(int16_t nRecorder, int16_t nType, int16_t nIndex, int16_t *nUniqueId)
-{
-	return 0;
-}
-
-int16_t djWaveformAnalyzerGraphicItemVertPositionGet(int16_t nRecorder, int16_t nUniqueID, int32_t *nPosInPerc)
-{
-	return 0;
-}
-
-int16_t djWaveformAnalyzerGraphicItemVertPositionSet(int16_t nRecorder, int16_t nUniqueID, int32_t nPosInPerc)
-{
-	return 0;
-}
-
-int16_t djWaveformAnalyzerGraphicItemVerticalLineAddEx(int16_t nRecorder, const char *strFriendlyName, const char *strDescription, int32_t nPositionInMs, WANALYZER_VERTICAL_LINE_DLL *nValue)
-{
-	return 0;
-}
-
-int16_t djWaveformAnalyzerGraphicItemVerticalLineGetParamsEx(int16_t nRecorder, int16_t nUniqueID, WANALYZER_VERTICAL_LINE_DLL *nValue)
-{
-	return 0;
-}
-
-int16_t djWaveformAnalyzerGraphicItemVerticalLineSetParamsEx(int16_t nRecorder, int16_t nUniqueID, WANALYZER_VERTICAL_LINE_DLL *nValue)
-{
-	return 0;
-}
-
-int16_t djWaveformAnalyzerGraphicItemWaveRangeAddEx(int16_t nRecorder, const char *strFriendlyName, const char *strDescription, int32_t nStartPosInMs, int32_t nEndPosInMs, WANALYZER_WAVE_RANGE_DLL *nValue)
-{
-	return 0;
-}
-
-int16_t djWaveformAnalyzerGraphicItemWaveRangeGetParamsEx(int16_t nRecorder, int16_t nUniqueID, WANALYZER_WAVE_RANGE_DLL *nValue)
-{
-	return 0;
-}
-
-int16_t djWaveformAnalyzerGraphicItemWaveRangeSetParamsEx(int16_t nRecorder, int16_t nUniqueID, WANALYZER_WAVE_RANGE_DLL *nValue)
-{
-	return 0;
-}
-
-int16_t djWaveformAnalyzerGraphicItemsCountGet(int16_t nRecorder, int16_t nType, int16_t *nCount)
-{
-	return 0;
-}
-
-int16_t djWaveformAnalyzerGraphicItemsLoad(int16_t nRecorder, const char *strPathname)
-{
-	return 0;
-}
-
-int16_t djWaveformAnalyzerGraphicItemsLoadFromBuffer(int16_t nRecorder, uint8_t *buf, int32_t nBufLength)
-{
-	return 0;
-}
-
-int16_t djWaveformAnalyzerGraphicItemsMaskSet(int16_t nRecorder, int32_t nGraphicItemsMask)
-{
-	return 0;
-}
-
-int16_t djWaveformAnalyzerGraphicItemsSave(int16_t nRecorder, const char *strPathname)
-{
-	return 0;
+	DISP(d, nRecorder);
+	d->logarithmic = value != 0;
+	return ERR_NOERROR;
+}
+
+/* each band, linear or logarithmic in frequency up to half the rate, holds the highest magnitude of its bins:
+   0..32767, a full-scale sine reaching 32767 */
+int16_t djGetSpectrumTable(int16_t nRecorder, int16_t *tableValues, uint32_t nTableLength)
+{
+	enum { N = 2048 };
+	static double re[N], im[N];
+	recorder_t *r = rec_get(nRecorder);
+	int rate;
+	DISP(d, nRecorder);
+	if (!d->fbk[FBK_SPECTRUM].created) return ERR_FEEDBACK_NOT_CREATED;
+	if (!tableValues) return ERR_VALUE_OUT_OF_RANGE;
+	memset(re, 0, sizeof re);
+	memset(im, 0, sizeof im);
+	pthread_mutex_lock(&r->lock);
+	rate = r->pcm ? r->rate : 0;
+	if (rate) {
+		int64_t from = r->frames > N ? r->frames - N : 0;
+		for (int64_t i = from; i < r->frames; i++) {
+			double v = 0;
+			for (int c = 0; c < r->channels; c++) v += r->pcm[i * r->channels + c];
+			re[i - from] = v / r->channels * (0.5 - 0.5 * cos(2 * M_PI * (i - from) / (N - 1)));
+		}
+	}
+	pthread_mutex_unlock(&r->lock);
+	fft(re, im, N);
+	for (uint32_t b = 0; b < nTableLength; b++) {
+		double lo, hi, m = 0, ny = rate / 2.0;
+		int k0, k1;
+		tableValues[b] = 0;
+		if (b >= (uint32_t)d->bands || !rate) continue;
+		lo = d->logarithmic ? 20 * pow(ny / 20, (double)b / d->bands) : ny * b / d->bands;
+		hi = d->logarithmic ? 20 * pow(ny / 20, (double)(b + 1) / d->bands) : ny * (b + 1) / d->bands;
+		k0 = (int)ceil(lo * N / rate);
+		k1 = (int)ceil(hi * N / rate);
+		if (k1 <= k0) k1 = (k0 = (int)lrint((lo + hi) / 2 * N / rate)) + 1;
+		for (int k = k0; k < k1 && k <= N / 2; k++) m = fmax(m, hypot(re[k], im[k]));
+		m = m / (N / 4) * 32767;
+		tableValues[b] = (int16_t)(m > 32767 ? 32767 : m);
+	}
+	return ERR_NOERROR;
 }
 
-int16_t djWaveformAnalyzerGraphicItemsTypeRemove(int16_t nRecorder, int16_t nType)
-{
-	return 0;
-}
+/* --- enhanced spectrum --- */
 
-int16_t djWaveformAnalyzerGraphicItemsTypeShow(int16_t nRecorder, int16_t nType, int32_t bShow)
-{
-	return 0;
-}
+#define SE_SETTINGS(name, type, field) \
+	int16_t djSpectrumEnhGet##name##Settings(int16_t nRecorder, type *settingsDll) { DISP(d, nRecorder); if (settingsDll) *settingsDll = d->field; return ERR_NOERROR; } \
+	int16_t djSpectrumEnhSet##name##Settings(int16_t nRecorder, type *settingsDll) { DISP(d, nRecorder); if (!settingsDll) return ERR_VALUE_OUT_OF_RANGE; d->field = *settingsDll; return ERR_NOERROR; }
 
-int16_t djWaveformAnalyzerInfoGet(int16_t nRecorder, int32_t *nTotalPeaksDetected, float *fPeakDurationInMs, int32_t *nMaxPeakLeft, int32_t *nMaxPeakRight)
-{
-	return 0;
-}
+SE_SETTINGS(General, SPECTR_ENH_GENERAL_SETTINGS_DLL, se_gen)
+SE_SETTINGS(Wave, SPECTR_ENH_WAVE_SETTINGS_DLL, se_wave)
 
-int16_t djWaveformAnalyzerLoadSettings(int16_t nRecorder, const char *strPathname)
+int16_t djSpectrumEnhGetRulersSettings(int16_t nRecorder, SPECTR_ENH_RULERS_SETTINGS_DLL *settingsDll, ADJ_LOGFONT_DLL *fnt, uint16_t *cLogFontName, int32_t *nTmpLength)
 {
-	return 0;
+	DISP(d, nRecorder);
+	if (settingsDll) *settingsDll = d->se_rul;
+	disp_font_get(&d->se_font, fnt, cLogFontName, nTmpLength);
+	return ERR_NOERROR;
 }
 
-int16_t djWaveformAnalyzerLoadSettingsFromBuffer(int16_t nRecorder, uint8_t *buf, int32_t nBufLength)
+int16_t djSpectrumEnhSetRulersSettings(int16_t nRecorder, SPECTR_ENH_RULERS_SETTINGS_DLL *settingsDll, int32_t hFontText)
 {
-	return 0;
+	DISP(d, nRecorder);
+	if (!settingsDll) return ERR_VALUE_OUT_OF_RANGE;
+	d->se_rul = *settingsDll;
+	disp_font_from_handle(&d->se_font, hFontText);
+	return ERR_NOERROR;
 }
 
-int16_t djWaveformAnalyzerMouseActionRectangleGet(int16_t nRecorder, int32_t xPos, int32_t yPos, int16_t *nValue)
+int16_t djSpectrumEnhMove(int16_t nRecorder, int32_t nLeft, int32_t nTop, int32_t nWidth, int32_t nHeight)
 {
-	return 0;
+	DISP(d, nRecorder);
+	fbk_t *f = &d->fbk[FBK_SPECTR_ENH];
+	if (!f->created) return ERR_FEEDBACK_NOT_CREATED;
+	if (nWidth < 0 || nHeight < 0) return ERR_VALUE_OUT_OF_RANGE;
+	f->left = nLeft; f->top = nTop; f->width = nWidth; f->height = nHeight;
+	return ERR_NOERROR;
 }
 
-int16_t djWaveformAnalyzerMove(int16_t nRecorder, int32_t nLeft, int32_t nTop, int32_t nWidth, int32_t nHeight)
-{
-	return 0;
-}
+/* --- graphic bars: windows of their own, named by handles --- */
 
-int16_t djWaveformAnalyzerRefresh(int16_t nRecorder)
-{
-	return 0;
-}
+#define MAX_BARS 64
+#define BAR_BASE 0x6100
 
-int16_t djWaveformAnalyzerSaveSettings(int16_t nRecorder, const char *strPathname)
-{
-	return 0;
-}
+typedef struct {
+	int used, shown;
+	int32_t parent, left, top, width, height, parent_color, value, min, max;
+	int16_t border_width;
+	int32_t border_color;
+	GRAPHIC_BAR_SETTINGS_DLL set;
+} bar_t;
 
-int16_t djWaveformAnalyzerScroll(int16_t nRecorder, int32_t nPixels)
-{
-	return 0;
-}
+static bar_t g_bars[MAX_BARS];
 
-int16_t djWaveformAnalyzerSetBackPictureFromFile(int16_t nRecorder, const char *strPathname, int16_t nMode)
+static bar_t *bar_get(int32_t h)
 {
-	return 0;
+	int i = h - BAR_BASE;
+	return i >= 0 && i < MAX_BARS && g_bars[i].used ? &g_bars[i] : NULL;
 }
 
-int16_t djWaveformAnalyzerSetBackPictureFromHandle(int16_t nRecorder, int32_t hBitmap, int16_t nMode)
-{
-	return 0;
-}
+#define BAR(b, h) bar_t *b = bar_get(h); if (!b) return ERR_INVALID_WINDOW
 
-int16_t djWaveformAnalyzerSetCursors(int16_t nRecorder, int16_t nCursorMode, intptr_t hCursorResize, intptr_t hCursorPan)
+intptr_t djGraphicBarCreateDotNet(int32_t hWndParent, int32_t nValue, int32_t nLeft, int32_t nTop, int32_t nWidth, int32_t nHeight, int32_t nColorVB)
 {
+	if (!hWndParent || nWidth < 0 || nHeight < 0) return 0;
+	for (int i = 0; i < MAX_BARS; i++) {
+		if (g_bars[i].used) continue;
+		g_bars[i] = (bar_t){ 1, 1, hWndParent, nLeft, nTop, nWidth, nHeight, nColorVB, 0, 0, 100, 0, -1,
+			{ 0, 1, 0, 0, 0x00ff00, 0x0000ff, 0x000000, 0 } };
+		g_bars[i].value = nValue < 0 ? 0 : nValue > 100 ? 100 : nValue;
+		return BAR_BASE + i;
+	}
 	return 0;
 }
 
-int16_t djWaveformAnalyzerSetDisplayRange(int16_t nRecorder, int32_t nBeginPosInMs, int32_t nEndPosInMs)
-{
-	return 0;
-}
+int16_t djGraphicBarDestroy(int32_t hWndGraphicBar) { BAR(b, hWndGraphicBar); b->used = 0; return ERR_NOERROR; }
+int16_t djGraphicBarRefresh(int32_t hWndGraphicBar) { BAR(b, hWndGraphicBar); return ERR_NOERROR; }
+int16_t djGraphicBarShow(int32_t hWndGraphicBar, int32_t bShow) { BAR(b, hWndGraphicBar); b->shown = bShow != 0; return ERR_NOERROR; }
 
-int16_t djWaveformAnalyzerSetEmptySettings(int16_t nRecorder, int32_t nDurationMs, int16_t nChannels)
+/* the engine can't tell which control made a bar: all of them go with it */
+int16_t djGraphicBarsDestroyFromCtrl(intptr_t hCtrlHandle)
 {
-	return 0;
+	for (int i = 0; i < MAX_BARS; i++) g_bars[i].used = 0;
+	return ERR_NOERROR;
 }
 
-int16_t djWaveformAnalyzerSetGeneralSettings(int16_t nRecorder, WANALYZER_GENERAL_SETTINGS_DLL *nValue)
+int16_t djGraphicBarGetRange(int32_t hWndGraphicBar, int32_t *nMinValue, int32_t *nMaxValue)
 {
-	return 0;
+	BAR(b, hWndGraphicBar);
+	if (nMinValue) *nMinValue = b->min;
+	if (nMaxValue) *nMaxValue = b->max;
+	return ERR_NOERROR;
 }
 
-int16_t djWaveformAnalyzerSetPlaybackLineWidth(int16_t nRecorder, int16_t nWidthInPixels)
+/* a new range keeps the value within it */
+int16_t djGraphicBarSetRange(int32_t hWndGraphicBar, int32_t nMinValue, int32_t nMaxValue)
 {
-	return 0;
+	BAR(b, hWndGraphicBar);
+	if (nMinValue >= nMaxValue) return ERR_VALUE_OUT_OF_RANGE;
+	b->min = nMinValue;
+	b->max = nMaxValue;
+	b->value = b->value < nMinValue ? nMinValue : b->value > nMaxValue ? nMaxValue : b->value;
+	return ERR_NOERROR;
 }
 
-int16_t djWaveformAnalyzerSetPositionLineWidth(int16_t nRecorder, int16_t nWidthInPixels)
+int16_t djGraphicBarGetValue(int32_t hWndGraphicBar, int32_t *nValue)
 {
-	return 0;
+	BAR(b, hWndGraphicBar);
+	if (nValue) *nValue = b->value;
+	return ERR_NOERROR;
 }
 
-int16_t djWaveformAnalyzerSetRulersSettings(int16_t nRecorder, WANALYZER_RULERS_SETTINGS_DLL *nValue, int32_t hFontText)
+int16_t djGraphicBarSetValue(int32_t hWndGraphicBar, int32_t nValue)
 {
-	return 0;
+	BAR(b, hWndGraphicBar);
+	if (nValue < b->min || nValue > b->max) return ERR_VALUE_OUT_OF_RANGE;
+	b->value = nValue;
+	return ERR_NOERROR;
 }
 
-int16_t djWaveformAnalyzerSetScrollbarsSettings(int16_t nRecorder, WANALYZER_SCROLLBARS_SETTINGS_DLL *nValue)
+int16_t djGraphicBarGetSettings(int32_t hWndGraphicBar, GRAPHIC_BAR_SETTINGS_DLL *modif)
 {
-	return 0;
+	BAR(b, hWndGraphicBar);
+	if (modif) *modif = b->set;
+	return ERR_NOERROR;
 }
 
-int16_t djWaveformAnalyzerSetSelection(int16_t nRecorder, int32_t bSelectionAvailable, int32_t nBeginPosInMs, int32_t nEndPosInMs)
+int16_t djGraphicBarSetSettings(int32_t hWndGraphicBar, GRAPHIC_BAR_SETTINGS_DLL *modif)
 {
-	return 0;
+	BAR(b, hWndGraphicBar);
+	if (!modif) return ERR_VALUE_OUT_OF_RANGE;
+	b->set = *modif;
+	return ERR_NOERROR;
 }
 
-int16_t djWaveformAnalyzerSetVerticalZoomFactor(int16_t nRecorder, int16_t nZoomPercentage)
+int16_t djGraphicBarMove(int32_t hWndGraphicBar, int32_t nLeft, int32_t nTop, int32_t nWidth, int32_t nHeight)
 {
-	return 0;
+	BAR(b, hWndGraphicBar);
+	if (nWidth < 0 || nHeight < 0) return ERR_VALUE_OUT_OF_RANGE;
+	b->left = nLeft; b->top = nTop; b->width = nWidth; b->height = nHeight;
+	return ERR_NOERROR;
 }
 
-int16_t djWaveformAnalyzerSetWaveSettings(int16_t nRecorder, WANALYZER_WAVEFORM_SETTINGS_DLL *nValue)
+int16_t djGraphicBarSetFlatBorder(int32_t hWndGraphicBar, int16_t nWidth, int32_t nColor)
 {
-	return 0;
+	BAR(b, hWndGraphicBar);
+	if (nWidth < 0) return ERR_VALUE_OUT_OF_RANGE;
+	b->border_width = nWidth;
+	b->border_color = nColor;
+	return ERR_NOERROR;
 }
 
-int16_t djWaveformAnalyzerShow(int16_t nRecorder, int32_t bShow)
-{
-	return 0;
-}
+/* --- waveform scrollers: windows of a recorder, named by handles --- */
 
-int16_t djWaveformAnalyzerSnapshotWindowSaveToFile(int16_t nRecorder, const char *strPathname, int16_t nFormat, int32_t nFormatParameter)
-{
-	return 0;
-}
+#define MAX_SCROLLERS 32
+#define SCROLLER_BASE 0x6200
 
-int16_t djWaveformAnalyzerViewModeGet(int16_t nRecorder, int16_t *nValue)
-{
-	return 0;
-}
+typedef struct {
+	int used, shown, rec;
+	intptr_t parent;
+	int32_t left, top, width, height, parent_color, duration, playback_on_scroll;
+	int16_t sensitivity, picture_mode;
+	char *picture;
+	int32_t hpicture;
+	WSCROLLER_SETTINGS_DLL set;
+} scroller_t;
 
-int16_t djWaveformAnalyzerViewModeSet(int16_t nRecorder, int16_t nMode)
-{
-	return 0;
-}
+static scroller_t g_scrollers[MAX_SCROLLERS];
 
-int16_t djWaveformAnalyzerZoom(int16_t nRecorder, int32_t nValue)
+static scroller_t *scroller_get(intptr_t h)
 {
-	return 0;
+	intptr_t i = h - SCROLLER_BASE;
+	return i >= 0 && i < MAX_SCROLLERS && g_scrollers[i].used && rec_get(g_scrollers[i].rec) ? &g_scrollers[i] : NULL;
 }
 
-int16_t djWaveformAnalyzerZoomToFullSound(int16_t nRecorder)
+static void scrollers_drop(int rec)
 {
-	return 0;
+	for (int i = 0; i < MAX_SCROLLERS; i++) if (g_scrollers[i].rec == rec) g_scrollers[i].used = 0;
 }
 
-int16_t djWaveformAnalyzerZoomToSelection(int16_t nRecorder, int32_t bRemoveSelectionAfterZoom)
-{
-	return 0;
-}
+#define SCROLLER(s, h) scroller_t *s = scroller_get(h); if (!s) return ERR_INVALID_WINDOW
 
 intptr_t djWaveformScrollerCreateDotNet(int16_t nRecorder, intptr_t hWndParent, int32_t nLeft, int32_t nTop, int32_t nWidth, int32_t nHeight, int32_t iCol)
 {
+	recorder_t *r = rec_get(nRecorder);
+	if (!r || !hWndParent || nWidth < 0 || nHeight < 0) return 0;
+	for (int i = 0; i < MAX_SCROLLERS; i++) {
+		scroller_t *s = &g_scrollers[i];
+		if (s->used && rec_get(s->rec)) continue;
+		free(s->picture);
+		*s = (scroller_t){ 1, 1, rec_index(r), hWndParent, nLeft, nTop, nWidth, nHeight, iCol, 5000, 0, 5, 0, NULL, 0,
+			{ 0, 0x00ff00, 0x008000, 100, 0x000000, 0, 1, 0xffffff, 0x808080, 1, 0, 1, 0, 0, 0, 0, 0, 2, 1.0f } };
+		return SCROLLER_BASE + i;
+	}
 	return 0;
 }
 
-int16_t djWaveformScrollerDestroy(intptr_t hWndWaveformScroller)
+int16_t djWaveformScrollerDestroy(intptr_t hWndWaveformScroller) { SCROLLER(s, hWndWaveformScroller); s->used = 0; return ERR_NOERROR; }
+int16_t djWaveformScrollerRefresh(intptr_t hWndWaveformScroller) { SCROLLER(s, hWndWaveformScroller); return ERR_NOERROR; }
+int16_t djWaveformScrollerShow(intptr_t hWndWaveformScroller, int32_t bShow) { SCROLLER(s, hWndWaveformScroller); s->shown = bShow != 0; return ERR_NOERROR; }
+
+int16_t djWaveformScrollerMove(intptr_t hWndWaveformScroller, int32_t nLeft, int32_t nTop, int32_t nWidth, int32_t nHeight)
 {
-	return 0;
+	SCROLLER(s, hWndWaveformScroller);
+	if (nWidth < 0 || nHeight < 0) return ERR_VALUE_OUT_OF_RANGE;
+	s->left = nLeft; s->top = nTop; s->width = nWidth; s->height = nHeight;
+	return ERR_NOERROR;
 }
 
 int16_t djWaveformScrollerGetDisplayDuration(intptr_t hWndWaveformScroller, int32_t *nLengthInMs)
 {
-	return 0;
-}
-
-int16_t djWaveformScrollerMove(intptr_t hWndWaveformScroller, int32_t nLeft, int32_t nTop, int32_t nWidth, int32_t nHeight)
-{
-	return 0;
-}
-
-int16_t djWaveformScrollerPlaybackOnScrollEnable(intptr_t hWndWaveformScroller, int32_t bEnable, int16_t nScrollSensitivity)
-{
-	return 0;
-}
-
-int16_t djWaveformScrollerPlaybackOnScrollInfoGet(intptr_t hWndWaveformScroller, int32_t *bEnable, int16_t *nSensitivity)
-{
-	return 0;
-}
-
-int16_t djWaveformScrollerRefresh(intptr_t hWndWaveformScroller)
-{
-	return 0;
-}
-
-int16_t djWaveformScrollerSetBackPictureFromFile(intptr_t hWndWaveformScroller, const char *strPathname, int16_t nMode)
-{
-	return 0;
-}
-
-int16_t djWaveformScrollerSetBackPictureFromHandle(intptr_t hWndWaveformScroller, int32_t hBitmap, int16_t nMode)
-{
-	return 0;
+	SCROLLER(s, hWndWaveformScroller);
+	if (nLengthInMs) *nLengthInMs = s->duration;
+	return ERR_NOERROR;
 }
 
 int16_t djWaveformScrollerSetDisplayDuration(intptr_t hWndWaveformScroller, int32_t nLengthInMs)
 {
-	return 0;
+	SCROLLER(s, hWndWaveformScroller);
+	if (nLengthInMs <= 0) return ERR_VALUE_OUT_OF_RANGE;
+	s->duration = nLengthInMs;
+	return ERR_NOERROR;
 }
 
 int16_t djWaveformScrollerSettingsGet(intptr_t hWndWaveformScroller, WSCROLLER_SETTINGS_DLL *wAudioOptions)
 {
-	return 0;
+	SCROLLER(s, hWndWaveformScroller);
+	if (wAudioOptions) *wAudioOptions = s->set;
+	return ERR_NOERROR;
 }
 
 int16_t djWaveformScrollerSettingsSet(intptr_t hWndWaveformScroller, WSCROLLER_SETTINGS_DLL *wAudioOptions)
 {
-	return 0;
+	SCROLLER(s, hWndWaveformScroller);
+	if (!wAudioOptions || wAudioOptions->fVerticalZoomFactor <= 0) return ERR_VALUE_OUT_OF_RANGE;
+	s->set = *wAudioOptions;
+	return ERR_NOERROR;
 }
 
-int16_t djWaveformScrollerShow(intptr_t hWndWaveformScroller, int32_t bShow)
+int16_t djWaveformScrollerPlaybackOnScrollEnable(intptr_t hWndWaveformScroller, int32_t bEnable, int16_t nScrollSensitivity)
 {
-	return 0;
+	SCROLLER(s, hWndWaveformScroller);
+	if (nScrollSensitivity < 0) return ERR_VALUE_OUT_OF_RANGE;
+	s->playback_on_scroll = bEnable != 0;
+	s->sensitivity = nScrollSensitivity;
+	return ERR_NOERROR;
 }
 
+int16_t djWaveformScrollerPlaybackOnScrollInfoGet(intptr_t hWndWaveformScroller, int32_t *bEnable, int16_t *nSensitivity)
+{
+	SCROLLER(s, hWndWaveformScroller);
+	if (bEnable) *bEnable = s->playback_on_scroll;
+	if (nSensitivity) *nSensitivity = s->sensitivity;
+	return ERR_NOERROR;
+}
+
+int16_t djWaveformScrollerSetBackPictureFromFile(intptr_t hWndWaveformScroller, const char *strPathname, int16_t nMode)
+{
+	SCROLLER(s, hWndWaveformScroller);
+	int err = disp_picture(&s->picture, strPathname);
+	if (!err) { s->hpicture = 0; s->picture_mode = nMode; }
+	return err;
+}
+
+int16_t djWaveformScrollerSetBackPictureFromHandle(intptr_t hWndWaveformScroller, int32_t hBitmap, int16_t nMode)
+{
+	SCROLLER(s, hWndWaveformScroller);
+	free(s->picture);
+	s->picture = NULL;
+	s->hpicture = hBitmap;
+	s->picture_mode = nMode;
+	return ERR_NOERROR;
+}
