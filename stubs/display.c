@@ -104,7 +104,6 @@ static disp_t *disp_of(int16_t nRecorder)
 
 static int16_t feedback_create(int16_t nRecorder, int16_t nType, intptr_t hWnd, int32_t l, int32_t t, int32_t w, int32_t h)
 {
-	static int polling;
 	DISP(d, nRecorder);
 	if (nType < 0 || nType >= FBK_COUNT) return ERR_VALUE_OUT_OF_RANGE;
 	if (nType == FBK_INTERNAL_RECORDER) {
@@ -112,7 +111,7 @@ static int16_t feedback_create(int16_t nRecorder, int16_t nType, intptr_t hWnd, 
 		disp_reset(d);
 		wa_reset(d - g_disp);
 		scrollers_drop(d - g_disp);
-		if (!polling++) engine_add_poller(disp_poll);
+		engine_add_poller(disp_poll);
 	} else if (!hWnd && nType != FBK_SPECTRUM) return ERR_INVALID_WINDOW;
 	else if (d->fbk[nType].created) return ERR_FEEDBACK_ALREADY_AVAILABLE;
 	d->fbk[nType] = (fbk_t){ 1, 1, hWnd, l, t, w, h, NULL, 0 };

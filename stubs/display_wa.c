@@ -3,6 +3,7 @@
  * items are kept, read back, saved and loaded. Its window draws nothing; the bitmaps it is asked for are drawn from the
  * peaks and written as BMP or PNG files, or kept in memory as a DIB. */
 #include "display.h"
+#include <math.h>
 #include <stdio.h>
 #include <stddef.h>
 
@@ -269,8 +270,8 @@ int16_t djGetSoundWaveformPeakLevelsForRange(int16_t nRecorder, int16_t nChannel
 	if (nChannel < 0 || nChannel >= a->channels || nBufferLength < 0) return ERR_VALUE_OUT_OF_RANGE;
 	for (int64_t i = 0; i < np && i < nBufferLength; i++) {
 		int lo = a->pmin[(p0 + i) * a->channels + nChannel], hi = a->pmax[(p0 + i) * a->channels + nChannel];
-		if (pBufferMin) pBufferMin[i] = (int16_t)(bValueInPerc ? lo * 100 / 32767 : lo);
-		if (pBufferMax) pBufferMax[i] = (int16_t)(bValueInPerc ? hi * 100 / 32767 : hi);
+		if (pBufferMin) pBufferMin[i] = (int16_t)(bValueInPerc ? lrint(lo * 100.0 / 32767) : lo);
+		if (pBufferMax) pBufferMax[i] = (int16_t)(bValueInPerc ? lrint(hi * 100.0 / 32767) : hi);
 	}
 	return ERR_NOERROR;
 }
@@ -514,6 +515,7 @@ static void render(wa_t *a, pic_t *p, int x0, int y0, int w, int h, int32_t b, i
 	double msx = (double)(e - b) / w;
 	p->cx = x0; p->cy = y0; p->cw = w; p->ch = h;
 	fill(p, x0, y0, w, h, a->wave.colorWaveBackground);
+	if (e <= b) return;
 	for (int i = 0; i < a->nitems; i++) {
 		item_t *t = &a->items[i];
 		if (t->shown && t->type == GI_RANGE && (a->mask & 4))
@@ -886,7 +888,8 @@ int16_t djWaveformAnalyzerZoom(int16_t nRecorder, int32_t nValue)
 	d = dur(a);
 	least = (int32_t)((int64_t)w * 1000 / a->rate) > 1 ? (int32_t)((int64_t)w * 1000 / a->rate) : 1;
 	width = (int32_t)(nValue ? (a->end - a->begin) * f : (a->end - a->begin) / f);
-	width = width < least ? least : width > d ? d : width;
+	width = width < least ? least : width;
+	width = width > d ? d : width;
 	c = (a->begin + a->end) / 2 - width / 2;
 	c = c < 0 ? 0 : c + width > d ? d - width : c;
 	view_set(a, c, c + width);
