@@ -193,6 +193,7 @@ int16_t djDotNetExit(void)
 char *djGetVersion(void) { return strdup(ENGINE_VERSION); }
 int32_t djGetInternalBuild(void) { return ENGINE_BUILD; }
 int16_t djGetLastError(void) { return (int16_t)g_last_error; }
+int fail0(int err) { g_last_error = err; return 0; }
 
 int16_t djSetFolderForTempFiles(const char *strPath)
 {

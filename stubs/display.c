@@ -386,7 +386,8 @@ static bar_t *bar_get(int32_t h)
 
 intptr_t djGraphicBarCreateDotNet(int32_t hWndParent, int32_t nValue, int32_t nLeft, int32_t nTop, int32_t nWidth, int32_t nHeight, int32_t nColorVB)
 {
-	if (!hWndParent || nWidth < 0 || nHeight < 0) return 0;
+	if (!hWndParent) return fail0(ERR_INVALID_WINDOW);
+	if (nWidth < 0 || nHeight < 0) return fail0(ERR_VALUE_OUT_OF_RANGE);
 	for (int i = 0; i < MAX_BARS; i++) {
 		if (g_bars[i].used) continue;
 		g_bars[i] = (bar_t){ 1, 1, hWndParent, nLeft, nTop, nWidth, nHeight, nColorVB, 0, 0, 100, 0, -1,
@@ -394,7 +395,7 @@ intptr_t djGraphicBarCreateDotNet(int32_t hWndParent, int32_t nValue, int32_t nL
 		g_bars[i].value = nValue < 0 ? 0 : nValue > 100 ? 100 : nValue;
 		return BAR_BASE + i;
 	}
-	return 0;
+	return fail0(ERR_NOT_ENOUGH_MEMORY);
 }
 
 int16_t djGraphicBarDestroy(int32_t hWndGraphicBar) { BAR(b, hWndGraphicBar); b->used = 0; return ERR_NOERROR; }
@@ -507,7 +508,9 @@ static void scrollers_drop(int rec)
 intptr_t djWaveformScrollerCreateDotNet(int16_t nRecorder, intptr_t hWndParent, int32_t nLeft, int32_t nTop, int32_t nWidth, int32_t nHeight, int32_t iCol)
 {
 	recorder_t *r = rec_get(nRecorder);
-	if (!r || !hWndParent || nWidth < 0 || nHeight < 0) return 0;
+	if (!r) return fail0(ERR_INVALID_RECORDER);
+	if (!hWndParent) return fail0(ERR_INVALID_WINDOW);
+	if (nWidth < 0 || nHeight < 0) return fail0(ERR_VALUE_OUT_OF_RANGE);
 	for (int i = 0; i < MAX_SCROLLERS; i++) {
 		scroller_t *s = &g_scrollers[i];
 		if (s->used && rec_get(s->rec)) continue;
@@ -516,7 +519,7 @@ intptr_t djWaveformScrollerCreateDotNet(int16_t nRecorder, intptr_t hWndParent, 
 			{ 0, 0x00ff00, 0x008000, 100, 0x000000, 0, 1, 0xffffff, 0x808080, 1, 0, 1, 0, 0, 0, 0, 0, 2, 1.0f } };
 		return SCROLLER_BASE + i;
 	}
-	return 0;
+	return fail0(ERR_NOT_ENOUGH_MEMORY);
 }
 
 int16_t djWaveformScrollerDestroy(intptr_t hWndWaveformScroller) { SCROLLER(s, hWndWaveformScroller); s->used = 0; return ERR_NOERROR; }

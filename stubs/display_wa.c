@@ -1033,7 +1033,8 @@ static int16_t item_add(int16_t nRecorder, int type, const char *name, const cha
 {
 	wa_t *a = wa_of(nRecorder);
 	item_t *t;
-	if (!a || !params || s < 0 || e < s) return 0;
+	if (!a) return fail0(ERR_INVALID_RECORDER);
+	if (!params || s < 0 || e < s) return fail0(ERR_INVALID_POSITION);
 	a->items = realloc(a->items, (a->nitems + 1) * sizeof *a->items);
 	t = memset(&a->items[a->nitems++], 0, sizeof *t);
 	t->id = a->next_id++;
@@ -1054,7 +1055,7 @@ int16_t djWaveformAnalyzerGraphicItemVerticalLineAddEx(int16_t nRecorder, const 
 
 int16_t djWaveformAnalyzerGraphicItemHorizontalLineAddEx(int16_t nRecorder, const char *strFriendlyName, const char *strDescription, int32_t nStartPosInMs, int32_t nEndPosInMs, WANALYZER_HORIZONTAL_LINE_DLL *nValue)
 {
-	if (nValue && (nValue->nVertPosInPerc < 0 || nValue->nVertPosInPerc > 100)) return 0;
+	if (nValue && (nValue->nVertPosInPerc < 0 || nValue->nVertPosInPerc > 100)) return fail0(ERR_VALUE_OUT_OF_RANGE);
 	return item_add(nRecorder, GI_HLINE, strFriendlyName, strDescription, nStartPosInMs, nEndPosInMs, nValue, sizeof *nValue);
 }
 

@@ -82,6 +82,9 @@ void put_wstr(uint16_t *buf, int32_t len, const char *utf8);
 char *w2u(const uint16_t *w); /* malloc-ed UTF-8 copy, "" for NULL */
 int64_t now_ms(void);
 
+/* keeps err as the engine's last error (GetLastError) and answers 0, the answer of a failed create or add */
+int fail0(int err);
+
 /* the LOGFONT of a handle made by CreateFontIndirect, NULL when unknown */
 const LOGFONT *font_from_handle(intptr_t hFont);
 

@@ -512,7 +512,9 @@ namespace AudioSoundRecorderApi.Tests
             Assert.Equal(ERR_INVALID_WINDOW, rec.DisplayWaveformAnalyzer.Create(IntPtr.Zero, 0, 0, 10, 10, Color.Black));
             Assert.Equal(ERR_INVALID_WINDOW, rec.DisplayWaveformAnalyzer.Move(0, 0, 10, 10));
             Assert.Equal(IntPtr.Zero, rec.GraphicBarsManager.Create(IntPtr.Zero, 0, 0, 10, 10, Color.Black));
+            Assert.Equal(ERR_INVALID_WINDOW, rec.LastError);
             Assert.Equal(IntPtr.Zero, rec.DisplayWaveformScroller.Create(IntPtr.Zero, 0, 0, 10, 10, Color.Black));
+            Assert.Equal(ERR_INVALID_WINDOW, rec.LastError);
             rec.Dispose();
         }
 
@@ -521,6 +523,8 @@ namespace AudioSoundRecorderApi.Tests
         {
             var rec = TestSound.NewRecorder();
             var wa = rec.DisplayWaveformAnalyzer;
+            Assert.Equal(0, wa.GraphicItemVerticalLineAdd("v", "", -5, new WANALYZER_VERTICAL_LINE()));
+            Assert.Equal(enumErrorCodes.ERR_INVALID_POSITION, rec.LastError);
             short line = wa.GraphicItemHorizontalLineAdd("l", "", 0, 10, new WANALYZER_HORIZONTAL_LINE());
             var vp = new WANALYZER_VERTICAL_LINE();
             int hFont = 0;
