@@ -589,6 +589,7 @@ int16_t djWaveformScrollerPlaybackOnScrollInfoGet(intptr_t hWndWaveformScroller,
 int16_t djWaveformScrollerRefresh(intptr_t hWndWaveformScroller);
 int16_t djWaveformScrollerSetBackPictureFromFile(intptr_t hWndWaveformScroller, const char *strPathname, int16_t nMode);
 int16_t djWaveformScrollerSetBackPictureFromHandle(intptr_t hWndWaveformScroller, int32_t hBitmap, int16_t nMode);
+int16_t djWaveformScrollerSetCursor(intptr_t hWndWaveformScroller, int32_t hCursor);
 int16_t djWaveformScrollerSetDisplayDuration(intptr_t hWndWaveformScroller, int32_t nLengthInMs);
 int16_t djWaveformScrollerSettingsGet(intptr_t hWndWaveformScroller, WSCROLLER_SETTINGS_DLL *wAudioOptions);
 int16_t djWaveformScrollerSettingsSet(intptr_t hWndWaveformScroller, WSCROLLER_SETTINGS_DLL *wAudioOptions);

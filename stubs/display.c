@@ -541,6 +541,9 @@ int16_t djWaveformScrollerGetDisplayDuration(intptr_t hWndWaveformScroller, int3
 	return ERR_NOERROR;
 }
 
+/* the renderer draws nothing: the mouse cursor over a scroller has nothing to change */
+int16_t djWaveformScrollerSetCursor(intptr_t hWndWaveformScroller, int32_t hCursor) { SCROLLER(s, hWndWaveformScroller); return ERR_NOERROR; }
+
 int16_t djWaveformScrollerSetDisplayDuration(intptr_t hWndWaveformScroller, int32_t nLengthInMs)
 {
 	SCROLLER(s, hWndWaveformScroller);

@@ -468,6 +468,7 @@ namespace AudioSoundRecorderApi.Tests
             Assert.NotEqual(IntPtr.Zero, h);
             int length = 0;
             Ok(ws.SetViewLength(h, 3000));
+            Ok(ws.SetCursor(h, new IntPtr(77))); // the cursor leaves the view alone
             ws.GetViewLength(h, ref length);
             Assert.Equal(3000, length);
             Assert.Equal(ERR_VALUE_OUT_OF_RANGE, ws.SetViewLength(h, 0));

@@ -93,7 +93,7 @@ namespace AudioSoundRecorderApi
 
 		public enumErrorCodes SetCursor(IntPtr hWndWaveformScroller, IntPtr hCursor)
 			{
-			m_recorder.m_errorLast = (enumErrorCodes)m_recorder.DJ.WaveformScrollerSetDisplayDuration(hWndWaveformScroller, (System.Int32)hCursor);
+			m_recorder.m_errorLast = (enumErrorCodes)m_recorder.DJ.WaveformScrollerSetCursor(hWndWaveformScroller, (System.Int32)hCursor);
 			return (m_recorder.m_errorLast);
 			}
 

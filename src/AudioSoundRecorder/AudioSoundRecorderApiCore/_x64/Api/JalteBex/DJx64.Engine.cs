@@ -550,6 +550,7 @@ namespace JalteBex
 		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djWaveformScrollerRefresh(IntPtr hWndWaveformScroller);
 		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djWaveformScrollerSetBackPictureFromFile(IntPtr hWndWaveformScroller, string strPathname, Int16 nMode);
 		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djWaveformScrollerSetBackPictureFromHandle(IntPtr hWndWaveformScroller, Int32 hBitmap, Int16 nMode);
+		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djWaveformScrollerSetCursor(IntPtr hWndWaveformScroller, Int32 hCursor);
 		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djWaveformScrollerSetDisplayDuration(IntPtr hWndWaveformScroller, Int32 nLengthInMs);
 		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djWaveformScrollerSettingsGet(IntPtr hWndWaveformScroller, ref WSCROLLER_SETTINGS_DLL wAudioOptions);
 		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djWaveformScrollerSettingsSet(IntPtr hWndWaveformScroller, ref WSCROLLER_SETTINGS_DLL wAudioOptions);
@@ -3277,6 +3278,11 @@ namespace JalteBex
 		public Int16 WaveformScrollerSetBackPictureFromHandle(IntPtr hWndWaveformScroller, Int32 hBitmap, Int16 nMode)
 		{
 			return djWaveformScrollerSetBackPictureFromHandle(hWndWaveformScroller, hBitmap, nMode);
+		}
+
+		public Int16 WaveformScrollerSetCursor(IntPtr hWndWaveformScroller, Int32 hCursor)
+		{
+			return djWaveformScrollerSetCursor(hWndWaveformScroller, hCursor);
 		}
 
 		public Int16 WaveformScrollerSetDisplayDuration(IntPtr hWndWaveformScroller, Int32 nLengthInMs)

@@ -601,6 +601,7 @@ namespace JalteBex
 		Int16 WaveformScrollerRefresh(IntPtr hWndWaveformScroller);
 		Int16 WaveformScrollerSetBackPictureFromFile(IntPtr hWndWaveformScroller, string strPathname, Int16 nMode);
 		Int16 WaveformScrollerSetBackPictureFromHandle(IntPtr hWndWaveformScroller, Int32 hBitmap, Int16 nMode);
+		Int16 WaveformScrollerSetCursor(IntPtr hWndWaveformScroller, Int32 hCursor);
 		Int16 WaveformScrollerSetDisplayDuration(IntPtr hWndWaveformScroller, Int32 nLengthInMs);
 		Int16 WaveformScrollerSettingsGet(IntPtr hWndWaveformScroller, ref WSCROLLER_SETTINGS_DLL wAudioOptions);
 		Int16 WaveformScrollerSettingsSet(IntPtr hWndWaveformScroller, ref WSCROLLER_SETTINGS_DLL wAudioOptions);
