@@ -1,543 +1,362 @@
-/* Engine stand-in: devices. */
-#include "engine.h"
+/* Engine stand-in: input devices (DirectSound and ASIO, as InitDriversType lists them), their channels, the mixer,
+ * the output devices of the atomic mixing system, and what the device parts share (endpoints, volumes, the stand-in input). */
+#include "devices.h"
+#include <math.h>
+#include <stdio.h>
 
-int16_t djAsioDeviceGetIndexFromInput(int16_t nInputIndex)
-{
-	return 0;
-}
-
-int16_t djAsioDeviceInputChannelAmplifyFactorGet(int16_t nDeviceIndex, int16_t nChannelIndex, float *fFactor)
-{
-	return 0;
-}
-
-int16_t djAsioDeviceInputChannelAmplifyFactorSet(int16_t nDeviceIndex, int16_t nChannelIndex, float fFactor)
-{
-	return 0;
-}
-
-int16_t djAsioDeviceIsStarted(int16_t nDeviceIndex)
-{
-	return 0;
-}
-
-int16_t djAsioDeviceListenInputPause(int16_t nDeviceIndex)
-{
-	return 0;
-}
-
-int16_t djAsioDeviceListenInputResume(int16_t nDeviceIndex)
-{
-	return 0;
-}
-
-int16_t djAsioDeviceListenInputStart(int16_t nDeviceIndex, int16_t nInputChannelFirst, int16_t nOutputChannelFirst, int16_t nTotalChannels)
-{
-	return 0;
-}
-
-int16_t djAsioDeviceRateCurrGet(int16_t nDeviceIndex, int32_t *nRate)
-{
-	return 0;
-}
-
-int16_t djAsioDeviceRateGet(int16_t nDeviceIndex, int32_t nSampleRateIndex, int32_t *nRate)
-{
-	return 0;
-}
-
-int16_t djAsioDeviceRatesCountGet(int16_t nDeviceIndex, int32_t *nCount)
-{
-	return 0;
-}
-
-int16_t djAsioDeviceRecordParamsGet(int16_t nDeviceIndex, int32_t *bPerformMixOnStereoOut, int16_t *nAsioRecordMonoToStereoMode)
-{
-	return 0;
-}
-
-int16_t djAsioDeviceRecordParamsSet(int16_t nDeviceIndex, int32_t bPerformMixOnStereoOut, int16_t nMonoChanToStereoOutMode)
-{
-	return 0;
-}
-
-int16_t djAsioDeviceStart(int16_t nDeviceIndex, int32_t nSampleRate, int16_t nChannelMode, int16_t nOutputChannelFirst)
-{
-	return 0;
-}
-
-int16_t djAsioDeviceStop(int16_t nDeviceIndex)
-{
-	return 0;
-}
-
-int32_t djAsioGetDeviceChannelDescDotNet(int16_t nDeviceIndex, int16_t nChannelIndex, int32_t bInputChannel, uint16_t *chars, uint32_t sz)
-{
-	put_wstr(chars, 0, "");
-	return 0;
-}
-
-float djAsioGetDeviceChannelVolume(int16_t nDeviceIndex, int16_t nChannelIndex, int32_t bInputChannel, int16_t nScaleType)
-{
-	return 0;
-}
-
-int16_t djAsioGetDeviceChannelsCount(int16_t nDeviceIndex, int32_t bInputChannel)
-{
-	return 0;
-}
-
-int32_t djAsioGetDeviceDescDotNet(int16_t nDeviceIndex, uint16_t *chars, uint32_t sz)
-{
-	put_wstr(chars, 0, "");
-	return 0;
-}
-
-int32_t djAsioGetDeviceDriverNameDotNet(int16_t nDeviceIndex, uint16_t *chars, uint32_t sz)
-{
-	put_wstr(chars, 0, "");
-	return 0;
-}
-
-int32_t djAsioGetDeviceLatency(int16_t nDeviceIndex, int32_t bInputChannel)
-{
-	return 0;
-}
-
-float djAsioGetDeviceMasterVolume(int16_t nDeviceIndex, int32_t bInputChannel, int16_t nScaleType)
-{
-	return 0;
-}
-
-int16_t djAsioGetDeviceOutputIndex(int16_t nDeviceIndex)
-{
-	return 0;
-}
-
-int16_t djAsioGetDevicesCount(void)
-{
-	return 0;
-}
-
-int16_t djAsioSetDeviceChannelVolume(int16_t nDeviceIndex, int16_t nChannelIndex, int32_t bInputChannel, float fVolume, int16_t nScaleType)
-{
-	return 0;
-}
-
-int16_t djAsioSetDeviceMasterVolume(int16_t nDeviceIndex, int32_t bInputChannel, float fVolume, int16_t nScaleType)
-{
-	return 0;
-}
-
-int16_t djAsioShowControlPanel(int16_t nDeviceIndex)
-{
-	return 0;
-}
-
-int16_t djChangeOutputDevice(int16_t nRecorder, int16_t nOutputIndex)
-{
-	return 0;
-}
-
-int16_t djCoreAudioDevicesCapturePartChannelCountGet(int32_t nDeviceIndex, int16_t nPartId, int16_t *nChannelsCount)
-{
-	return 0;
-}
-
-int16_t djCoreAudioDevicesCapturePartChannelVolumeGet(int32_t nDeviceIndex, int16_t nPartId, int16_t nChannel, float *fLevelIndB, float *fRangeMinIndB, float *fRangeMaxIndB, float *fSteppingIndB)
-{
-	return 0;
-}
-
-int16_t djCoreAudioDevicesCapturePartChannelVolumeSet(int32_t nDeviceIndex, int16_t nPartId, int16_t nChannel, float fLevelIndB)
-{
-	return 0;
-}
-
-int16_t djCoreAudioDevicesChannelCountGet(int16_t nDataFlow, int32_t nDeviceIndex, int16_t *nChannelsCount)
-{
-	return 0;
-}
-
-int16_t djCoreAudioDevicesChannelVolumeGet(int16_t nDataFlow, int32_t nDeviceIndex, int16_t nChannel, int16_t nScaleType, float *fVolumeLevel)
-{
-	return 0;
-}
-
-int16_t djCoreAudioDevicesChannelVolumeSet(int16_t nDataFlow, int32_t nDeviceIndex, int16_t nChannel, int16_t nScaleType, float fVolumeLevel)
-{
-	return 0;
-}
-
-int16_t djCoreAudioDevicesCountGet(int16_t nDataFlow, int16_t *nDevicesCount)
-{
-	return 0;
-}
-
-int16_t djCoreAudioDevicesDefaultGet(int16_t nDataFlow, int16_t nRole, int32_t *nDeviceIndex)
-{
-	return 0;
-}
-
-int16_t djCoreAudioDevicesDefaultSet(int16_t nDataFlow, int16_t nRole, int32_t nDeviceIndex)
-{
-	return 0;
-}
-
-int32_t djCoreAudioDevicesDescGetDotNet(int16_t nDataFlow, int32_t nDeviceIndex, int16_t nTypeOfName, uint16_t *chars, uint32_t sz)
-{
-	put_wstr(chars, 0, "");
-	return 0;
-}
-
-int16_t djCoreAudioDevicesDisplaySoundApplet(const char *strOptionalParams)
-{
-	return 0;
-}
-
-int16_t djCoreAudioDevicesEnum(int16_t nStateMask)
-{
-	return 0;
-}
-
-int16_t djCoreAudioDevicesFree(void)
-{
-	return 0;
-}
-
-int32_t djCoreAudioDevicesGuidGetDotNet(int16_t nDataFlow, int32_t nDeviceIndex, uint16_t *chars, uint32_t sz)
-{
-	put_wstr(chars, 0, "");
-	return 0;
-}
-
-int16_t djCoreAudioDevicesJackCountGet(int16_t nDataFlow, int32_t nDeviceIndex, int16_t *nJacksCount)
-{
-	return 0;
-}
-
-int16_t djCoreAudioDevicesJackDescriptorGet(int16_t nDataFlow, int32_t nDeviceIndex, int16_t nJackIndex, KSJACK_DESCRIPTION_DLL *descDll)
-{
-	return 0;
-}
-
-int16_t djCoreAudioDevicesMasterVolumeGet(int16_t nDataFlow, int32_t nDeviceIndex, int16_t nScaleType, float *fVolumeLevel, float *fLevelMinIndB, float *fLevelMaxIndB, float *fVolumeIncrementIndB)
-{
-	return 0;
-}
-
-int16_t djCoreAudioDevicesMasterVolumeSet(int16_t nDataFlow, int32_t nDeviceIndex, int16_t nScaleType, float fVolumeLevel)
-{
-	return 0;
-}
-
-int16_t djCoreAudioDevicesMuteGet(int16_t nDataFlow, int32_t nDeviceIndex, int32_t *bMute)
-{
-	return 0;
-}
-
-int16_t djCoreAudioDevicesMuteSet(int16_t nDataFlow, int32_t nDeviceIndex, int32_t bMute)
-{
-	return 0;
-}
-
-int16_t djCoreAudioDevicesRenderPartChannelCountGet(int32_t nDeviceIndex, int16_t nPartId, int16_t *nChannelsCount)
-{
-	return 0;
-}
-
-int16_t djCoreAudioDevicesRenderPartChannelVolumeGet(int32_t nDeviceIndex, int16_t nPartId, int16_t nChannel, float *fLevelIndB, float *fRangeMinIndB, float *fRangeMaxIndB, float *fSteppingIndB)
-{
-	return 0;
-}
-
-int16_t djCoreAudioDevicesRenderPartChannelVolumeSet(int32_t nDeviceIndex, int16_t nPartId, int16_t nChannel, float fLevelIndB)
-{
-	return 0;
-}
-
-int16_t djCoreAudioDevicesRenderPartMuteGet(int32_t nDeviceIndex, int16_t nPartId, int32_t *bMute)
-{
-	return 0;
-}
+int g_dev_driver_type;
+static int driver_type_chosen; /* InitDriversType was called for the session to come */
 
-int16_t djCoreAudioDevicesRenderPartMuteSet(int32_t nDeviceIndex, int16_t nPartId, int32_t bMute)
-{
-	return 0;
-}
-
-int16_t djCoreAudioDevicesStatusGet(int16_t nDataFlow, int32_t nDeviceIndex, int16_t *nDeviceState)
-{
-	return 0;
-}
+/* --- endpoints (Core Audio and WASAPI) --- */
 
-int16_t djCoreAudioDevicesTypeGet(int16_t nDataFlow, int32_t nDeviceIndex, int16_t *nType)
-{
-	return 0;
-}
+#define EP(n, t, s, c, r, p, j0, j1, j2, j3) { n, t, s, c, r, p, { j0, j1, j2, j3 }, 1.0f, { 1.0f, 1.0f } }
+static const endpoint_t ep_init[2][EP_COUNT] = {
+	{ EP("Stand-in HDMI Output", 8, ST_UNPLUGGED, 2, 48000, 0, -1, 6, 11, 3),
+	  EP("Stand-in Speakers", 1, ST_ACTIVE, 2, 48000, 1, 0x00ff00, 1, 1, 3),
+	  EP("Stand-in Headphones", 3, ST_ACTIVE, 2, 44100, 0, 0x00ff00, 1, 2, 3) },
+	{ EP("Stand-in Digital Input", 7, ST_DISABLED, 2, 48000, 0, -1, 5, 1, 3),
+	  EP("Stand-in Microphone", 4, ST_ACTIVE, 2, 44100, 1, 0xff80ff, 1, 2, 3),
+	  EP("Stand-in Line In", 2, ST_ACTIVE, 2, 44100, 0, 0xff8000, 1, 1, 3) },
+};
+endpoint_t g_dev_ep[2][EP_COUNT];
 
-int16_t djCoreAudioDevicesVuMeterChannelPeakValueGet(int16_t nDataFlow, int32_t nDeviceIndex, int16_t nChannel, float *fPeakValue)
+int dev_ep_slot(int flow, int mask, int idx)
 {
-	return 0;
+	for (int s = 0; s < EP_COUNT && idx >= 0; s++)
+		if ((g_dev_ep[flow][s].state & mask) && idx-- == 0) return s;
+	return -1;
 }
 
-int16_t djCoreAudioDevicesVuMeterEnableNotifications(int32_t bEnable)
+int dev_ep_index(int flow, int mask, int slot)
 {
-	return 0;
+	int n = 0;
+	if (slot < 0 || !(g_dev_ep[flow][slot].state & mask)) return -1;
+	for (int s = 0; s < slot; s++) n += (g_dev_ep[flow][s].state & mask) != 0;
+	return n;
 }
 
-int16_t djCoreAudioDevicesVuMeterMasterPeakValueGet(int16_t nDataFlow, int32_t nDeviceIndex, float *fPeakValue)
+/* the logarithmic scale: 0..100 positions spread over 40 dB */
+float dev_vol_out(float gain, int scale)
 {
-	return 0;
+	return scale ? 50.0f * log10f(1.0f + 99.0f * gain) : gain * 100.0f;
 }
 
-int16_t djEnableInputDevice(int16_t nInputIndex, int32_t bEnable)
+int dev_vol_in(float v, int scale, float *gain)
 {
-	return 0;
+	if ((scale != 0 && scale != 1) || !(v >= 0 && v <= 100)) return ERR_VALUE_OUT_OF_RANGE;
+	*gain = scale ? (powf(10.0f, v / 50.0f) - 1.0f) / 99.0f : v / 100.0f;
+	return ERR_NOERROR;
 }
 
-int16_t djEnableOutputDevice(int16_t nOutputIndex, int32_t bEnable)
+const sound_t *dev_standin_input(void)
 {
-	return 0;
+	static sound_t snd;
+	static char path[1024];
+	const char *p = getenv("ASR_STANDIN_INPUT");
+	if (!p) p = "";
+	if (strcmp(p, path)) {
+		free(snd.pcm);
+		if (!*p || sound_read_file(p, &snd) != ERR_NOERROR) memset(&snd, 0, sizeof snd);
+		snprintf(path, sizeof path, "%s", p);
+	}
+	return &snd;
 }
 
-int16_t djEnumInputFormats(void)
+float dev_input_level(int64_t pos_ms, int len_ms, int ch, int rms)
 {
-	return 0;
+	const sound_t *s = dev_standin_input();
+	double acc = 0;
+	int64_t n = 0, b, e;
+	if (!s->frames) return 0;
+	if (ch >= s->channels) ch = s->channels - 1;
+	b = (pos_ms - len_ms) * s->rate / 1000;
+	e = pos_ms * s->rate / 1000;
+	if (b < 0) b = 0;
+	if (e > s->frames) e = s->frames;
+	for (int64_t i = b; i < e; i++)
+		for (int c = 0; c < s->channels; c++) {
+			float v = fabsf(s->pcm[i * s->channels + c]);
+			if (ch >= 0 && c != ch) continue;
+			if (rms) acc += v * v, n++;
+			else if (v > acc) acc = v;
+		}
+	return (float)(rms ? (n ? sqrt(acc / n) : 0) : acc);
 }
 
-int16_t djGetDirectSoundVersion(int16_t nRecorder)
+void dev_device_change(void)
 {
-	return 0;
+	if (g_cb_device_change) ((cb_void_t)g_cb_device_change)();
 }
 
-int16_t djGetInputDeviceChannelDefault(int16_t nInputDevice)
-{
-	return 0;
-}
+/* --- input devices: the DirectSound ones and the ASIO ones, in the order the driver type gives --- */
 
-uint32_t djGetInputDeviceChannelDescDotNet(int16_t nInputDevice, int16_t nInputChannel, uint16_t *aDesc, int32_t nBufferLength)
-{
-	put_wstr(aDesc, 0, "");
-	return 0;
-}
+#define IN_MAX_CH 3
+static const struct { const char *name; int channels; const char *ch[IN_MAX_CH]; int type[IN_MAX_CH]; } ds_in[STANDIN_INPUTS] = {
+	{ "Stand-in Microphone", 2, { "Microphone", "Stereo Mix" }, { 1, 8 } },
+	{ "Stand-in Line In", 3, { "Line In", "CD Audio", "Digital In" }, { 2, 5, 3 } },
+};
+/* state of the DirectSound inputs, then of the ASIO devices seen as inputs */
+static struct { int disabled, def; int16_t vol[IN_MAX_CH]; } in_st[STANDIN_INPUTS + STANDIN_ASIO];
 
-int16_t djGetInputDeviceChannelLevel(int16_t nInputDevice, int16_t nInputChannel)
-{
-	return 0;
-}
+static int has_ds(void) { return g_dev_driver_type != DRV_ASIO; }
+static int has_asio(void) { return g_dev_driver_type >= DRV_ASIO && g_dev_driver_type <= DRV_BOTH_ASIO_FIRST; }
 
-int16_t djGetInputDeviceChannelType(int16_t nInputDevice, int16_t nInputChannel)
+/* the input of a list index: n for DirectSound input n, STANDIN_INPUTS + n for ASIO device n, -1 when none */
+static int in_entry(int idx)
 {
-	return 0;
+	int nd = has_ds() ? STANDIN_INPUTS : 0, na = has_asio() ? STANDIN_ASIO : 0;
+	int asio_first = g_dev_driver_type == DRV_ASIO || g_dev_driver_type == DRV_BOTH_ASIO_FIRST;
+	if (idx < 0 || idx >= nd + na) return -1;
+	if (asio_first) return idx < na ? STANDIN_INPUTS + idx : idx - na;
+	return idx < nd ? idx : STANDIN_INPUTS + idx - nd;
 }
 
-int16_t djGetInputDeviceChannelsCount(int16_t nInputDevice)
-{
-	return 0;
-}
+static int in_channels(int e) { return e < STANDIN_INPUTS ? ds_in[e].channels : ASIO_INPUTS; }
 
-uint32_t djGetInputDeviceDescDotNet(int16_t nInputDevice, uint16_t *aDesc, int32_t nBufferLength)
-{
-	put_wstr(aDesc, 0, "");
-	return 0;
-}
+#define IN(idx) int e = in_entry(idx); if (e < 0) return ERR_INVALID_INPUT_DEVICE
+#define IN_CH(idx, ch) IN(idx); if ((ch) < 0 || (ch) >= in_channels(e)) return ERR_INVALID_INPUT_CHANNEL
 
-int16_t djGetInputDeviceDriverType(int16_t nInputIndex)
+int dev_input_check(int idx)
 {
-	return 0;
+	int e = in_entry(idx);
+	return e < 0 || in_st[e].disabled ? ERR_INVALID_INPUT_DEVICE : ERR_NOERROR;
 }
 
 int16_t djGetInputDevicesCount(void)
 {
-	return 0;
+	return (int16_t)((has_ds() ? STANDIN_INPUTS : 0) + (has_asio() ? STANDIN_ASIO : 0));
 }
 
-uint32_t djGetMixerDescDotNet(int16_t nMixerIndex, uint16_t *aDesc, int32_t nBufferLength)
+uint32_t djGetInputDeviceDescDotNet(int16_t nInputDevice, uint16_t *aDesc, int32_t nBufferLength)
 {
-	put_wstr(aDesc, 0, "");
-	return 0;
+	IN(nInputDevice);
+	put_wstr(aDesc, nBufferLength, e < STANDIN_INPUTS ? ds_in[e].name : "Stand-in ASIO Device");
+	return ERR_NOERROR;
 }
 
-int32_t djGetMixersCount(void)
+int16_t djGetInputDeviceDriverType(int16_t nInputIndex)
 {
-	return 0;
+	IN(nInputIndex);
+	return e < STANDIN_INPUTS ? DRV_DS : DRV_ASIO;
 }
 
-uint32_t djGetOutputDescDotNet(int16_t nOutputIndex, uint16_t *aDesc, int32_t nBufferLength)
+int16_t djGetInputDeviceChannelsCount(int16_t nInputDevice)
 {
-	put_wstr(aDesc, 0, "");
-	return 0;
+	IN(nInputDevice);
+	return (int16_t)in_channels(e);
 }
 
-int16_t djGetOutputDevice(int16_t nRecorder)
+uint32_t djGetInputDeviceChannelDescDotNet(int16_t nInputDevice, int16_t nInputChannel, uint16_t *aDesc, int32_t nBufferLength)
 {
-	return 0;
+	char s[64];
+	IN_CH(nInputDevice, nInputChannel);
+	if (e < STANDIN_INPUTS) snprintf(s, sizeof s, "%s", ds_in[e].ch[nInputChannel]);
+	else snprintf(s, sizeof s, "Stand-in ASIO Input %d", nInputChannel + 1);
+	put_wstr(aDesc, nBufferLength, s);
+	return ERR_NOERROR;
 }
 
-int32_t djGetOutputsCount(void)
+int16_t djGetInputDeviceChannelType(int16_t nInputDevice, int16_t nInputChannel)
 {
-	return 0;
+	IN_CH(nInputDevice, nInputChannel);
+	return (int16_t)(e < STANDIN_INPUTS ? ds_in[e].type[nInputChannel] : 10);
 }
 
-int16_t djInitDriverType(int16_t nDriverType)
+int16_t djGetInputDeviceChannelDefault(int16_t nInputDevice)
 {
-	return 0;
-}
-
-int16_t djInitInputsEx(int32_t nValue)
-{
-	return 0;
-}
-
-int16_t djInitOutputsEx(int32_t nValue, int32_t nValue2, int32_t nValue3)
-{
-	return 0;
-}
-
-int16_t djMixerMuteGet(int16_t nIndex, int16_t nComponentType, int32_t *bMute)
-{
-	return 0;
-}
-
-int16_t djMixerMuteSet(int16_t nIndex, int16_t nComponentType, int32_t bMute)
-{
-	return 0;
-}
-
-int16_t djMixerVolumeGet(int16_t nIndex, int16_t nComponentType, int32_t *nValue)
-{
-	return 0;
-}
-
-int16_t djMixerVolumeSet(int16_t nIndex, int16_t nComponentType, int32_t nValue)
-{
-	return 0;
-}
-
-int16_t djOutputDisconnectSyncEnable(int16_t nOutputIndex, int32_t bEnable)
-{
-	return 0;
-}
-
-int16_t djRecorderWasapiMixerAttachInput(int16_t nRecorder, int16_t nDeviceIndex, int16_t nDeviceType)
-{
-	return 0;
-}
-
-int16_t djRecorderWasapiMixerAttachedInputCountGet(int16_t nRecorder, int32_t *nCount)
-{
-	return 0;
-}
-
-int16_t djRecorderWasapiMixerAttachedInputInfoGet(int16_t nRecorder, int32_t nListIndex, int32_t *nDeviceIndex, int32_t *tmp)
-{
-	return 0;
-}
-
-int16_t djRecorderWasapiMixerDetachInput(int16_t nRecorder, int16_t nDeviceIndex, int16_t nDeviceType)
-{
-	return 0;
-}
-
-int16_t djRecorderWasapiMixerInputIsAttached(int16_t nRecorder, int16_t nDeviceIndex, int16_t nDeviceType, int32_t *tAttached)
-{
-	return 0;
-}
-
-int16_t djRecorderWasapiMixerStreamPeakLevelsGet(int16_t nRecorder, int32_t nListIndex, int32_t *nDeviceIndex, int32_t *nDT, intptr_t pointer, int32_t nLengthInMs, int32_t bRms, int32_t bStereo, int16_t nScaleType)
-{
-	return 0;
+	IN(nInputDevice);
+	return (int16_t)in_st[e].def;
 }
 
 int16_t djSetInputDeviceChannelDefault(int16_t nInputDevice, int16_t nInputChannel)
 {
-	return 0;
+	IN_CH(nInputDevice, nInputChannel);
+	in_st[e].def = nInputChannel;
+	return ERR_NOERROR;
+}
+
+int16_t djGetInputDeviceChannelLevel(int16_t nInputDevice, int16_t nInputChannel)
+{
+	IN_CH(nInputDevice, nInputChannel);
+	return in_st[e].vol[nInputChannel];
 }
 
 int16_t djSetInputDeviceChannelLevel(int16_t nInputDevice, int16_t nInputChannel, int16_t nVolume)
 {
-	return 0;
+	IN_CH(nInputDevice, nInputChannel);
+	if (nVolume < 0 || nVolume > 100) return ERR_VALUE_OUT_OF_RANGE;
+	in_st[e].vol[nInputChannel] = nVolume;
+	return ERR_NOERROR;
 }
 
-int16_t djWasapiDeviceCoreAudioIndexGet(int16_t nDeviceIndex, int16_t nDeviceType, int32_t *nIndexCoreAudio)
+/* a disabled input can't be opened (dev_input_check); the change reaches OnDeviceChange */
+int16_t djEnableInputDevice(int16_t nInputIndex, int32_t bEnable)
 {
-	return 0;
+	IN(nInputIndex);
+	if (in_st[e].disabled == !bEnable) return ERR_NOERROR;
+	in_st[e].disabled = !bEnable;
+	dev_device_change();
+	return ERR_NOERROR;
 }
 
-int16_t djWasapiDeviceIsFormatSupported(int16_t nDeviceIndex, int16_t nDeviceType, int32_t nFrequency, int16_t nChannels, int32_t nValue)
+int16_t djInitDriverType(int16_t nDriverType)
 {
-	return 0;
+	if (nDriverType < DRV_DS || nDriverType > DRV_WASAPI) return ERR_INVALID_DRIVER_TYPE;
+	g_dev_driver_type = nDriverType;
+	driver_type_chosen = 1;
+	return ERR_NOERROR;
 }
 
-int16_t djWasapiDeviceIsStarted(int16_t nDeviceIndex, int16_t nDeviceType)
+/* ASIO devices in the input list */
+int16_t djAsioDeviceGetIndexFromInput(int16_t nInputIndex)
 {
-	return 0;
+	IN(nInputIndex);
+	return e < STANDIN_INPUTS ? ERR_INVALID_INPUT_DEVICE : (int16_t)(e - STANDIN_INPUTS);
 }
 
-int16_t djWasapiDeviceLatencyGet(int16_t nDeviceIndex, int16_t nDeviceType, int32_t *nLatencyMs)
+int16_t djAsioGetDeviceOutputIndex(int16_t nDeviceIndex)
 {
-	return 0;
+	if (nDeviceIndex < 0 || nDeviceIndex >= STANDIN_ASIO) return ERR_ASIO_INVALID_DEVICE;
+	for (int i = 0, n = djGetInputDevicesCount(); i < n; i++)
+		if (in_entry(i) == STANDIN_INPUTS + nDeviceIndex) return (int16_t)i;
+	return ERR_ASIO_SYSTEM_NOT_INITIALIZED;
 }
 
-int16_t djWasapiDeviceMuteGet(int16_t nDeviceIndex, int16_t nDeviceType, int32_t *tOut)
+int16_t djEnumInputFormats(void) { return ERR_NOERROR; }
+
+/* --- the mixer: a volume (0..100) and a mute for each line it has --- */
+
+#define MIX_LINES ((1 << 3) | (1 << 6) | (1 << 9) | (1 << 10) | (1 << 12) | (1 << 15)) /* enumComponentTypes it has */
+static struct { int32_t vol[18]; int mute[18]; } mix[STANDIN_MIXERS];
+
+static int mix_check(int i, int t)
 {
-	return 0;
+	if (i < 0 || i >= STANDIN_MIXERS) return ERR_INVALID_MIXER;
+	if (t < 0 || t >= 18) return ERR_VALUE_OUT_OF_RANGE;
+	return MIX_LINES & (1 << t) ? ERR_NOERROR : ERR_NOT_FOUND;
 }
 
-int16_t djWasapiDeviceMuteSet(int16_t nDeviceIndex, int16_t nDeviceType, int16_t tVal)
+#define MIX(i, t) int err_ = mix_check(i, t); if (err_) return (int16_t)err_
+
+int32_t djGetMixersCount(void) { return STANDIN_MIXERS; }
+
+uint32_t djGetMixerDescDotNet(int16_t nMixerIndex, uint16_t *aDesc, int32_t nBufferLength)
 {
-	return 0;
+	if (nMixerIndex < 0 || nMixerIndex >= STANDIN_MIXERS) return (uint32_t)ERR_INVALID_MIXER;
+	put_wstr(aDesc, nBufferLength, "Stand-in Mixer");
+	return ERR_NOERROR;
 }
 
-int16_t djWasapiDeviceSharedFormatGet(int16_t nDeviceIndex, int16_t nDeviceType, int32_t *nFrequency, int16_t *nChannels, int32_t *tmp)
+int16_t djMixerVolumeGet(int16_t nIndex, int16_t nComponentType, int32_t *nValue)
 {
-	return 0;
+	MIX(nIndex, nComponentType);
+	*nValue = mix[nIndex].vol[nComponentType];
+	return ERR_NOERROR;
 }
 
-int16_t djWasapiDeviceStart(int16_t nDeviceIndex, int16_t nDeviceType, int32_t nValue, int32_t tMode, int32_t bValue, int32_t nBufferLengthMs, int32_t nBufferUpdateTimeMs)
+int16_t djMixerVolumeSet(int16_t nIndex, int16_t nComponentType, int32_t nValue)
 {
-	return 0;
+	MIX(nIndex, nComponentType);
+	if (nValue < 0 || nValue > 100) return ERR_VALUE_OUT_OF_RANGE;
+	mix[nIndex].vol[nComponentType] = nValue;
+	return ERR_NOERROR;
 }
 
-int16_t djWasapiDeviceStop(int16_t nDeviceIndex, int16_t nDeviceType, int32_t bReset)
+int16_t djMixerMuteGet(int16_t nIndex, int16_t nComponentType, int32_t *bMute)
 {
-	return 0;
+	MIX(nIndex, nComponentType);
+	*bMute = mix[nIndex].mute[nComponentType];
+	return ERR_NOERROR;
 }
 
-int16_t djWasapiDeviceVolumeGet(int16_t nDeviceIndex, int16_t nDeviceType, int16_t nScaleType, float *fVolume)
+int16_t djMixerMuteSet(int16_t nIndex, int16_t nComponentType, int32_t bMute)
 {
-	return 0;
+	MIX(nIndex, nComponentType);
+	mix[nIndex].mute[nComponentType] = bMute != 0;
+	return ERR_NOERROR;
 }
 
-int16_t djWasapiDeviceVolumeSet(int16_t nDeviceIndex, int16_t nDeviceType, int16_t nScaleType, float fVolume)
+/* --- output devices: the active render endpoints; each player sends its sound to one --- */
+
+static struct { int disabled, sync; } out_st[STANDIN_OUTPUTS];
+static int out_of[MAX_RECORDERS];
+
+#define OUT(i) if ((i) < 0 || (i) >= STANDIN_OUTPUTS) return ERR_INVALID_DS_CARD
+
+int dev_output_of(int rec_idx) { return out_of[rec_idx]; }
+
+int32_t djGetOutputsCount(void) { return STANDIN_OUTPUTS; }
+
+uint32_t djGetOutputDescDotNet(int16_t nOutputIndex, uint16_t *aDesc, int32_t nBufferLength)
 {
-	return 0;
+	OUT(nOutputIndex);
+	put_wstr(aDesc, nBufferLength, g_dev_ep[FLOW_RENDER][dev_ep_slot(FLOW_RENDER, ST_ACTIVE, nOutputIndex)].name);
+	return ERR_NOERROR;
 }
 
-int32_t djWasapiGetDeviceChannelsCount(int16_t nDeviceIndex, int16_t nDeviceType)
+int16_t djEnableOutputDevice(int16_t nOutputIndex, int32_t bEnable)
 {
-	return 0;
+	OUT(nOutputIndex);
+	if (out_st[nOutputIndex].disabled == !bEnable) return ERR_NOERROR;
+	out_st[nOutputIndex].disabled = !bEnable;
+	dev_device_change();
+	return ERR_NOERROR;
 }
 
-int32_t djWasapiGetDeviceDescDotNet(int16_t nDeviceIndex, int16_t nDeviceType, uint16_t *pBuffer, int32_t nBufferLength)
+int16_t djOutputDisconnectSyncEnable(int16_t nOutputIndex, int32_t bEnable)
 {
-	put_wstr(pBuffer, 0, "");
-	return 0;
+	OUT(nOutputIndex);
+	out_st[nOutputIndex].sync = bEnable != 0;
+	return ERR_NOERROR;
 }
 
-int32_t djWasapiGetDevicesCount(int16_t nDeviceType)
+int16_t djChangeOutputDevice(int16_t nRecorder, int16_t nOutputIndex)
 {
-	return 0;
+	recorder_t *r = rec_get(nRecorder);
+	if (!r) return ERR_INVALID_PLAYER;
+	OUT(nOutputIndex);
+	if (out_st[nOutputIndex].disabled) return ERR_INVALID_STATE;
+	out_of[rec_index(r)] = nOutputIndex;
+	return ERR_NOERROR;
 }
 
-int16_t djWasapiListenCaptureDeviceStart(int16_t nInputDeviceIndex, int16_t nRenderDeviceIndex)
+int16_t djGetOutputDevice(int16_t nRecorder)
 {
-	return 0;
+	recorder_t *r = rec_get(nRecorder);
+	return r ? (int16_t)out_of[rec_index(r)] : ERR_INVALID_PLAYER;
 }
 
-int16_t djWasapiListenCaptureDeviceStop(int16_t nInputDeviceIndex)
+int16_t djGetDirectSoundVersion(int16_t nRecorder) { return rec_get(nRecorder) ? 9 : ERR_INVALID_PLAYER; }
+
+/* --- engine session: InitRecordingSystem calls these before it adds its recorder --- */
+
+int16_t djInitOutputsEx(int32_t nValue, int32_t nValue2, int32_t nValue3)
 {
-	return 0;
+	for (int i = 0; i < MAX_RECORDERS; i++) if (!g_rec[i].used) out_of[i] = 0;
+	return ERR_NOERROR;
 }
 
+static void dev_reset(void)
+{
+	if (!driver_type_chosen) g_dev_driver_type = DRV_DS;
+	driver_type_chosen = 0;
+	memcpy(g_dev_ep, ep_init, sizeof g_dev_ep);
+	memset(in_st, 0, sizeof in_st);
+	for (int e = 0; e < STANDIN_INPUTS + STANDIN_ASIO; e++)
+		for (int c = 0; c < IN_MAX_CH; c++) in_st[e].vol[c] = 100;
+	memset(out_st, 0, sizeof out_st);
+	for (int m = 0; m < STANDIN_MIXERS; m++)
+		for (int t = 0; t < 18; t++) mix[m].vol[t] = 100, mix[m].mute[t] = 0;
+	dev_wasapi_reset(1);
+	dev_asio_reset();
+	dev_core_reset();
+}
+
+static void __attribute__((constructor)) dev_load(void) { dev_reset(); }
+
+int16_t djInitInputsEx(int32_t nValue)
+{
+	for (int i = 0; i < MAX_RECORDERS; i++) if (g_rec[i].used) { dev_wasapi_reset(0); return ERR_NOERROR; }
+	dev_reset();
+	return ERR_NOERROR;
+}
