@@ -7,6 +7,13 @@
 int g_dev_driver_type;
 static int driver_type_chosen; /* InitDriversType was called for the session to come */
 
+/* a session lasts while the library keeps a recorder */
+static int in_session(void)
+{
+	for (int i = 0; i < MAX_RECORDERS; i++) if (g_rec[i].used) return 1;
+	return 0;
+}
+
 /* --- endpoints (Core Audio and WASAPI) --- */
 
 #define EP(n, t, s, c, r, p, j0, j1, j2, j3) { n, t, s, c, r, p, { j0, j1, j2, j3 }, 1.0f, { 1.0f, 1.0f } }
@@ -203,7 +210,7 @@ int16_t djInitDriverType(int16_t nDriverType)
 {
 	if (nDriverType < DRV_DS || nDriverType > DRV_WASAPI) return ERR_INVALID_DRIVER_TYPE;
 	g_dev_driver_type = nDriverType;
-	driver_type_chosen = 1;
+	driver_type_chosen = !in_session();
 	return ERR_NOERROR;
 }
 
@@ -356,7 +363,7 @@ static void __attribute__((constructor)) dev_load(void) { dev_reset(); }
 
 int16_t djInitInputsEx(int32_t nValue)
 {
-	for (int i = 0; i < MAX_RECORDERS; i++) if (g_rec[i].used) { dev_wasapi_reset(0); return ERR_NOERROR; }
-	dev_reset();
+	if (in_session()) dev_wasapi_reset(0);
+	else dev_reset();
 	return ERR_NOERROR;
 }
