@@ -285,7 +285,7 @@ int16_t djMixerMuteSet(int16_t nIndex, int16_t nComponentType, int32_t bMute)
 
 /* --- output devices: the active render endpoints; each player sends its sound to one --- */
 
-static struct { int disabled, sync; } out_st[STANDIN_OUTPUTS];
+static struct { int disabled; } out_st[STANDIN_OUTPUTS];
 static int out_of[MAX_RECORDERS];
 
 #define OUT(i) if ((i) < 0 || (i) >= STANDIN_OUTPUTS) return ERR_INVALID_DS_CARD
@@ -312,8 +312,7 @@ int16_t djEnableOutputDevice(int16_t nOutputIndex, int32_t bEnable)
 
 int16_t djOutputDisconnectSyncEnable(int16_t nOutputIndex, int32_t bEnable)
 {
-	OUT(nOutputIndex);
-	out_st[nOutputIndex].sync = bEnable != 0;
+	OUT(nOutputIndex); /* the stand-in outputs never get disconnected */
 	return ERR_NOERROR;
 }
 

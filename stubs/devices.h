@@ -49,6 +49,10 @@ int dev_input_check(int idx);
 int dev_output_of(int rec_idx);
 /* the time (now_ms) a WASAPI device of enumWasapiDeviceTypes started, -1 when stopped */
 int64_t dev_wasapi_since(int idx, int type);
+/* the format a started WASAPI device delivers; ERR_WASAPI_DEVICE_NOT_STARTED when stopped */
+int dev_wasapi_format(int idx, int type, int *rate, int *channels);
+/* the ASIO device's current sample rate */
+int dev_asio_rate(int dev);
 /* the devices attached to a recorder's WASAPI mixer: count, and their index and type */
 int dev_wasapi_mixer(int rec_idx, int16_t *dev, int16_t *type, int max);
 

@@ -6,7 +6,7 @@ _Static_assert(STANDIN_WASAPI_RENDER <= STANDIN_WASAPI_CAPTURE, "loopback device
 
 static const int32_t excl_rates[] = { 44100, 48000, 88200, 96000 };
 
-typedef struct { int excl, rate, channels, latency; int64_t since; } wstream_t;
+typedef struct { int rate, channels, latency; int64_t since; } wstream_t;
 static wstream_t ws[3][STANDIN_WASAPI_CAPTURE];     /* by enumWasapiDeviceTypes */
 static int render_started[STANDIN_WASAPI_RENDER];   /* render devices started for output */
 static int listen_to[STANDIN_WASAPI_CAPTURE];       /* render device + 1 a capture device is heard on, 0 none */
@@ -37,6 +37,14 @@ int64_t dev_wasapi_since(int idx, int type)
 {
 	if (type < WT_RENDER || type > WT_LOOPBACK || idx < 0 || idx >= count(type) || !*flag(idx, type)) return -1;
 	return ws[type][idx].since;
+}
+
+int dev_wasapi_format(int idx, int type, int *rate, int *channels)
+{
+	if (dev_wasapi_since(idx, type) < 0) return ERR_WASAPI_DEVICE_NOT_STARTED;
+	*rate = ws[type][idx].rate;
+	*channels = ws[type][idx].channels;
+	return ERR_NOERROR;
 }
 
 int32_t djWasapiGetDevicesCount(int16_t nDeviceType)
@@ -93,7 +101,6 @@ int16_t djWasapiDeviceStart(int16_t nDeviceIndex, int16_t nDeviceType, int32_t n
 	w = &ws[nDeviceType][nDeviceIndex];
 	if (*flag(nDeviceIndex, nDeviceType)) return ERR_WASAPI_DEVICE_ALREADY_STARTED;
 	if (bValue && !format_ok(e, nValue, tMode, 1)) return ERR_UNSUPPORTED_AUDIO_FORMAT;
-	w->excl = bValue != 0;
 	w->rate = bValue ? nValue : e->rate;
 	w->channels = bValue || tMode > 0 ? tMode : e->channels;
 	w->latency = nBufferLengthMs > 0 ? nBufferLengthMs : 100;
