@@ -41,8 +41,8 @@ namespace AudioSoundRecorderApi.Tests
         {
             var rec = TestSound.NewRecorder();
             int changes = 0;
-            CallbackDeviceChange onChange = () => changes++;
-            rec.CallbackDeviceChangeSet(onChange);
+            rec.OnDeviceChange += () => changes++;
+            rec.COMEventEnable(enumEventTypesRec.EVENT_TYPE_REC_DEVICE_CHANGE);
             try
             {
                 Assert.Equal(2, rec.GetInputDevicesCount());
@@ -252,10 +252,10 @@ namespace AudioSoundRecorderApi.Tests
             var ca = rec.CoreAudioDevices;
             var events = new List<int[]>();
             int changes = 0;
-            CallbackForCoreAudioEvents onEvent = (ev, d1, d2, d3) => events.Add(new[] { (int)ev, d1, d2, d3 });
-            CallbackDeviceChange onChange = () => changes++;
-            rec.CallbackForCoreAudioEventsSet(onEvent);
-            rec.CallbackDeviceChangeSet(onChange);
+            rec.OnCoreAudioEvents += (ev, d1, d2, d3) => events.Add(new[] { (int)ev, d1, d2, d3 });
+            rec.OnDeviceChange += () => changes++;
+            rec.COMEventEnable(enumEventTypesRec.EVENT_TYPE_REC_COREAUDIO);
+            rec.COMEventEnable(enumEventTypesRec.EVENT_TYPE_REC_DEVICE_CHANGE);
             try
             {
                 short n = 0;
