@@ -184,9 +184,11 @@ int16_t djStopRealTimeClock(void) { return ERR_NOERROR; }
 int16_t djContainerIsWinService(void) { return 0; }
 int16_t djEnableInternalEncoders(int32_t bEnable) { g_internal_encoders = bEnable; return ERR_NOERROR; }
 
+/* a .NET object leaves the engine (its recorder is already removed): the last one takes the global callbacks away */
 int16_t djDotNetExit(void)
 {
-	for (int i = 0; i < MAX_RECORDERS; i++) if (g_rec[i].used) djRemoveRecorder((int16_t)i);
+	for (int i = 0; i < MAX_RECORDERS; i++) if (g_rec[i].used) return ERR_NOERROR;
+	g_cb_core_audio = g_cb_device_change = g_cb_downloader = NULL;
 	return ERR_NOERROR;
 }
 
