@@ -21,7 +21,7 @@ typedef struct {
 	FILE *f;
 	uint8_t *mem;
 	int64_t cap, got, last_got, last_ms;
-	int cache_off, timed_out, perc;
+	int cache_off, timed_out, perc, data_ms;
 } dl_session_t;
 
 typedef struct {
@@ -119,12 +119,8 @@ static size_t dl_write(char *data, size_t size, size_t n, void *ud)
 static int dl_xfer(void *ud, curl_off_t dltotal, curl_off_t dlnow, curl_off_t ultotal, curl_off_t ulnow)
 {
 	dl_session_t *s = ud;
-	downloader_t *d = &g_dl[0];
-	int64_t t = now_ms();
-	for (int i = 0; i < DOWNLOADERS; i++) if (s >= g_dl[i].s && s < g_dl[i].s + DL_SESSIONS) d = &g_dl[i];
-	if (s->got != s->last_got || !s->got) { s->last_got = s->got; if (s->got) s->last_ms = t; }
-	if (s->got && d->data_ms > 0 && t - s->last_ms > d->data_ms) return s->timed_out = 1;
-	return 0;
+	if (s->got != s->last_got) { s->last_got = s->got; s->last_ms = now_ms(); }
+	return s->timed_out = s->data_ms > 0 && now_ms() - s->last_ms > s->data_ms;
 }
 
 /* an easy handle with the caller's credentials and the downloader's timeouts */
@@ -203,6 +199,7 @@ static void dl_run(downloader_t *d, dl_session_t *s)
 	curl_easy_setopt(s->h, CURLOPT_XFERINFODATA, s);
 	curl_easy_setopt(s->h, CURLOPT_PRIVATE, s);
 	s->last_ms = now_ms();
+	s->data_ms = d->data_ms;
 	s->state = 2;
 	curl_multi_add_handle(g_multi, s->h);
 }

@@ -5,6 +5,7 @@ using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
+using System.Windows.Forms;
 using Xunit;
 
 namespace AudioSoundRecorderApi.Tests
@@ -63,7 +64,20 @@ namespace AudioSoundRecorderApi.Tests
             {
                 HttpListenerContext c;
                 try { c = l.EndGetContext(ar); l.BeginGetContext(Serve, null); } catch { return; }
-                if (Files.TryGetValue(c.Request.Url.AbsolutePath, out byte[] b)) {
+                string path = c.Request.Url.AbsolutePath;
+                if (path == "/slow" || path == "/stall") { // half of 2000 bytes, a pause, then the rest or nothing
+                    c.Response.ContentLength64 = 2000;
+                    try {
+                        c.Response.OutputStream.Write(new byte[1000], 0, 1000);
+                        c.Response.OutputStream.Flush();
+                        System.Threading.Thread.Sleep(path == "/slow" ? 200 : 800);
+                        if (path == "/stall") { c.Response.Abort(); return; }
+                        c.Response.OutputStream.Write(new byte[1000], 0, 1000);
+                    } catch { }
+                    c.Response.Close();
+                    return;
+                }
+                if (Files.TryGetValue(path, out byte[] b)) {
                     c.Response.ContentLength64 = b.Length;
                     if (c.Request.HttpMethod != "HEAD") c.Response.OutputStream.Write(b, 0, b.Length);
                 } else c.Response.StatusCode = 404;
@@ -219,7 +233,7 @@ namespace AudioSoundRecorderApi.Tests
                 // one at a time: the second session makes no progress before the first completes
                 rec.Downloader.EnableParallelDownload(false);
                 ev.Clear();
-                int q1 = rec.Downloader.SessionStartToFile(http.Url + "a.bin", "", "", Path.Combine(dir, "q1"), false);
+                int q1 = rec.Downloader.SessionStartToFile(http.Url + "slow", "", "", Path.Combine(dir, "q1"), false);
                 int q2 = rec.Downloader.SessionStartToFile(http.Url + "b.bin", "", "", Path.Combine(dir, "q2"), false);
                 WaitFor(rec, () => completed(q1) && completed(q2));
                 Assert.True(ev.FindIndex(x => x[1] == q2 && x[0] == (int)enumDownloaderEvents.EV_DOWNLOADER_SESSION_PROGRESS) >
@@ -255,6 +269,13 @@ namespace AudioSoundRecorderApi.Tests
                 int m = rec.Downloader.SessionStartToMemory(http.Url + "big", "", "", small, 200, false);
                 WaitFor(rec, () => ev.Any(x => x[1] == m && x[0] == (int)enumDownloaderEvents.EV_DOWNLOADER_SESSION_FAILED));
                 Assert.Contains(ev, x => x[1] == m && x[2] == (int)enumErrorCodes.ERR_DOWNLOADER_INVALID_MEMORY);
+
+                rec.Downloader.SetTimeouts(1000, 300);
+                int st = rec.Downloader.SessionStartToFile(http.Url + "stall", "", "", Path.Combine(dir, "st"), false);
+                var sw = Stopwatch.StartNew();
+                WaitFor(rec, () => ev.Any(x => x[1] == st && x[0] == (int)enumDownloaderEvents.EV_DOWNLOADER_SESSION_FAILED));
+                Assert.Contains(ev, x => x[1] == st && x[2] == (int)enumErrorCodes.ERR_DOWNLOADER_DATA_TIMEOUT);
+                Assert.InRange(sw.ElapsedMilliseconds, 250, 1200);
 
                 Assert.Equal((int)enumErrorCodes.ERR_DOWNLOADER_LOCAL_FILE_FAILURE,
                     rec.Downloader.SessionStartToFile(http.Url + "big", "", "", Path.Combine(dir, "no", "such", "f"), false));
@@ -480,9 +501,52 @@ namespace AudioSoundRecorderApi.Tests
             rec.ConsoleWait(10);
             Assert.Equal("00:00.500", rec.RecordedSound.DurationStringGet(false, true, ":", ".", 3));
 
+            Assert.Equal(enumErrorCodes.ERR_INVALID_FILE, rec.SetFolderForTempFiles(Path.Combine(dir, "none")));
+            Assert.Equal(enumErrorCodes.ERR_NOERROR, rec.SetFolderForTempFiles(dir));
+            Assert.Equal(enumErrorCodes.ERR_NOERROR, rec.EncryptCurrentSession(Path.Combine(dir, "s.enc"), "k", false));
+            rec.SetFolderForTempFiles("/tmp");
+
             Assert.Equal(enumErrorCodes.ERR_INVALID_FILE, rec.ExtractAudioFromVideoFile(Path.Combine(dir, "o.wav"), Path.Combine(dir, "none.mp4")));
             Assert.Equal(enumErrorCodes.ERR_FFDSHOW_NOT_AVAILABLE, rec.ExtractAudioFromVideoFile(Path.Combine(dir, "o.wav"), wav));
             Assert.Equal(enumErrorCodes.ERR_INVALID_STATE, rec.ExtractAudioAbort());
+            rec.Dispose();
+        }
+
+        // answers the dialog that will open: picks a filter, types a pathname and presses Open or Save
+        static void AnswerDialog(int filter, string path)
+        {
+            var t = new Timer { Interval = 200 };
+            t.Tick += (s, e) => {
+                var form = Application.OpenForms.Cast<Form>().LastOrDefault();
+                if (form == null) return;
+                t.Stop();
+                Func<Control, IEnumerable<Control>> all = null;
+                all = c => c.Controls.Cast<Control>().SelectMany(k => new[] { k }.Concat(all(k)));
+                var combos = all(form).Where(c => c.GetType() == typeof(ComboBox)).Cast<ComboBox>().ToList();
+                combos[0].SelectedIndex = filter - 1;
+                combos[1].Text = path;
+                all(form).OfType<Button>().First(b => b.Text == "Open" || b.Text == "Save").PerformClick();
+            };
+            t.Start();
+        }
+
+        [Fact]
+        public void CommonDialogsGiveThePathnameAndItsParts()
+        {
+            string dir = TestSound.Dir(), wav = TestSound.Sine(Path.Combine(dir, "in.wav"), 8000, 1, 0.1);
+            var rec = TestSound.NewRecorder();
+            int filter = 1;
+            AnswerDialog(2, wav);
+            Assert.Equal(wav, rec.CommonDialogShowOpen("Open", dir, "Wav|*.wav|All|*.*|", ref filter));
+            Assert.Equal(2, filter);
+            Assert.Equal(dir, rec.CommonDialogGetInfoFromLastOpen(enumCommonDialogInfo.COMMON_DLG_PATH));
+            Assert.Equal("in", rec.CommonDialogGetInfoFromLastOpen(enumCommonDialogInfo.COMMON_DLG_FILENAME_NOEXT));
+            Assert.Equal("wav", rec.CommonDialogGetInfoFromLastOpen(enumCommonDialogInfo.COMMON_DLG_EXT));
+            AnswerDialog(1, Path.Combine(dir, "out.flac"));
+            Assert.Equal(Path.Combine(dir, "out.flac"), rec.CommonDialogShowSave("Save", dir, "Flac|*.flac", ref filter));
+            Assert.Equal("out.flac", rec.CommonDialogGetInfoFromLastSave(enumCommonDialogInfo.COMMON_DLG_FILENAME));
+            Assert.Equal("1", rec.CommonDialogGetInfoFromLastSave(enumCommonDialogInfo.COMMON_DLG_FILTER_INDEX));
+            Assert.Equal("in", rec.CommonDialogGetInfoFromLastOpen(enumCommonDialogInfo.COMMON_DLG_FILENAME_NOEXT));
             rec.Dispose();
         }
     }

@@ -2395,7 +2395,7 @@ namespace AudioSoundRecorderApi {
             g_strCommonDialogOpenFilename = dlg.SafeFileName;
 
             // extracts the other items
-            int nPosBK = g_strCommonDialogOpenFullPathname.LastIndexOf("\\");
+            int nPosBK = g_strCommonDialogOpenFullPathname.LastIndexOf(Path.DirectorySeparatorChar);
             int nPosPt = g_strCommonDialogOpenFullPathname.LastIndexOf(".");
 
             g_strCommonDialogOpenPath = g_strCommonDialogOpenFullPathname.Substring(0, nPosBK);
@@ -2463,7 +2463,7 @@ namespace AudioSoundRecorderApi {
             g_strCommonDialogSaveFilename = fileInfo.Name;
 
             // extracts the other items
-            int nPosBK = g_strCommonDialogSaveFullPathname.LastIndexOf("\\");
+            int nPosBK = g_strCommonDialogSaveFullPathname.LastIndexOf(Path.DirectorySeparatorChar);
             g_strCommonDialogSavePath = g_strCommonDialogSaveFullPathname.Substring(0, nPosBK);
 
             int nPosPt = g_strCommonDialogSaveFullPathname.LastIndexOf(".");
