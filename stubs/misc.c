@@ -128,6 +128,7 @@ int16_t djZipCreateFileW(int16_t nRecorder, const uint16_t *strZipFilePathname, 
 	return zip_start(nRecorder, strZipFilePathname, strPassword, methods[nEncryptionType], ZIP_CREATE | (bReplaceExisting ? ZIP_TRUNCATE : ZIP_EXCL));
 }
 
+/* changes not saved are dropped */
 int16_t djZipCloseFile(int16_t nRecorder)
 {
 	int err;

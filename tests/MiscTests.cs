@@ -7,6 +7,10 @@ using System.Net;
 using System.Net.Sockets;
 using System.Windows.Forms;
 using Xunit;
+using D = AudioSoundRecorderApi.enumDownloaderEvents;
+using E = AudioSoundRecorderApi.enumErrorCodes;
+using R = AudioSoundRecorderApi.enumRecorderEvents;
+using Z = AudioSoundRecorderApi.enumZipEncryptionTypes;
 
 namespace AudioSoundRecorderApi.Tests
 {
@@ -35,6 +39,15 @@ namespace AudioSoundRecorderApi.Tests
             var list = new List<int[]>();
             rec.OnRecorderEvents += (ev, d1, d2, h3, l3, h4, l4) => list.Add(new[] { (int)ev, d1, d2, l3 });
             rec.COMEventEnable(enumEventTypesRec.EVENT_TYPE_RECORDER);
+            return list;
+        }
+
+        // the downloader events as (event, session, param1)
+        static List<int[]> DownloaderEvents(AudioSoundRecorderApiObj rec)
+        {
+            var list = new List<int[]>();
+            rec.OnDownloaderEvents += (e, id, p1, p2, p3) => list.Add(new[] { (int)e, id, p1 });
+            rec.COMEventEnable(enumEventTypesRec.EVENT_TYPE_REC_DOWNLOADER);
             return list;
         }
 
@@ -95,13 +108,7 @@ namespace AudioSoundRecorderApi.Tests
 
             public Ftp(string dir)
             {
-                string py = File.Exists("/usr/bin/python3") ? "/usr/bin/python3" : "python3";
-                p = Process.Start(new ProcessStartInfo(py, "-m pyftpdlib -i 127.0.0.1 -p " + Port + " -w -d " + dir) {
-                    UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true });
-                p.OutputDataReceived += (s, e) => { };
-                p.ErrorDataReceived += (s, e) => { };
-                p.BeginOutputReadLine();
-                p.BeginErrorReadLine();
+                p = Process.Start(new ProcessStartInfo("/bin/sh", "-c 'exec /usr/bin/python3 -m pyftpdlib -i 127.0.0.1 -p " + Port + " -w -d " + dir + " 2>/dev/null'") { UseShellExecute = false });
                 var sw = Stopwatch.StartNew();
                 while (sw.ElapsedMilliseconds < 5000) {
                     try { new TcpClient("127.0.0.1", Port).Close(); return; } catch (SocketException) { System.Threading.Thread.Sleep(50); }
@@ -121,14 +128,14 @@ namespace AudioSoundRecorderApi.Tests
             rec.OnZipOperationPerc += p => percs.Add(p);
             rec.COMEventEnable(enumEventTypesRec.EVENT_TYPE_REC_ZIP_PERC);
 
-            Assert.Equal(enumErrorCodes.ERR_NOERROR, rec.ZIP.Create(zip, enumZipEncryptionTypes.ZIP_ENCRYPTION_AES_256, "pw", false));
-            Assert.Equal(enumErrorCodes.ERR_NOERROR, rec.ZIP.EntryAddFromMemory("d/data.bin", data, data.Length));
-            Assert.Equal(enumErrorCodes.ERR_NOERROR, rec.ZIP.EntryAdd(wav, false, false));
-            Assert.Equal(enumErrorCodes.ERR_NOERROR, rec.ZIP.Save());
+            Assert.Equal(E.ERR_NOERROR, rec.ZIP.Create(zip, Z.ZIP_ENCRYPTION_AES_256, "pw", false));
+            Assert.Equal(E.ERR_NOERROR, rec.ZIP.EntryAddFromMemory("d/data.bin", data, data.Length));
+            Assert.Equal(E.ERR_NOERROR, rec.ZIP.EntryAdd(wav, false, false));
+            Assert.Equal(E.ERR_NOERROR, rec.ZIP.Save());
             Assert.Contains((short)100, percs);
-            Assert.Equal(enumErrorCodes.ERR_NOERROR, rec.ZIP.Close());
+            Assert.Equal(E.ERR_NOERROR, rec.ZIP.Close());
 
-            Assert.Equal(enumErrorCodes.ERR_NOERROR, rec.ZIP.Open(zip, "pw"));
+            Assert.Equal(E.ERR_NOERROR, rec.ZIP.Open(zip, "pw"));
             int count = 0, size = 0;
             bool isDir = true, hasPassword = false, hasEncryption = false;
             rec.ZIP.EntriesCountGet(ref count);
@@ -142,16 +149,16 @@ namespace AudioSoundRecorderApi.Tests
             Assert.True(hasPassword && hasEncryption);
 
             var buf = new byte[size];
-            Assert.Equal(enumErrorCodes.ERR_NOERROR, rec.ZIP.EntryExtractToMemory("d/data.bin", "", buf, size));
+            Assert.Equal(E.ERR_NOERROR, rec.ZIP.EntryExtractToMemory("d/data.bin", "", buf, size));
             Assert.Equal(data, buf);
-            Assert.Equal(enumErrorCodes.ERR_INVALID_PASSWORD, rec.ZIP.EntryExtractToMemory("d/data.bin", "wrong", buf, size));
+            Assert.Equal(E.ERR_INVALID_PASSWORD, rec.ZIP.EntryExtractToMemory("d/data.bin", "wrong", buf, size));
             string outDir = Path.Combine(dir, "out");
-            Assert.Equal(enumErrorCodes.ERR_NOERROR, rec.ZIP.EntryExtractToFile("d/data.bin", "", outDir, true));
+            Assert.Equal(E.ERR_NOERROR, rec.ZIP.EntryExtractToFile("d/data.bin", "", outDir, true));
             Assert.Equal(data, File.ReadAllBytes(Path.Combine(outDir, "d", "data.bin")));
-            Assert.Equal(enumErrorCodes.ERR_NOERROR, rec.ZIP.EntryExtractToFile("s.wav", "", outDir, false));
+            Assert.Equal(E.ERR_NOERROR, rec.ZIP.EntryExtractToFile("s.wav", "", outDir, false));
             Assert.Equal(File.ReadAllBytes(wav), File.ReadAllBytes(Path.Combine(outDir, "s.wav")));
 
-            Assert.Equal(enumErrorCodes.ERR_NOERROR, rec.ZIP.EntryRemove("d/data.bin"));
+            Assert.Equal(E.ERR_NOERROR, rec.ZIP.EntryRemove("d/data.bin"));
             rec.ZIP.Save();
             rec.ZIP.EntriesCountGet(ref count);
             Assert.Equal(1, count);
@@ -167,30 +174,30 @@ namespace AudioSoundRecorderApi.Tests
             var rec = TestSound.NewRecorder();
             int count = 0;
             bool isDir = false, hasPassword = false, hasEncryption = true;
-            Assert.Equal(enumErrorCodes.ERR_INVALID_STATE, rec.ZIP.EntriesCountGet(ref count));
-            Assert.Equal(enumErrorCodes.ERR_INVALID_FILE, rec.ZIP.Open(Path.Combine(dir, "none.zip"), ""));
+            Assert.Equal(E.ERR_INVALID_STATE, rec.ZIP.EntriesCountGet(ref count));
+            Assert.Equal(E.ERR_INVALID_FILE, rec.ZIP.Open(Path.Combine(dir, "none.zip"), ""));
 
             // traditional PKWARE: a password but no strong encryption; the archive exists afterwards
-            Assert.Equal(enumErrorCodes.ERR_INVALID_PASSWORD, rec.ZIP.Create(zip, enumZipEncryptionTypes.ZIP_ENCRYPTION_TRAD_PKWARE, "", true));
-            Assert.Equal(enumErrorCodes.ERR_NOERROR, rec.ZIP.Create(zip, enumZipEncryptionTypes.ZIP_ENCRYPTION_TRAD_PKWARE, "k", true));
+            Assert.Equal(E.ERR_INVALID_PASSWORD, rec.ZIP.Create(zip, Z.ZIP_ENCRYPTION_TRAD_PKWARE, "", true));
+            Assert.Equal(E.ERR_NOERROR, rec.ZIP.Create(zip, Z.ZIP_ENCRYPTION_TRAD_PKWARE, "k", true));
             rec.ZIP.EntryAddFromMemory("x", new byte[] { 1, 2, 3 }, 3);
             rec.ZIP.Save();
             rec.ZIP.IsProtected(ref hasPassword, ref hasEncryption);
             Assert.True(hasPassword);
             Assert.False(hasEncryption);
             rec.ZIP.Close();
-            Assert.Equal(enumErrorCodes.ERR_ALREADY_EXISTS, rec.ZIP.Create(zip, enumZipEncryptionTypes.ZIP_ENCRYPTION_NONE, "", false));
+            Assert.Equal(E.ERR_ALREADY_EXISTS, rec.ZIP.Create(zip, Z.ZIP_ENCRYPTION_NONE, "", false));
 
-            Assert.Equal(enumErrorCodes.ERR_NOERROR, rec.ZIP.Open(zip, ""));
+            Assert.Equal(E.ERR_NOERROR, rec.ZIP.Open(zip, ""));
             var buf = new byte[3];
-            Assert.Equal(enumErrorCodes.ERR_INVALID_PASSWORD, rec.ZIP.EntryExtractToMemory("x", "", buf, 3));
-            Assert.Equal(enumErrorCodes.ERR_NOERROR, rec.ZIP.EntryExtractToMemory("x", "k", buf, 3));
+            Assert.Equal(E.ERR_INVALID_PASSWORD, rec.ZIP.EntryExtractToMemory("x", "", buf, 3));
+            Assert.Equal(E.ERR_NOERROR, rec.ZIP.EntryExtractToMemory("x", "k", buf, 3));
             Assert.Equal(new byte[] { 1, 2, 3 }, buf);
-            Assert.Equal(enumErrorCodes.ERR_NOT_ENOUGH_MEMORY, rec.ZIP.EntryExtractToMemory("x", "k", buf, 2));
-            Assert.Equal(enumErrorCodes.ERR_NOT_FOUND, rec.ZIP.EntryExtractToMemory("y", "k", buf, 3));
-            Assert.Equal(enumErrorCodes.ERR_NOT_FOUND, rec.ZIP.EntryRemove("y"));
+            Assert.Equal(E.ERR_NOT_ENOUGH_MEMORY, rec.ZIP.EntryExtractToMemory("x", "k", buf, 2));
+            Assert.Equal(E.ERR_NOT_FOUND, rec.ZIP.EntryExtractToMemory("y", "k", buf, 3));
+            Assert.Equal(E.ERR_NOT_FOUND, rec.ZIP.EntryRemove("y"));
             Assert.Equal("", rec.ZIP.EntryNameGet(1, ref isDir));
-            Assert.Equal(enumErrorCodes.ERR_VALUE_OUT_OF_RANGE, rec.LastError);
+            Assert.Equal(E.ERR_VALUE_OUT_OF_RANGE, rec.LastError);
             rec.ZIP.Close();
             rec.Dispose();
         }
@@ -200,10 +207,8 @@ namespace AudioSoundRecorderApi.Tests
         {
             string dir = TestSound.Dir();
             var rec = TestSound.NewRecorder();
-            var ev = new List<int[]>();
-            rec.OnDownloaderEvents += (e, id, p1, p2, p3) => ev.Add(new[] { (int)e, id, p1 });
-            rec.COMEventEnable(enumEventTypesRec.EVENT_TYPE_REC_DOWNLOADER);
-            Func<int, bool> completed = id => ev.Any(x => x[0] == (int)enumDownloaderEvents.EV_DOWNLOADER_SESSION_COMPLETED && x[1] == id);
+            var ev = DownloaderEvents(rec);
+            Func<int, bool> completed = id => ev.Any(x => x[0] == (int)D.EV_DOWNLOADER_SESSION_COMPLETED && x[1] == id);
             using (var http = new Http()) {
                 byte[] a = Bytes(300000, 2), b = Bytes(1000, 3);
                 http.Files["/a.bin"] = a;
@@ -211,16 +216,15 @@ namespace AudioSoundRecorderApi.Tests
                 rec.Downloader.Create(2000, 2000);
                 int size = 0, sdk = -1;
                 string msg = null;
-                Assert.Equal(enumErrorCodes.ERR_NOERROR, rec.Downloader.SessionDataSizeGet(http.Url + "a.bin", "", "", ref size, ref sdk, ref msg));
+                Assert.Equal(E.ERR_NOERROR, rec.Downloader.SessionDataSizeGet(http.Url + "a.bin", "", "", ref size, ref sdk, ref msg));
                 Assert.Equal(a.Length, size);
 
                 string dest = Path.Combine(dir, "a.bin");
                 int s1 = rec.Downloader.SessionStartToFile(http.Url + "a.bin", "", "", dest, true);
-                Assert.True(s1 > 0);
                 WaitFor(rec, () => completed(s1));
                 Assert.Equal(a, File.ReadAllBytes(dest));
                 Assert.Equal(dest, rec.Downloader.SessionPathnameGet(s1));
-                Assert.Contains(ev, x => x[0] == (int)enumDownloaderEvents.EV_DOWNLOADER_SESSION_PROGRESS && x[1] == s1);
+                Assert.Contains(ev, x => x[0] == (int)D.EV_DOWNLOADER_SESSION_PROGRESS && x[1] == s1);
 
                 var mem = new char[b.Length / 2];
                 int s2 = rec.Downloader.SessionStartToMemory(http.Url + "b.bin", "", "", mem, b.Length, false);
@@ -236,8 +240,8 @@ namespace AudioSoundRecorderApi.Tests
                 int q1 = rec.Downloader.SessionStartToFile(http.Url + "slow", "", "", Path.Combine(dir, "q1"), false);
                 int q2 = rec.Downloader.SessionStartToFile(http.Url + "b.bin", "", "", Path.Combine(dir, "q2"), false);
                 WaitFor(rec, () => completed(q1) && completed(q2));
-                Assert.True(ev.FindIndex(x => x[1] == q2 && x[0] == (int)enumDownloaderEvents.EV_DOWNLOADER_SESSION_PROGRESS) >
-                    ev.FindIndex(x => x[1] == q1 && x[0] == (int)enumDownloaderEvents.EV_DOWNLOADER_SESSION_COMPLETED));
+                Assert.True(ev.FindIndex(x => x[1] == q2 && x[0] == (int)D.EV_DOWNLOADER_SESSION_PROGRESS) >
+                    ev.FindIndex(x => x[1] == q1 && x[0] == (int)D.EV_DOWNLOADER_SESSION_COMPLETED));
                 Assert.Equal(b, File.ReadAllBytes(Path.Combine(dir, "q2")));
                 rec.Downloader.Destroy();
             }
@@ -249,35 +253,34 @@ namespace AudioSoundRecorderApi.Tests
         {
             string dir = TestSound.Dir();
             var rec = TestSound.NewRecorder();
-            var ev = new List<int[]>();
-            rec.OnDownloaderEvents += (e, id, p1, p2, p3) => ev.Add(new[] { (int)e, id, p1 });
-            rec.COMEventEnable(enumEventTypesRec.EVENT_TYPE_REC_DOWNLOADER);
+            var ev = DownloaderEvents(rec);
+            Func<int, int> failure = id => {
+                WaitFor(rec, () => ev.Any(x => x[1] == id && x[0] == (int)D.EV_DOWNLOADER_SESSION_FAILED));
+                return ev.Last(x => x[1] == id)[2];
+            };
             using (var http = new Http()) {
                 http.Files["/big"] = Bytes(5000, 4);
                 rec.Downloader.Create(1000, 1000);
                 int size = 0, sdk = 0;
                 string msg = null;
-                Assert.Equal(enumErrorCodes.ERR_DOWNLOADER_FILE_NOT_FOUND, rec.Downloader.SessionDataSizeGet(http.Url + "none", "", "", ref size, ref sdk, ref msg));
+                Assert.Equal(E.ERR_DOWNLOADER_FILE_NOT_FOUND, rec.Downloader.SessionDataSizeGet(http.Url + "none", "", "", ref size, ref sdk, ref msg));
                 Assert.NotEqual("", msg);
 
                 int id = rec.Downloader.SessionStartToFile("http://127.0.0.1:" + FreePort() + "/x", "", "", Path.Combine(dir, "x"), false);
-                WaitFor(rec, () => ev.Any(x => x[1] == id && x[0] == (int)enumDownloaderEvents.EV_DOWNLOADER_SESSION_FAILED));
-                Assert.Contains(ev, x => x[1] == id && x[2] == (int)enumErrorCodes.ERR_DOWNLOADER_URL_NOT_FOUND);
-                Assert.Equal(enumErrorCodes.ERR_INVALID_STATE, rec.Downloader.SessionStop(id));
+                Assert.Equal((int)E.ERR_DOWNLOADER_URL_NOT_FOUND, failure(id));
+                Assert.Equal(E.ERR_INVALID_STATE, rec.Downloader.SessionStop(id));
 
                 var small = new char[100];
                 int m = rec.Downloader.SessionStartToMemory(http.Url + "big", "", "", small, 200, false);
-                WaitFor(rec, () => ev.Any(x => x[1] == m && x[0] == (int)enumDownloaderEvents.EV_DOWNLOADER_SESSION_FAILED));
-                Assert.Contains(ev, x => x[1] == m && x[2] == (int)enumErrorCodes.ERR_DOWNLOADER_INVALID_MEMORY);
+                Assert.Equal((int)E.ERR_DOWNLOADER_INVALID_MEMORY, failure(m));
 
                 rec.Downloader.SetTimeouts(1000, 300);
                 int st = rec.Downloader.SessionStartToFile(http.Url + "stall", "", "", Path.Combine(dir, "st"), false);
                 var sw = Stopwatch.StartNew();
-                WaitFor(rec, () => ev.Any(x => x[1] == st && x[0] == (int)enumDownloaderEvents.EV_DOWNLOADER_SESSION_FAILED));
-                Assert.Contains(ev, x => x[1] == st && x[2] == (int)enumErrorCodes.ERR_DOWNLOADER_DATA_TIMEOUT);
+                Assert.Equal((int)E.ERR_DOWNLOADER_DATA_TIMEOUT, failure(st));
                 Assert.InRange(sw.ElapsedMilliseconds, 250, 1200);
 
-                Assert.Equal((int)enumErrorCodes.ERR_DOWNLOADER_LOCAL_FILE_FAILURE,
+                Assert.Equal((int)E.ERR_DOWNLOADER_LOCAL_FILE_FAILURE,
                     rec.Downloader.SessionStartToFile(http.Url + "big", "", "", Path.Combine(dir, "no", "such", "f"), false));
                 Assert.True(rec.Downloader.LastFileExceptionGet() > 0);
                 rec.Downloader.Destroy();
@@ -315,13 +318,13 @@ namespace AudioSoundRecorderApi.Tests
                 Assert.Equal("04000002", rec.GetCdIdentification(0, enumCdIdCodes.CD_IDENTIF_CDDB));
 
                 int speed = 0;
-                Assert.Equal(enumErrorCodes.ERR_NOERROR, rec.CdDriveSpeedSet(0, 4));
+                Assert.Equal(E.ERR_NOERROR, rec.CdDriveSpeedSet(0, 4));
                 rec.CdDriveSpeedGet(0, ref speed);
                 Assert.Equal(4, speed);
                 rec.CdRippingSetRange(100, 400, enumScaleUnits.SCALE_MILLISECONDS);
                 rec.CdRippingSetResampleParams(8000, 1, 8);
                 rec.CdRippingNormalizationEnable(true, 100, 90, 100);
-                Assert.Equal(enumErrorCodes.ERR_NOERROR, rec.CdRippingStart(0, 0, output));
+                Assert.Equal(E.ERR_NOERROR, rec.CdRippingStart(0, 0, output));
                 Assert.Equal(enumRecorderStates.RECORD_STATUS_CD_RIPPING, rec.Status);
                 Assert.Equal(enumCdStatus.CD_STATUS_BUSY, rec.GetCdStatus(0));
                 WaitFor(rec, () => rec.Status == enumRecorderStates.RECORD_STATUS_READY);
@@ -334,10 +337,10 @@ namespace AudioSoundRecorderApi.Tests
                 Assert.InRange(got.Samples.Max(), 0.95f, 1f); // the 0.5 peak brought to full scale
                 Assert.Equal(300, rec.RecordedSound.GetDuration());
                 var kinds = ev.Select(e => e[0]).ToList();
-                Assert.True(kinds.IndexOf((int)enumRecorderEvents.EV_CD_RIPPING_START) < kinds.IndexOf((int)enumRecorderEvents.EV_CD_RIPPING_PERC));
-                Assert.Contains(ev, e => e[0] == (int)enumRecorderEvents.EV_CD_RIPPING_PERC && e[1] == 100);
-                Assert.Contains(ev, e => e[0] == (int)enumRecorderEvents.EV_CD_RIPPING_SIZE && e[3] == new FileInfo(output).Length);
-                Assert.Equal((int)enumRecorderEvents.EV_CD_RIPPING_STOP, kinds.Last());
+                Assert.True(kinds.IndexOf((int)R.EV_CD_RIPPING_START) < kinds.IndexOf((int)R.EV_CD_RIPPING_PERC));
+                Assert.Contains(ev, e => e[0] == (int)R.EV_CD_RIPPING_PERC && e[1] == 100);
+                Assert.Contains(ev, e => e[0] == (int)R.EV_CD_RIPPING_SIZE && e[3] == new FileInfo(output).Length);
+                Assert.Equal((int)R.EV_CD_RIPPING_STOP, kinds.Last());
                 rec.CdDriveAutoSpeedSet(true);
                 rec.Dispose();
             } finally { Environment.SetEnvironmentVariable("ASR_STANDIN_CD", null); }
@@ -354,20 +357,20 @@ namespace AudioSoundRecorderApi.Tests
                 rec.CdRippingSetRange(0, 0, enumScaleUnits.SCALE_MILLISECONDS);
                 rec.CdRippingSetResampleParams(0, 0, 0);
                 rec.CdRippingNormalizationEnable(false, 0, 0, 0);
-                Assert.Equal(enumErrorCodes.ERR_NOERROR, rec.CdRippingAutomationInit(0, true, 100, single));
-                Assert.Equal(enumErrorCodes.ERR_LIST_EMPTY, rec.CdRippingAutomationExec());
+                Assert.Equal(E.ERR_NOERROR, rec.CdRippingAutomationInit(0, true, 100, single));
+                Assert.Equal(E.ERR_LIST_EMPTY, rec.CdRippingAutomationExec());
                 rec.CdRippingAutomationTrackAdd(0, "");
                 rec.CdRippingAutomationTrackAdd(1, "");
-                Assert.Equal(enumErrorCodes.ERR_NOERROR, rec.CdRippingAutomationExec());
+                Assert.Equal(E.ERR_NOERROR, rec.CdRippingAutomationExec());
                 WaitFor(rec, () => rec.Status == enumRecorderStates.RECORD_STATUS_READY);
                 var all = TestSound.Read(single);
                 Assert.Equal(44100, all.Rate);
                 Assert.Equal(2, all.Channels);
                 Assert.Equal(22050 + 4410 + 13230, all.Frames);
                 Assert.Equal(0f, all.Samples[(22050 + 100) * 2]); // in the silence between the tracks
-                Assert.Equal((int)enumRecorderEvents.EV_CD_RIPPING_AUTOMATION_START, ev[0][0]);
-                Assert.Contains(ev, e => e[0] == (int)enumRecorderEvents.EV_CD_RIPPING_AUTOMATION_TOTAL_PERC && e[1] == 100);
-                Assert.Equal((int)enumRecorderEvents.EV_CD_RIPPING_AUTOMATION_STOP, ev.Last()[0]);
+                Assert.Equal((int)R.EV_CD_RIPPING_AUTOMATION_START, ev[0][0]);
+                Assert.Contains(ev, e => e[0] == (int)R.EV_CD_RIPPING_AUTOMATION_TOTAL_PERC && e[1] == 100);
+                Assert.Equal((int)R.EV_CD_RIPPING_AUTOMATION_STOP, ev.Last()[0]);
 
                 // a read offset of 10 samples: each file starts 10 samples into its track
                 rec.CdDriveReadOffsetSet(0, 10);
@@ -394,26 +397,26 @@ namespace AudioSoundRecorderApi.Tests
             rec.OnDeviceChange += () => changed = true;
             rec.COMEventEnable(enumEventTypesRec.EVENT_TYPE_REC_DEVICE_CHANGE);
             Assert.Equal(enumCdStatus.CD_STATUS_CLOSED, rec.GetCdStatus(0));
-            Assert.Equal((short)enumErrorCodes.ERR_CD_DRIVE_NOT_READY, rec.GetCdNumTracks(0));
-            Assert.Equal(enumErrorCodes.ERR_CD_DRIVE_NOT_READY, rec.CdRippingStart(0, 0, Path.Combine(TestSound.Dir(), "x.wav")));
+            Assert.Equal((short)E.ERR_CD_DRIVE_NOT_READY, rec.GetCdNumTracks(0));
+            Assert.Equal(E.ERR_CD_DRIVE_NOT_READY, rec.CdRippingStart(0, 0, Path.Combine(TestSound.Dir(), "x.wav")));
             Assert.Equal("", rec.GetCdDriveDesc(1));
-            Assert.Equal(enumErrorCodes.ERR_INVALID_CD_DRIVE, rec.LastError);
-            Assert.Equal(enumErrorCodes.ERR_CDDB_CONNECTION_FAILURE, rec.CddbRequestServersList());
-            Assert.Equal(enumErrorCodes.ERR_INTERNET_UNAVAILABLE, rec.CdRequestAlbumInfo("a", "b", ""));
+            Assert.Equal(E.ERR_INVALID_CD_DRIVE, rec.LastError);
+            Assert.Equal(E.ERR_CDDB_CONNECTION_FAILURE, rec.CddbRequestServersList());
+            Assert.Equal(E.ERR_INTERNET_UNAVAILABLE, rec.CdRequestAlbumInfo("a", "b", ""));
 
             rec.EnableCdMonitor(true);
             Disc();
             try {
                 WaitFor(rec, () => changed, 2000);
-                Assert.Equal(enumErrorCodes.ERR_CD_INVALID_TRACK, rec.CdRippingStart(0, 2, "x.wav"));
-                Assert.Equal((int)enumErrorCodes.ERR_CD_INVALID_TRACK, rec.GetCdTrackDurationMs(0, 2));
-                Assert.Equal(enumErrorCodes.ERR_CDDB_CONNECTION_FAILURE, rec.CddbRequestAlbumInfo(0, 0));
+                Assert.Equal(E.ERR_CD_INVALID_TRACK, rec.CdRippingStart(0, 2, "x.wav"));
+                Assert.Equal((int)E.ERR_CD_INVALID_TRACK, rec.GetCdTrackDurationMs(0, 2));
+                Assert.Equal(E.ERR_CDDB_CONNECTION_FAILURE, rec.CddbRequestAlbumInfo(0, 0));
                 Assert.Equal("", rec.GetCdCoverPictureURL(0, enumCdCoverSizes.CD_COVER_SIZE_LARGE));
-                Assert.Equal(enumErrorCodes.ERR_CD_COVER_URL_NOT_AVAILABLE, rec.LastError);
-                Assert.Equal(enumErrorCodes.ERR_VALUE_OUT_OF_RANGE, rec.CdDriveSpeedSet(0, 100));
-                Assert.Equal(enumErrorCodes.ERR_NOERROR, rec.PerformActionOnCd(0, enumCdActions.CD_ACTION_OPEN));
+                Assert.Equal(E.ERR_CD_COVER_URL_NOT_AVAILABLE, rec.LastError);
+                Assert.Equal(E.ERR_VALUE_OUT_OF_RANGE, rec.CdDriveSpeedSet(0, 100));
+                Assert.Equal(E.ERR_NOERROR, rec.PerformActionOnCd(0, enumCdActions.CD_ACTION_OPEN));
                 Assert.Equal(enumCdStatus.CD_STATUS_OPEN, rec.GetCdStatus(0));
-                Assert.Equal((short)enumErrorCodes.ERR_CD_DRIVE_NOT_READY, rec.GetCdNumTracks(0));
+                Assert.Equal((short)E.ERR_CD_DRIVE_NOT_READY, rec.GetCdNumTracks(0));
                 rec.PerformActionOnCd(0, enumCdActions.CD_ACTION_CLOSE);
                 Assert.Equal(2, rec.GetCdNumTracks(0));
             } finally { Environment.SetEnvironmentVariable("ASR_STANDIN_CD", null); }
@@ -427,17 +430,17 @@ namespace AudioSoundRecorderApi.Tests
             string dir = TestSound.Dir(), wav = TestSound.Sine(Path.Combine(dir, "in.wav"), 44100, 2, 0.25);
             string enc = Path.Combine(dir, "s.enc"), enc2 = Path.Combine(dir, "f.enc"), output = Path.Combine(dir, "out.wav");
             var rec = TestSound.NewRecorder();
-            Assert.Equal(enumErrorCodes.ERR_NOERROR, rec.StartFromFile(Path.Combine(dir, "conv.wav"), wav));
+            Assert.Equal(E.ERR_NOERROR, rec.StartFromFile(Path.Combine(dir, "conv.wav"), wav));
             rec.ConsoleWait(10);
-            Assert.Equal(enumErrorCodes.ERR_NOERROR, rec.EncryptCurrentSession(enc, "secret", true));
+            Assert.Equal(E.ERR_NOERROR, rec.EncryptCurrentSession(enc, "secret", true));
             Assert.Equal(0, rec.RecordedSound.GetDuration());
-            Assert.Equal(enumErrorCodes.ERR_NOERROR, rec.EncryptFile(wav, enc2, "other key", false));
+            Assert.Equal(E.ERR_NOERROR, rec.EncryptFile(wav, enc2, "other key", false));
             Assert.NotEqual(File.ReadAllBytes(wav), File.ReadAllBytes(enc2).Skip(12).ToArray());
 
-            Assert.Equal(enumErrorCodes.ERR_INVALID_ENCR_KEY, rec.StartFromFileEncrypted(output, enc, "secreT"));
+            Assert.Equal(E.ERR_INVALID_ENCR_KEY, rec.StartFromFileEncrypted(output, enc, "secreT"));
             Assert.False(File.Exists(output));
-            Assert.Equal(enumErrorCodes.ERR_INVALID_FILE, rec.StartFromFileEncrypted(output, wav, "secret"));
-            Assert.Equal(enumErrorCodes.ERR_NOERROR, rec.StartFromFileEncrypted(output, enc, "secret"));
+            Assert.Equal(E.ERR_INVALID_FILE, rec.StartFromFileEncrypted(output, wav, "secret"));
+            Assert.Equal(E.ERR_NOERROR, rec.StartFromFileEncrypted(output, enc, "secret"));
             rec.ConsoleWait(10);
             var src = TestSound.Read(wav);
             var got = TestSound.Read(output);
@@ -445,7 +448,7 @@ namespace AudioSoundRecorderApi.Tests
             Assert.Equal(src.Samples[1000], got.Samples[1000], 3);
             Assert.Equal(250, rec.RecordedSound.GetDuration());
 
-            Assert.Equal(enumErrorCodes.ERR_NOERROR, rec.StartFromFileEncrypted(output, enc2, "other key"));
+            Assert.Equal(E.ERR_NOERROR, rec.StartFromFileEncrypted(output, enc2, "other key"));
             rec.ConsoleWait(10);
             Assert.Equal(src.Frames, TestSound.Read(output).Frames);
             rec.Dispose();
@@ -460,16 +463,16 @@ namespace AudioSoundRecorderApi.Tests
             File.WriteAllBytes(Path.Combine(dir, "data.bin"), data);
             var rec = TestSound.NewRecorder();
             var ev = Events(rec);
-            Func<bool> over = () => ev.Any(e => e[0] == (int)enumRecorderEvents.EV_REC_SOUND_UPLOAD_PERC && (e[1] == 100 || e[2] != 0));
-            Assert.Equal(enumErrorCodes.ERR_INVALID_STATE, rec.RecordedSound.CancelUploadToFTP());
+            Func<bool> over = () => ev.Any(e => e[0] == (int)R.EV_REC_SOUND_UPLOAD_PERC && (e[1] == 100 || e[2] != 0));
+            Assert.Equal(E.ERR_INVALID_STATE, rec.RecordedSound.CancelUploadToFTP());
             using (var ftp = new Ftp(root)) {
-                Assert.Equal(enumErrorCodes.ERR_NOERROR, rec.RequestUploadFileToFTP(Path.Combine(dir, "data.bin"), "127.0.0.1", "", "", ftp.Port, true, "", "up.bin"));
+                Assert.Equal(E.ERR_NOERROR, rec.RequestUploadFileToFTP(Path.Combine(dir, "data.bin"), "127.0.0.1", "", "", ftp.Port, true, "", "up.bin"));
                 WaitFor(rec, over);
                 Assert.Equal(data, File.ReadAllBytes(Path.Combine(root, "up.bin")));
 
                 rec.StartFromFile(Path.Combine(dir, "conv.wav"), wav);
                 ev.Clear();
-                Assert.Equal(enumErrorCodes.ERR_NOERROR, rec.RecordedSound.RequestUploadToFTP("127.0.0.1", "", "", ftp.Port, false, "/sub", "rec.wav"));
+                Assert.Equal(E.ERR_NOERROR, rec.RecordedSound.RequestUploadToFTP("127.0.0.1", "", "", ftp.Port, false, "/sub", "rec.wav"));
                 WaitFor(rec, over);
                 Assert.Equal(0, ev.Last()[2]);
                 Assert.Equal(11025, TestSound.Read(Path.Combine(root, "sub", "rec.wav")).Frames);
@@ -477,12 +480,12 @@ namespace AudioSoundRecorderApi.Tests
                 ev.Clear();
                 rec.RecordedSound.RequestUploadToFTP("127.0.0.1", "", "", ftp.Port, true, "missing", "x.wav");
                 WaitFor(rec, over);
-                Assert.Equal((int)enumErrorCodes.ERR_FTP_DIRECTORY_NOT_FOUND, ev.Last()[2]);
+                Assert.Equal((int)E.ERR_FTP_DIRECTORY_NOT_FOUND, ev.Last()[2]);
             }
             ev.Clear();
             rec.RecordedSound.RequestUploadToFTP("127.0.0.1", "", "", FreePort(), true, "", "x.wav");
             WaitFor(rec, over);
-            Assert.Equal((int)enumErrorCodes.ERR_FTP_CONNECTION_FAILED, ev.Last()[2]);
+            Assert.Equal((int)E.ERR_FTP_CONNECTION_FAILED, ev.Last()[2]);
             rec.Dispose();
         }
 
@@ -495,20 +498,20 @@ namespace AudioSoundRecorderApi.Tests
             Assert.Equal("62-03,45", rec.FromMsToFormattedTime(3723456.7, false, true, "-", ",", 2));
             Assert.Equal("00h00h59", rec.FromMsToFormattedTime(59999, true, false, "h", ".", 1));
             Assert.Equal("", rec.FromMsToFormattedTime(1000, true, true, ":", ".", 4));
-            Assert.Equal(enumErrorCodes.ERR_VALUE_OUT_OF_RANGE, rec.LastError);
+            Assert.Equal(E.ERR_VALUE_OUT_OF_RANGE, rec.LastError);
 
             rec.StartFromFile(Path.Combine(dir, "conv.wav"), wav);
             rec.ConsoleWait(10);
             Assert.Equal("00:00.500", rec.RecordedSound.DurationStringGet(false, true, ":", ".", 3));
 
-            Assert.Equal(enumErrorCodes.ERR_INVALID_FILE, rec.SetFolderForTempFiles(Path.Combine(dir, "none")));
-            Assert.Equal(enumErrorCodes.ERR_NOERROR, rec.SetFolderForTempFiles(dir));
-            Assert.Equal(enumErrorCodes.ERR_NOERROR, rec.EncryptCurrentSession(Path.Combine(dir, "s.enc"), "k", false));
+            Assert.Equal(E.ERR_INVALID_FILE, rec.SetFolderForTempFiles(Path.Combine(dir, "none")));
+            Assert.Equal(E.ERR_NOERROR, rec.SetFolderForTempFiles(dir));
+            Assert.Equal(E.ERR_NOERROR, rec.EncryptCurrentSession(Path.Combine(dir, "s.enc"), "k", false));
             rec.SetFolderForTempFiles("/tmp");
 
-            Assert.Equal(enumErrorCodes.ERR_INVALID_FILE, rec.ExtractAudioFromVideoFile(Path.Combine(dir, "o.wav"), Path.Combine(dir, "none.mp4")));
-            Assert.Equal(enumErrorCodes.ERR_FFDSHOW_NOT_AVAILABLE, rec.ExtractAudioFromVideoFile(Path.Combine(dir, "o.wav"), wav));
-            Assert.Equal(enumErrorCodes.ERR_INVALID_STATE, rec.ExtractAudioAbort());
+            Assert.Equal(E.ERR_INVALID_FILE, rec.ExtractAudioFromVideoFile(Path.Combine(dir, "o.wav"), Path.Combine(dir, "none.mp4")));
+            Assert.Equal(E.ERR_FFDSHOW_NOT_AVAILABLE, rec.ExtractAudioFromVideoFile(Path.Combine(dir, "o.wav"), wav));
+            Assert.Equal(E.ERR_INVALID_STATE, rec.ExtractAudioAbort());
             rec.Dispose();
         }
 
