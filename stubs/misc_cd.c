@@ -179,6 +179,8 @@ int16_t djCdReadOffsetSet(int16_t nCdDriveIndex, int32_t nOffset)
 int16_t djCdReadRetryNumberSet(int16_t nRetries) { g_retries = nRetries; return ERR_NOERROR; }
 int16_t djCdReadMaxAllowedErrors(int32_t nMaxErrors) { g_max_errors = nMaxErrors; return ERR_NOERROR; }
 
+static void cd_poll(void);
+
 /* a disc arriving or leaving is told to the device change callback */
 static void cd_monitor_poll(void)
 {
@@ -194,7 +196,7 @@ int16_t djEnableCdMonitor(int32_t bEnable)
 {
 	g_monitor = bEnable != 0;
 	g_monitor_disc = cd_scan() > 0;
-	engine_add_poller(cd_monitor_poll);
+	engine_add_poller(cd_poll);
 	return ERR_NOERROR;
 }
 
@@ -454,6 +456,13 @@ static void rip_poll(void)
 	}
 }
 
+/* the drive's one poller: the monitor and the ripping */
+static void cd_poll(void)
+{
+	cd_monitor_poll();
+	rip_poll();
+}
+
 static int16_t rip_start(recorder_t *r, rip_t *p)
 {
 	int err;
@@ -470,7 +479,7 @@ static int16_t rip_start(recorder_t *r, rip_t *p)
 	p->running = 1;
 	g_ripping++;
 	r->status = RECORD_STATUS_CD_RIPPING;
-	engine_add_poller(rip_poll);
+	engine_add_poller(cd_poll);
 	return ERR_NOERROR;
 }
 
