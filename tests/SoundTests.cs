@@ -439,5 +439,22 @@ namespace AudioSoundRecorderApi.Tests
             Assert.Equal(enumErrorCodes.ERR_DSP_INVALID_ID, rec.CustomDSP.InternalSetFunction(999, new IntPtr(1)));
             Done(rec);
         }
+
+        [Fact]
+        public void AddToZipPutsTheRecordedSoundInTheOpenArchive()
+        {
+            string dir = TestSound.Dir(), zip = Path.Combine(dir, "takes.zip"), outDir = Path.Combine(dir, "out");
+            var rec = Recorded(dir, 8000, 1, Level(4000, 0.25f));
+            Assert.Equal(enumErrorCodes.ERR_NOERROR, rec.ZIP.Create(zip, enumZipEncryptionTypes.ZIP_ENCRYPTION_NONE, "", false));
+            Assert.Equal(enumErrorCodes.ERR_NOERROR, rec.RecordedSound.AddToZip("take.wav", false));
+            Assert.Equal(enumErrorCodes.ERR_NOERROR, rec.ZIP.Save());
+            Assert.Equal(enumErrorCodes.ERR_NOERROR, rec.ZIP.EntryExtractToFile("take.wav", "", outDir, false));
+            var got = TestSound.Read(Path.Combine(outDir, "take.wav"));
+            Assert.Equal(8000, got.Rate);
+            Assert.Equal(4000, got.Frames);
+            Assert.Equal(0.25f, got.Samples[2000], 3);
+            rec.ZIP.Close();
+            Done(rec);
+        }
     }
 }
