@@ -1,5 +1,5 @@
 /* Engine stand-in: reading and writing sound files and memory images (libsndfile, libtwolame for MP2). */
-#include "engine.h"
+#include "record.h"
 #include <stdio.h>
 #include <sndfile.h>
 #include <twolame.h>
@@ -146,25 +146,51 @@ static int write_mp2(const char *path, const sound_t *s, int bitrate)
 	return ERR_NOERROR;
 }
 
-int sound_write_file(const char *path, int format, int subformat, const sound_t *s)
+int sound_write_ex(const char *path, const wopts_t *o, const sound_t *s)
 {
 	SF_INFO info;
 	SNDFILE *f;
-	int major = sf_major(format);
-	if (format == ENC_MP2) return write_mp2(path, s, subformat > 0 ? subformat : 0);
-	if (format == ENC_AAC || format == ENC_AAC_PLUS || format == ENC_WMA || format == ENC_ACM) return ERR_CODEC_NOT_AVAILABLE;
-	if (format == ENC_NOFILE) return ERR_NOERROR;
+	int major = sf_major(o->format);
+	if (o->format == ENC_MP2) return write_mp2(path, s, o->kbps);
+	if (o->format == ENC_AAC || o->format == ENC_AAC_PLUS || o->format == ENC_WMA || o->format == ENC_ACM) return ERR_CODEC_NOT_AVAILABLE;
+	if (o->format == ENC_NOFILE) return ERR_NOERROR;
 	if (!major) return ERR_INVALID_OUTPUT_FORMAT;
 	memset(&info, 0, sizeof info);
 	info.samplerate = s->rate;
 	info.channels = s->channels;
-	info.format = major | (subformat > 0 ? subformat : sf_default_sub(format));
+	info.format = major | (o->sub > 0 ? o->sub : sf_default_sub(o->format));
 	if (!sf_format_check(&info)) return ERR_INVALID_ENCODE_MODE;
 	f = sf_open(path, SFM_WRITE, &info);
 	if (!f) return ERR_CANNOT_CREATE_FILE;
+	if (o->brmode >= 0) sf_command(f, SFC_SET_BITRATE_MODE, (void *)&o->brmode, sizeof o->brmode);
+	if (o->level >= 0) sf_command(f, SFC_SET_COMPRESSION_LEVEL, (void *)&o->level, sizeof o->level);
+	for (int i = 0; i < 4; i++) /* where the format holds them */
+		if (o->tags[i] && *o->tags[i]) sf_set_string(f, (int[]){ SF_STR_ARTIST, SF_STR_TITLE, SF_STR_ALBUM, SF_STR_DATE }[i], o->tags[i]);
 	sf_writef_float(f, s->pcm, s->frames);
 	sf_close(f);
 	return ERR_NOERROR;
+}
+
+int sound_write_file(const char *path, int format, int subformat, const sound_t *s)
+{
+	wopts_t o = { format, format == ENC_MP2 ? 0 : subformat, -1, -1, format == ENC_MP2 ? subformat : 0 };
+	return sound_write_ex(path, &o, s);
+}
+
+int sound_read_raw(const void *buf, int64_t len, const char *path, int sub, int rate, int channels, sound_t *s)
+{
+	SF_VIRTUAL_IO io = { vm_len, vm_seek, vm_read, vm_write, vm_tell };
+	vmem_t m = { buf, len, 0 };
+	SF_INFO info = { 0, rate, channels, SF_FORMAT_RAW | sub };
+	SNDFILE *f;
+	int err;
+	memset(s, 0, sizeof *s);
+	if (rate <= 0 || channels <= 0 || !sf_format_check(&info)) return ERR_INVALID_FORMAT;
+	f = buf ? (len > 0 ? sf_open_virtual(&io, SFM_READ, &info, &m) : NULL) : path ? sf_open(path, SFM_READ, &info) : NULL;
+	if (!f) return ERR_INVALID_FILE;
+	err = sound_from_sndfile(f, &info, s);
+	sf_close(f);
+	return err;
 }
 
 /* changes a sound's rate (linear interpolation) and channels (mono to all, all to mono, or the first ones); <= 0 keeps */
