@@ -192,6 +192,7 @@ int enc_options(const enc_t *e, int *rate, int *ch, wopts_t *o)
 		return ERR_NOERROR;
 	}
 	if (!subs_of(f)) return ERR_INVALID_OUTPUT_FORMAT;
+	if (f == ENC_SVX) *ch = 1; /* the container holds one channel */
 	m = mode_of(e, f);
 	if (m < 0 || m >= count_of(f)) return ERR_INVALID_ENCODE_MODE;
 	o->sub = subs_of(f)[m];
