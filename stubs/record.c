@@ -733,11 +733,11 @@ int16_t djRecorderStartParamFromQueue(int16_t nRecorder, int32_t nResampleCustom
 {
 	recorder_t *r;
 	rstate_t *s;
-	int sub = raw_sub(nEncodeMode), err = begin(nRecorder, strOutputPath, &r, &s);
+	int sub = raw_sub(nEncodeMode), err;
 	SF_INFO info = { 0, nFrequency, nChannels, SF_FORMAT_RAW | sub };
-	if (err) return err;
+	if (!rec_get(nRecorder)) return ERR_INVALID_RECORDER;
 	if (!sub || nFrequency <= 0 || nChannels <= 0 || !sf_format_check(&info)) return ERR_INVALID_FORMAT;
-	if ((err = set_format(s, 1, nResampleCustomFrequency, nResampleCustomChannels, -1, nFrequency, nChannels))) return err;
+	if ((err = begin(nRecorder, strOutputPath, &r, &s)) || (err = set_format(s, 1, nResampleCustomFrequency, nResampleCustomChannels, -1, nFrequency, nChannels))) return err;
 	s->qsub = sub | (bIsBigEndian ? SF_ENDIAN_BIG : SF_ENDIAN_LITTLE);
 	s->cap = (sound_t){ NULL, 0, nFrequency, nChannels };
 	s->src = SRC_QUEUE;
