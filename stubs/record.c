@@ -4,6 +4,9 @@
  * the WAV file named by ASR_STANDIN_INPUT (read at start, looped; silence when unset) in real time, computed from the clock
  * by a poller that ConsoleWait and GetRecorderStatus run. */
 #include "record.h"
+#include "sound.h"
+#include "devices.h"
+#include "misc.h"
 #include <stdio.h>
 #include <math.h>
 #include <unistd.h>
@@ -359,6 +362,7 @@ static int16_t convert(int16_t n, int custom, int rate, int ch, int native, cons
 	if (!err) err = set_format(s, custom, rate, ch, native, in->rate, in->channels);
 	if (!err) err = sound_convert(in, s->orate, s->och);
 	if (err) { free(in->pcm); return err; }
+	fx_dsp(snd_get(n, NULL), in, 0, in->frames); /* the custom DSPs process what is recorded */
 	r->status = status;
 	fire_recorder_event(r, EV_REC_START, 0, 0, 0, 0);
 	fire_recorder_event(r, EV_REC_PERC, 0, 0, 0, 0);
@@ -626,6 +630,7 @@ static void capture_poll(void)
 		for (int64_t k = 0; k < n; k++, s->in_pos++)
 			for (int c = 0; c < s->nch; c++)
 				buf[k * s->nch + c] = s->in.frames ? s->in.pcm[(s->in_pos % s->in.frames) * s->in.channels + (s->first_ch + c) % s->in.channels] : 0;
+		fx_dsp(snd_get(i, NULL), &(sound_t){ buf, n, s->cap.rate, s->nch }, 0, n);
 		n = activation(r, s, buf, n, s->nch, s->cap.rate);
 		if (s->src == SRC_DEVICE) snd_cat(&s->cap, buf, n); /* (unless an event's callback stopped it) */
 		free(buf);
@@ -666,7 +671,8 @@ int16_t djRecorderChangeInput(int16_t nRecorder, int16_t nInputDevice)
 {
 	rstate_t *s = rs_get(nRecorder, NULL);
 	if (!s) return ERR_INVALID_RECORDER;
-	if (nInputDevice < 0 || nInputDevice >= STANDIN_INPUTS) return ERR_INVALID_INPUT_DEVICE;
+	int err = dev_input_check(nInputDevice);
+	if (err) return err;
 	s->input = nInputDevice;
 	return ERR_NOERROR;
 }

@@ -2,6 +2,7 @@
  * library's enum*EncodeModes), the MP3/MP2 bitrate tables, the native formats of the input devices; WMA, AAC and ACM codecs
  * belong to Windows and answer ERR_CODEC_NOT_AVAILABLE. */
 #include "record.h"
+#include "misc.h"
 #include <stdio.h>
 #include <sndfile.h>
 
@@ -213,6 +214,7 @@ int16_t djSetRecordingParameters(int16_t nRecorder, RECORDING_DESC *p)
 	enc_t *e = enc_get(nRecorder);
 	if (!e) return ERR_INVALID_RECORDER;
 	e->format = p->nEncodeFormatForRecording;
+	g_cd_format[rec_index(rec_get(nRecorder))] = p->nEncodeFormatForCdRipping;
 	e->mp3_mode = p->nEncodeMp3Mode;
 	e->mp3_preset = p->nEncodeMp3Presets;
 	e->mp3_abr = p->nEncodeMp3ABR;

@@ -377,11 +377,13 @@ namespace AudioSoundRecorderApi.Tests
                 rec.CdRippingAutomationInit(0, false, 0, "");
                 rec.CdRippingAutomationTrackAdd(1, Path.Combine(dir, "t2.wav"));
                 rec.CdRippingAutomationTrackAdd(0, Path.Combine(dir, "t1.wav"));
+                rec.EncodeFormats.ForCdRipping = enumEncodingFormats.ENCODING_FORMAT_FLAC;
                 rec.CdRippingAutomationExec();
                 WaitFor(rec, () => rec.Status == enumRecorderStates.RECORD_STATUS_READY);
                 rec.CdDriveReadOffsetSet(0, 0);
                 var t1 = TestSound.Read(Path.Combine(dir, "t1.wav"));
                 var src = TestSound.Read(Path.Combine(cd, "01.wav"));
+                Assert.Equal(0x170000, t1.Format & 0xff0000); // the ForCdRipping format, whatever the name says
                 Assert.Equal(22050, t1.Frames);
                 Assert.Equal(src.Samples[20], t1.Samples[0], 3);
                 Assert.Equal(6615, TestSound.Read(Path.Combine(dir, "t2.wav")).Frames);

@@ -339,7 +339,7 @@ namespace AudioSoundRecorderApi.Tests
         }
 
         [Fact]
-        public void CustomDspCallbackChangesEachBufferOfTheExportedSound()
+        public void CustomDspCallbackChangesEachBufferOfTheRecordedAndExportedSound()
         {
             string dir = TestSound.Dir();
             var rec = Recorded(dir, 8000, 2, Level(16000, 0.5f));
@@ -368,14 +368,17 @@ namespace AudioSoundRecorderApi.Tests
             Assert.True(calls >= 2);
             Assert.Equal(8000 * 2 * 2, bytes);
             Assert.Equal(7, user);
+            string take = Path.Combine(dir, "take2.wav");
+            Assert.Equal(enumErrorCodes.ERR_NOERROR, rec.StartFromFile(take, Path.Combine(dir, "in.wav")));
+            Assert.InRange(TestSound.Read(take).Samples.Max(), 0.2499f, 0.2501f); // the change reaches the recording
             floats = true;
             bytes = 0;
             Assert.Equal(enumErrorCodes.ERR_NOERROR, rec.CustomDSP.UseFloatSamples(true));
-            Assert.InRange(Export(rec, Path.Combine(dir, "dsp-float.wav")).Max(), 0.2499f, 0.2501f);
+            Assert.InRange(Export(rec, Path.Combine(dir, "dsp-float.wav")).Max(), 0.1249f, 0.1251f);
             Assert.Equal(8000 * 2 * 4, bytes);
 
             Assert.Equal(enumErrorCodes.ERR_NOERROR, rec.CustomDSP.Free(id));
-            Assert.InRange(Export(rec, Path.Combine(dir, "none.wav")).Min(), 0.4999f, 0.5001f);
+            Assert.InRange(Export(rec, Path.Combine(dir, "none.wav")).Min(), 0.2499f, 0.2501f);
             Assert.Equal(enumErrorCodes.ERR_DSP_INVALID_ID, rec.CustomDSP.Enable(id, true, 7, 0));
             Assert.Equal((int)enumErrorCodes.ERR_DSP_INVALID_DLL, rec.CustomDSP.ExternalLoad(Path.Combine(dir, "dsp.dll")));
             Assert.Equal(enumErrorCodes.ERR_DSP_IS_NOT_EXTERNAL, rec.CustomDSP.ExternalSetFunction(rec.CustomDSP.InternalLoad(), enumDspExternalFunctions.DSP_FUNC_CALLBACK, "Process"));
