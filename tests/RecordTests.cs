@@ -98,6 +98,45 @@ namespace AudioSoundRecorderApi.Tests
         }
 
         [Fact]
+        public void StartedAsioAndWasapiDevicesRecordTheStandInInput()
+        {
+            string dir = TestSound.Dir();
+            string input = TestSound.Sine(Path.Combine(dir, "in.wav"), 44100, 2, 1.0);
+            Environment.SetEnvironmentVariable(Input, input);
+            var src = TestSound.Read(input);
+            var rec = Recorder(44100, 2);
+            Assert.Equal(OK, rec.ASIO.DeviceStart(0, 44100, enumAsioChannelModes.ASIO_CHANNEL_MODE_STEREO, 0));
+            Assert.Equal(OK, rec.WASAPI.DeviceStartShared(0, enumWasapiDeviceTypes.WASAPI_TYPE_CAPTURE_DEVICE, enumWasapiChannelModes.WASAPI_CHANNEL_MODE_STEREO, 0, 0));
+            foreach (var start in new Func<string, enumErrorCodes>[] { o => rec.StartFromAsioDevice(0, 0, 2, o), o => rec.StartFromWasapiCaptureDevice(0, o) }) {
+                string output = Path.Combine(dir, Guid.NewGuid() + ".wav");
+                Assert.Equal(OK, start(output));
+                rec.ConsoleWait(150);
+                Assert.Equal(OK, rec.Stop());
+                var got = TestSound.Read(output);
+                Assert.InRange(got.Frames, 44100 * 0.1, 44100 * 0.3);
+                for (int i = 0; i < 4000; i++) Near(src.Samples[i], got.Samples[i]);
+            }
+            rec.Dispose();
+        }
+
+        [Fact]
+        public void ClipboardCarriesARangeOfTheRecordedSoundToAConversion()
+        {
+            string dir = TestSound.Dir(), output = Path.Combine(dir, "b.wav");
+            var rec = Recorder(8000, 1);
+            Assert.Equal(enumErrorCodes.ERR_SOUND_NOT_LOADED, rec.StartFromClipboard(output)); // nothing copied yet
+            Assert.Equal(OK, rec.StartFromFile(Path.Combine(dir, "a.wav"), Parts(Path.Combine(dir, "in.wav"), 8000, (0.5, 0.1f), (0.5, 0.7f))));
+            Assert.Equal(OK, rec.RecordedSound.CopyRangeToClipboard(500, 750));
+            Assert.True(rec.IsSoundAvailableInClipboard());
+            Assert.Equal(OK, rec.StartFromClipboard(output));
+            var got = TestSound.Read(output);
+            Assert.Equal(2000, got.Frames);
+            Near(0.7, got.Samples[0]);
+            Near(0.7, got.Samples[1999]);
+            rec.Dispose();
+        }
+
+        [Fact]
         public void SplitRecordingWritesTheLeftAndRightChannelsToTwoFiles()
         {
             string dir = TestSound.Dir(), left = Path.Combine(dir, "l.wav"), right = Path.Combine(dir, "r.wav");
@@ -568,7 +607,6 @@ namespace AudioSoundRecorderApi.Tests
             Assert.Equal(enumErrorCodes.ERR_CONNECTION_FAILED, rec.StartFromYoutube(output, "abc"));
             Assert.Equal(enumErrorCodes.ERR_INVALID_STREAM_MIXER, rec.StartFromDjStudioMixer(0, output));
             Assert.Equal(enumErrorCodes.ERR_INVALID_EDITOR, rec.StartFromEditingSession(new IntPtr(1), output));
-            Assert.Equal(enumErrorCodes.ERR_SOUND_NOT_LOADED, rec.StartFromClipboard(output));
 
             Assert.Equal(enumErrorCodes.ERR_INVALID_INPUT_DEVICE, rec.StartFromDirectSoundDevice(7, 0, output));
             Assert.Equal(enumErrorCodes.ERR_INVALID_DEVICE, rec.StartFromWasapiCaptureDevice(9, output));
