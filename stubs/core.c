@@ -21,7 +21,6 @@ int g_wasapi_started[2][STANDIN_WASAPI_CAPTURE];
 static pthread_mutex_t g_lock = PTHREAD_MUTEX_INITIALIZER;
 static poller_t g_pollers[16];
 static int g_pollers_count;
-static int g_internal_encoders = 1;
 static int g_last_error;
 
 recorder_t *rec_get(int idx)
@@ -182,7 +181,7 @@ int16_t djRecorderDotNetInit(const char *pstrCustomDspPlugin) { return ERR_NOERR
 int16_t djResetEngineDotNet(const char *pstrCustomDspPlugin) { return ERR_NOERROR; }
 int16_t djStopRealTimeClock(void) { return ERR_NOERROR; }
 int16_t djContainerIsWinService(void) { return 0; }
-int16_t djEnableInternalEncoders(int32_t bEnable) { g_internal_encoders = bEnable; return ERR_NOERROR; }
+int16_t djEnableInternalEncoders(int32_t bEnable) { return ERR_NOERROR; } /* the stand-in's encoders are its own always */
 
 /* a .NET object leaves the engine (its recorder is already removed): the last one takes the global callbacks away */
 int16_t djDotNetExit(void)

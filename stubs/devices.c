@@ -290,7 +290,6 @@ static int out_of[MAX_RECORDERS];
 
 #define OUT(i) if ((i) < 0 || (i) >= STANDIN_OUTPUTS) return ERR_INVALID_DS_CARD
 
-int dev_output_of(int rec_idx) { return out_of[rec_idx]; }
 
 int32_t djGetOutputsCount(void) { return STANDIN_OUTPUTS; }
 

@@ -45,16 +45,8 @@ float dev_input_level(int64_t pos_ms, int len_ms, int ch, int rms);
 
 /* ERR_NOERROR for an input device (GetInputDevicesCount's list) that can be opened, ERR_INVALID_INPUT_DEVICE otherwise */
 int dev_input_check(int idx);
-/* the output a player sends its sound to (ChangeOutputDevice) */
-int dev_output_of(int rec_idx);
 /* the time (now_ms) a WASAPI device of enumWasapiDeviceTypes started, -1 when stopped */
 int64_t dev_wasapi_since(int idx, int type);
-/* the format a started WASAPI device delivers; ERR_WASAPI_DEVICE_NOT_STARTED when stopped */
-int dev_wasapi_format(int idx, int type, int *rate, int *channels);
-/* the ASIO device's current sample rate */
-int dev_asio_rate(int dev);
-/* the devices attached to a recorder's WASAPI mixer: count, and their index and type */
-int dev_wasapi_mixer(int rec_idx, int16_t *dev, int16_t *type, int max);
 
 /* Core Audio events to the library's callback, with the device's index in the current enumeration */
 void dev_core_event(int ev, int flow, int slot, int data3);

@@ -25,7 +25,6 @@ void dev_asio_reset(void)
 	}
 }
 
-int dev_asio_rate(int dev) { return dev >= 0 && dev < STANDIN_ASIO ? as[dev].rate : ERR_ASIO_INVALID_DEVICE; }
 
 static int chans(int in) { return in ? ASIO_INPUTS : ASIO_OUTPUTS; }
 

@@ -39,14 +39,6 @@ int64_t dev_wasapi_since(int idx, int type)
 	return ws[type][idx].since;
 }
 
-int dev_wasapi_format(int idx, int type, int *rate, int *channels)
-{
-	if (dev_wasapi_since(idx, type) < 0) return ERR_WASAPI_DEVICE_NOT_STARTED;
-	*rate = ws[type][idx].rate;
-	*channels = ws[type][idx].channels;
-	return ERR_NOERROR;
-}
-
 int32_t djWasapiGetDevicesCount(int16_t nDeviceType)
 {
 	if (nDeviceType < WT_RENDER || nDeviceType > WT_LOOPBACK) return ERR_VALUE_OUT_OF_RANGE;
@@ -192,13 +184,6 @@ int16_t djWasapiListenCaptureDeviceStop(int16_t nInputDeviceIndex)
 }
 
 /* --- the WASAPI mixer of a recorder: started capture (or loopback) devices it mixes --- */
-
-int dev_wasapi_mixer(int rec_idx, int16_t *dev, int16_t *type, int max)
-{
-	int n = wmix[rec_idx].n < max ? wmix[rec_idx].n : max;
-	for (int i = 0; i < n; i++) dev[i] = wmix[rec_idx].dev[i], type[i] = wmix[rec_idx].type[i];
-	return n;
-}
 
 static int find(int r, int d, int t)
 {

@@ -114,7 +114,6 @@ static void free_markers(rstate_t *s)
 
 static void free_session(rstate_t *s)
 {
-	free(s->in.pcm);
 	free(s->cap.pcm);
 	free(s->q);
 	s->in.pcm = s->cap.pcm = NULL;
@@ -648,13 +647,14 @@ static int16_t start_device(int16_t n, int custom, int rate, int ch, int native,
 	recorder_t *r;
 	rstate_t *s;
 	const char *env = getenv("ASR_STANDIN_INPUT");
-	sound_t in = { NULL, 0, 44100, 2 };
+	sound_t in = *dev_standin_input(); /* the devices' copy of the input; silence when unset */
 	int err = begin(n, out, &r, &s);
 	if (err) return err;
-	if (env && *env && (err = sound_read_file(env, &in))) return err;
+	if (env && *env && !in.frames) return ERR_INVALID_FILE;
+	if (!in.frames) in = (sound_t){ NULL, 0, 44100, 2 };
 	s->first_ch = first_ch;
 	s->nch = count > 0 ? count : in.channels;
-	if ((err = set_format(s, custom, rate, ch, native, in.rate, s->nch))) { free(in.pcm); return err; }
+	if ((err = set_format(s, custom, rate, ch, native, in.rate, s->nch))) return err;
 	s->in = in;
 	s->cap = (sound_t){ NULL, 0, in.rate, s->nch };
 	s->in_pos = 0;
