@@ -58,4 +58,6 @@ int dev_core_index(int flow, int slot);
 void dev_asio_reset(void);
 void dev_wasapi_reset(int all);
 void dev_core_reset(void);
+int16_t djAsioGetDeviceChannelsCount(int16_t nDeviceIndex, int32_t bInputChannel);
+
 #endif

@@ -7,7 +7,7 @@ static const int32_t rates[] = { 44100, 48000, 88200, 96000 };
 
 static struct {
 	int32_t rate;
-	int mode, out_first;
+	int mode;
 	int listen;           /* 0 off, 1 listening, 2 paused */
 	int mix_stereo, mono_mode;
 	float master[2], vol[2][ASIO_OUTPUTS], amp[ASIO_INPUTS]; /* [0] outputs, [1] inputs */
@@ -81,7 +81,6 @@ int16_t djAsioDeviceStart(int16_t nDeviceIndex, int32_t nSampleRate, int16_t nCh
 	if (nOutputChannelFirst < 0 || nOutputChannelFirst + (nChannelMode ? 1 : 0) >= ASIO_OUTPUTS) return ERR_ASIO_INVALID_CHANNEL;
 	if (nSampleRate) as[nDeviceIndex].rate = nSampleRate;
 	as[nDeviceIndex].mode = nChannelMode;
-	as[nDeviceIndex].out_first = nOutputChannelFirst;
 	g_asio_started[nDeviceIndex] = 1;
 	return ERR_NOERROR;
 }

@@ -8,11 +8,7 @@
 enum { FBK_VUMETER, FBK_SPECTRUM, FBK_OSCILLOSCOPE, FBK_WAVEFORM, FBK_FADERDISPLAY, FBK_SPECTR_ENH, FBK_INTERNAL_RECORDER, FBK_COUNT };
 
 typedef struct {
-	int created, shown;
-	intptr_t hwnd;
-	int32_t left, top, width, height;
-	char *picture;       /* back picture from a file, */
-	int32_t hpicture;    /* or from a bitmap handle */
+	int created;
 } fbk_t;
 
 typedef struct {
@@ -63,13 +59,11 @@ void disp_font_get(const LOGFONT *lf, ADJ_LOGFONT_DLL *fnt, uint16_t *name, int3
 	free(s);
 }
 
-int disp_picture(char **path, const char *file)
+int disp_picture(const char *file)
 {
 	FILE *f = file && *file ? fopen(file, "rb") : NULL;
 	if (!f) return ERR_INVALID_FILE;
 	fclose(f);
-	free(*path);
-	*path = strdup(file);
 	return ERR_NOERROR;
 }
 
@@ -77,7 +71,6 @@ int disp_picture(char **path, const char *file)
 
 static void disp_reset(disp_t *d)
 {
-	for (int i = 0; i < FBK_COUNT; i++) free(d->fbk[i].picture);
 	memset(d, 0, sizeof *d);
 	d->init = 1;
 	d->vu = (VU_PARAMS_DESC){ 0x000000, 0x0000ff, 0x00ff00, 0, 1, 100 };
@@ -102,7 +95,7 @@ static disp_t *disp_of(int16_t nRecorder)
 #define DISP(d, n) disp_t *d = disp_of(n); if (!d) return ERR_INVALID_RECORDER
 #define FBK(f, d, t) if (t < 0 || t >= FBK_COUNT) return ERR_VALUE_OUT_OF_RANGE; fbk_t *f = &d->fbk[t]; if (!f->created) return ERR_FEEDBACK_NOT_CREATED
 
-static int16_t feedback_create(int16_t nRecorder, int16_t nType, intptr_t hWnd, int32_t l, int32_t t, int32_t w, int32_t h)
+static int16_t feedback_create(int16_t nRecorder, int16_t nType, intptr_t hWnd)
 {
 	DISP(d, nRecorder);
 	if (nType < 0 || nType >= FBK_COUNT) return ERR_VALUE_OUT_OF_RANGE;
@@ -114,19 +107,19 @@ static int16_t feedback_create(int16_t nRecorder, int16_t nType, intptr_t hWnd, 
 		engine_add_poller(disp_poll);
 	} else if (!hWnd && nType != FBK_SPECTRUM) return ERR_INVALID_WINDOW;
 	else if (d->fbk[nType].created) return ERR_FEEDBACK_ALREADY_AVAILABLE;
-	d->fbk[nType] = (fbk_t){ 1, 1, hWnd, l, t, w, h, NULL, 0 };
+	d->fbk[nType].created = 1;
 	return ERR_NOERROR;
 }
 
 int16_t djCreateFeedback(int16_t nRecorder, int16_t nType, intptr_t hWndTarget)
 {
-	return feedback_create(nRecorder, nType, hWndTarget, 0, 0, 0, 0);
+	return feedback_create(nRecorder, nType, hWndTarget);
 }
 
 int16_t djCreateFeedbackEx(int16_t nRecorder, int16_t nType, intptr_t hWndParent, int32_t nLeft, int32_t nTop, int32_t nWidth, int32_t nHeight)
 {
 	if (nWidth < 0 || nHeight < 0) return ERR_VALUE_OUT_OF_RANGE;
-	return feedback_create(nRecorder, nType, hWndParent, nLeft, nTop, nWidth, nHeight);
+	return feedback_create(nRecorder, nType, hWndParent);
 }
 
 int16_t djResizeFeedback(int16_t nRecorder, int16_t nType, uint32_t nWidth, uint32_t nHeight)
@@ -134,8 +127,6 @@ int16_t djResizeFeedback(int16_t nRecorder, int16_t nType, uint32_t nWidth, uint
 	DISP(d, nRecorder);
 	FBK(f, d, nType);
 	if (nWidth > 0x7fffffff || nHeight > 0x7fffffff) return ERR_VALUE_OUT_OF_RANGE;
-	f->width = (int32_t)nWidth;
-	f->height = (int32_t)nHeight;
 	return ERR_NOERROR;
 }
 
@@ -143,7 +134,6 @@ int16_t djShowFeedback(int16_t nRecorder, int16_t nType, int32_t bShow)
 {
 	DISP(d, nRecorder);
 	FBK(f, d, nType);
-	f->shown = bShow != 0;
 	return ERR_NOERROR;
 }
 
@@ -152,7 +142,6 @@ int16_t djSetFeedbackHwnd(int16_t nRecorder, int16_t nType, intptr_t hWndTarget)
 	DISP(d, nRecorder);
 	FBK(f, d, nType);
 	if (!hWndTarget && nType != FBK_SPECTRUM) return ERR_INVALID_WINDOW;
-	f->hwnd = hWndTarget;
 	return ERR_NOERROR;
 }
 
@@ -160,18 +149,13 @@ int16_t djSetFeedbackBackPictureFromFile(int16_t nRecorder, int16_t nFeedbackTyp
 {
 	DISP(d, nRecorder);
 	FBK(f, d, nFeedbackType);
-	int err = disp_picture(&f->picture, strPathname);
-	if (!err) f->hpicture = 0;
-	return err;
+	return disp_picture(strPathname);
 }
 
 int16_t djSetFeedbackBackPictureFromHandle(int16_t nRecorder, int16_t nFeedbackType, int32_t hBitmap)
 {
 	DISP(d, nRecorder);
 	FBK(f, d, nFeedbackType);
-	free(f->picture);
-	f->picture = NULL;
-	f->hpicture = hBitmap;
 	return ERR_NOERROR;
 }
 
@@ -357,7 +341,6 @@ int16_t djSpectrumEnhMove(int16_t nRecorder, int32_t nLeft, int32_t nTop, int32_
 	fbk_t *f = &d->fbk[FBK_SPECTR_ENH];
 	if (!f->created) return ERR_FEEDBACK_NOT_CREATED;
 	if (nWidth < 0 || nHeight < 0) return ERR_VALUE_OUT_OF_RANGE;
-	f->left = nLeft; f->top = nTop; f->width = nWidth; f->height = nHeight;
 	return ERR_NOERROR;
 }
 
@@ -367,10 +350,8 @@ int16_t djSpectrumEnhMove(int16_t nRecorder, int32_t nLeft, int32_t nTop, int32_
 #define BAR_BASE 0x6100
 
 typedef struct {
-	int used, shown;
-	int32_t parent, left, top, width, height, parent_color, value, min, max;
-	int16_t border_width;
-	int32_t border_color;
+	int used;
+	int32_t value, min, max;
 	GRAPHIC_BAR_SETTINGS_DLL set;
 } bar_t;
 
@@ -390,8 +371,7 @@ intptr_t djGraphicBarCreateDotNet(int32_t hWndParent, int32_t nValue, int32_t nL
 	if (nWidth < 0 || nHeight < 0) return fail0(ERR_VALUE_OUT_OF_RANGE);
 	for (int i = 0; i < MAX_BARS; i++) {
 		if (g_bars[i].used) continue;
-		g_bars[i] = (bar_t){ 1, 1, hWndParent, nLeft, nTop, nWidth, nHeight, nColorVB, 0, 0, 100, 0, -1,
-			{ 0, 1, 0, 0, 0x00ff00, 0x0000ff, 0x000000, 0 } };
+		g_bars[i] = (bar_t){ 1, 0, 0, 100, { 0, 1, 0, 0, 0x00ff00, 0x0000ff, 0x000000, 0 } };
 		g_bars[i].value = nValue < 0 ? 0 : nValue > 100 ? 100 : nValue;
 		return BAR_BASE + i;
 	}
@@ -400,7 +380,7 @@ intptr_t djGraphicBarCreateDotNet(int32_t hWndParent, int32_t nValue, int32_t nL
 
 int16_t djGraphicBarDestroy(int32_t hWndGraphicBar) { BAR(b, hWndGraphicBar); b->used = 0; return ERR_NOERROR; }
 int16_t djGraphicBarRefresh(int32_t hWndGraphicBar) { BAR(b, hWndGraphicBar); return ERR_NOERROR; }
-int16_t djGraphicBarShow(int32_t hWndGraphicBar, int32_t bShow) { BAR(b, hWndGraphicBar); b->shown = bShow != 0; return ERR_NOERROR; }
+int16_t djGraphicBarShow(int32_t hWndGraphicBar, int32_t bShow) { BAR(b, hWndGraphicBar); return ERR_NOERROR; }
 
 /* the engine can't tell which control made a bar: all of them go with it */
 int16_t djGraphicBarsDestroyFromCtrl(intptr_t hCtrlHandle)
@@ -462,7 +442,6 @@ int16_t djGraphicBarMove(int32_t hWndGraphicBar, int32_t nLeft, int32_t nTop, in
 {
 	BAR(b, hWndGraphicBar);
 	if (nWidth < 0 || nHeight < 0) return ERR_VALUE_OUT_OF_RANGE;
-	b->left = nLeft; b->top = nTop; b->width = nWidth; b->height = nHeight;
 	return ERR_NOERROR;
 }
 
@@ -470,8 +449,6 @@ int16_t djGraphicBarSetFlatBorder(int32_t hWndGraphicBar, int16_t nWidth, int32_
 {
 	BAR(b, hWndGraphicBar);
 	if (nWidth < 0) return ERR_VALUE_OUT_OF_RANGE;
-	b->border_width = nWidth;
-	b->border_color = nColor;
 	return ERR_NOERROR;
 }
 
@@ -481,12 +458,9 @@ int16_t djGraphicBarSetFlatBorder(int32_t hWndGraphicBar, int16_t nWidth, int32_
 #define SCROLLER_BASE 0x6200
 
 typedef struct {
-	int used, shown, rec;
-	intptr_t parent;
-	int32_t left, top, width, height, parent_color, duration, playback_on_scroll;
-	int16_t sensitivity, picture_mode;
-	char *picture;
-	int32_t hpicture;
+	int used, rec;
+	int32_t duration, playback_on_scroll;
+	int16_t sensitivity;
 	WSCROLLER_SETTINGS_DLL set;
 } scroller_t;
 
@@ -514,8 +488,7 @@ intptr_t djWaveformScrollerCreateDotNet(int16_t nRecorder, intptr_t hWndParent, 
 	for (int i = 0; i < MAX_SCROLLERS; i++) {
 		scroller_t *s = &g_scrollers[i];
 		if (s->used && rec_get(s->rec)) continue;
-		free(s->picture);
-		*s = (scroller_t){ 1, 1, rec_index(r), hWndParent, nLeft, nTop, nWidth, nHeight, iCol, 5000, 0, 5, 0, NULL, 0,
+		*s = (scroller_t){ 1, rec_index(r), 5000, 0, 5,
 			{ 0, 0x00ff00, 0x008000, 100, 0x000000, 0, 1, 0xffffff, 0x808080, 1, 0, 1, 0, 0, 0, 0, 0, 2, 1.0f } };
 		return SCROLLER_BASE + i;
 	}
@@ -524,13 +497,12 @@ intptr_t djWaveformScrollerCreateDotNet(int16_t nRecorder, intptr_t hWndParent, 
 
 int16_t djWaveformScrollerDestroy(intptr_t hWndWaveformScroller) { SCROLLER(s, hWndWaveformScroller); s->used = 0; return ERR_NOERROR; }
 int16_t djWaveformScrollerRefresh(intptr_t hWndWaveformScroller) { SCROLLER(s, hWndWaveformScroller); return ERR_NOERROR; }
-int16_t djWaveformScrollerShow(intptr_t hWndWaveformScroller, int32_t bShow) { SCROLLER(s, hWndWaveformScroller); s->shown = bShow != 0; return ERR_NOERROR; }
+int16_t djWaveformScrollerShow(intptr_t hWndWaveformScroller, int32_t bShow) { SCROLLER(s, hWndWaveformScroller); return ERR_NOERROR; }
 
 int16_t djWaveformScrollerMove(intptr_t hWndWaveformScroller, int32_t nLeft, int32_t nTop, int32_t nWidth, int32_t nHeight)
 {
 	SCROLLER(s, hWndWaveformScroller);
 	if (nWidth < 0 || nHeight < 0) return ERR_VALUE_OUT_OF_RANGE;
-	s->left = nLeft; s->top = nTop; s->width = nWidth; s->height = nHeight;
 	return ERR_NOERROR;
 }
 
@@ -587,17 +559,11 @@ int16_t djWaveformScrollerPlaybackOnScrollInfoGet(intptr_t hWndWaveformScroller,
 int16_t djWaveformScrollerSetBackPictureFromFile(intptr_t hWndWaveformScroller, const char *strPathname, int16_t nMode)
 {
 	SCROLLER(s, hWndWaveformScroller);
-	int err = disp_picture(&s->picture, strPathname);
-	if (!err) { s->hpicture = 0; s->picture_mode = nMode; }
-	return err;
+	return disp_picture(strPathname);
 }
 
 int16_t djWaveformScrollerSetBackPictureFromHandle(intptr_t hWndWaveformScroller, int32_t hBitmap, int16_t nMode)
 {
 	SCROLLER(s, hWndWaveformScroller);
-	free(s->picture);
-	s->picture = NULL;
-	s->hpicture = hBitmap;
-	s->picture_mode = nMode;
 	return ERR_NOERROR;
 }

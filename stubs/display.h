@@ -12,8 +12,8 @@ void disp_font_default(LOGFONT *lf);
 void disp_font_from_handle(LOGFONT *lf, int32_t hFont);
 void disp_font_get(const LOGFONT *lf, ADJ_LOGFONT_DLL *fnt, uint16_t *name, int32_t *len);
 
-/* a back picture from a file: ERR_INVALID_FILE when it can't be read, else kept in *path */
-int disp_picture(char **path, const char *file);
+/* a back picture from a file: ERR_INVALID_FILE when it can't be read; the renderer draws nothing, so it isn't kept */
+int disp_picture(const char *file);
 
 /* a new recorder starts with the analyzer's defaults and no analysis, items or windows (display_wa.c) */
 void wa_reset(int idx);

@@ -40,10 +40,8 @@ typedef struct {
 	int64_t frames, npeaks;
 	int16_t *pmin, *pmax;
 	int32_t begin, end, sel, sel_begin, sel_end, mask;
-	int16_t view_mode, cursor_mode, picture_mode;
-	int32_t selection_enabled, autozoom, mouse_mask, mouse_move, hpicture;
-	intptr_t cursors[2];
-	char *picture, time_format[64];
+	int16_t view_mode;
+	char time_format[64];
 	item_t *items;
 	int nitems;
 	int16_t next_id;
@@ -80,7 +78,6 @@ void wa_reset(int idx)
 	wa_t *a = &g_wa[idx];
 	analysis_free(a);
 	items_free(a);
-	free(a->picture);
 	free(a->dib);
 	memset(a, 0, sizeof *a);
 	a->init = 1;
@@ -792,18 +789,12 @@ int16_t djWaveformAnalyzerMouseActionRectangleGet(int16_t nRecorder, int32_t xPo
 int16_t djWaveformAnalyzerSetBackPictureFromFile(int16_t nRecorder, const char *strPathname, int16_t nMode)
 {
 	WA(a, nRecorder);
-	int err = disp_picture(&a->picture, strPathname);
-	if (!err) { a->hpicture = 0; a->picture_mode = nMode; }
-	return err;
+	return disp_picture(strPathname);
 }
 
 int16_t djWaveformAnalyzerSetBackPictureFromHandle(int16_t nRecorder, int32_t hBitmap, int16_t nMode)
 {
 	WA(a, nRecorder);
-	free(a->picture);
-	a->picture = NULL;
-	a->hpicture = hBitmap;
-	a->picture_mode = nMode;
 	return ERR_NOERROR;
 }
 
@@ -811,21 +802,16 @@ int16_t djWaveformAnalyzerSetCursors(int16_t nRecorder, int16_t nCursorMode, int
 {
 	WA(a, nRecorder);
 	if (nCursorMode < 0 || nCursorMode > 2) return ERR_VALUE_OUT_OF_RANGE;
-	a->cursor_mode = nCursorMode;
-	a->cursors[0] = hCursorResize;
-	a->cursors[1] = hCursorPan;
 	return ERR_NOERROR;
 }
 
-int16_t djWaveformAnalyzerEnableSelection(int16_t nRecorder, int32_t bEnable) { WA(a, nRecorder); a->selection_enabled = bEnable != 0; return ERR_NOERROR; }
-int16_t djWaveformAnalyzerAutoZoomEnable(int16_t nRecorder, int32_t bEnable) { WA(a, nRecorder); a->autozoom = bEnable != 0; return ERR_NOERROR; }
+int16_t djWaveformAnalyzerEnableSelection(int16_t nRecorder, int32_t bEnable) { WA(a, nRecorder); return ERR_NOERROR; }
+int16_t djWaveformAnalyzerAutoZoomEnable(int16_t nRecorder, int32_t bEnable) { WA(a, nRecorder); return ERR_NOERROR; }
 int16_t djWaveformAnalyzerEnableSettings2(void) { return ERR_NOERROR; }
 
 int16_t djWaveformAnalyzerEnableGraphicItemsMouseMove(int16_t nRecorder, int32_t nGraphicItemsMask, int32_t bEnable)
 {
 	WA(a, nRecorder);
-	a->mouse_mask = nGraphicItemsMask;
-	a->mouse_move = bEnable != 0;
 	return ERR_NOERROR;
 }
 

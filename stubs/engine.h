@@ -12,7 +12,7 @@
 #include <string.h>
 #include <pthread.h>
 #include "errors.h"
-#include "api.h"
+#include "structs.h"
 
 #define MAX_RECORDERS 32
 #define PLAYER_BASE 1000 /* the library names a recorder's player-side parts as its index + 1000 */

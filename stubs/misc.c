@@ -1,5 +1,6 @@
 /* Engine stand-in, misc area: zip archives (libzip), file encryption, formatted times, video extraction. */
 #include "misc.h"
+#include "record.h"
 #include <stdio.h>
 #include <errno.h>
 #include <unistd.h>

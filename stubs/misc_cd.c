@@ -18,7 +18,7 @@ int g_cd_format[MAX_RECORDERS] = { [0 ... MAX_RECORDERS - 1] = ENC_WAV };
 typedef struct { char path[1024]; int64_t frames; int rate; } track_t;
 
 static track_t g_tracks[CD_MAX_TRACKS];
-static int g_tray_open, g_speed = CD_MAX_SPEED, g_auto_speed = 1, g_offset, g_retries, g_max_errors;
+static int g_tray_open, g_speed = CD_MAX_SPEED, g_auto_speed = 1, g_offset;
 static int g_monitor, g_monitor_disc, g_ripping;
 static int64_t g_monitor_ms;
 static char g_proxy[512];
@@ -175,9 +175,9 @@ int16_t djCdReadOffsetSet(int16_t nCdDriveIndex, int32_t nOffset)
 	return ERR_NOERROR;
 }
 
-/* the files of the stand-in disc read without errors: retries and allowed errors are only kept */
-int16_t djCdReadRetryNumberSet(int16_t nRetries) { g_retries = nRetries; return ERR_NOERROR; }
-int16_t djCdReadMaxAllowedErrors(int32_t nMaxErrors) { g_max_errors = nMaxErrors; return ERR_NOERROR; }
+/* the files of the stand-in disc read without errors: retries and allowed errors have nothing to do */
+int16_t djCdReadRetryNumberSet(int16_t nRetries) { return ERR_NOERROR; }
+int16_t djCdReadMaxAllowedErrors(int32_t nMaxErrors) { return ERR_NOERROR; }
 
 static void cd_poll(void);
 

@@ -25,7 +25,7 @@ typedef struct { int id, ms; char *desc; } marker_t;
 
 typedef struct {
 	enc_t enc;                 /* the encoder settings in force for the session's files */
-	int input, threads_sync;
+	int threads_sync;
 	int mode, ins_pos, ovr_pos, range_a, range_b;
 	int mix_a, mix_b, mix_seek, mix_loop, mix_scale;
 	float vol_old, vol_new;
@@ -671,10 +671,7 @@ int16_t djRecorderChangeInput(int16_t nRecorder, int16_t nInputDevice)
 {
 	rstate_t *s = rs_get(nRecorder, NULL);
 	if (!s) return ERR_INVALID_RECORDER;
-	int err = dev_input_check(nInputDevice);
-	if (err) return err;
-	s->input = nInputDevice;
-	return ERR_NOERROR;
+	return dev_input_check(nInputDevice);
 }
 
 int16_t djRecorderStart(int16_t nRecorder, int16_t nResampleNativeFormat, const char *strOutputPath)

@@ -37,4 +37,8 @@ int raw_sub(int mode);
 int native_format(int idx, int *rate, int *channels);
 void enc_reset(int idx);
 
+/* exports that the other parts call */
+int16_t djRecorderStartFromFile(int16_t nRecorder, int16_t nResampleNativeFormat, const char *strOutputPath, const char *strInputPath);
+int16_t djRecorderStartParamFromFile(int16_t nRecorder, int32_t nResampleCustomFrequency, int16_t nResampleCustomChannels, int32_t nValue, const char *strOutputPath, const char *strInputPath);
+
 #endif

@@ -3,6 +3,7 @@
  * tempo, in the direction set, and the playback callbacks fire at its end (from the call that sees it or from
  * ConsoleWait). Positions and ranges are in ms of the sound; an end of -1 means the end of the sound. */
 #include "sound.h"
+#include "misc.h"
 #include <stdio.h>
 #include <math.h>
 #include <unistd.h>
@@ -177,7 +178,7 @@ int16_t djRecordedSoundSeek(int16_t nRecorder, int32_t nPosition, int16_t nScale
 }
 
 int16_t djSetRewindOnEOF(int16_t nRecorder, int32_t bRewind) { SND(nRecorder); d->rewind = !!bRewind; return ERR_NOERROR; }
-int16_t djRecorderEnableSoundPreloadForPlayback(int16_t nRecorder, int32_t bEnable) { SND(nRecorder); d->preload = !!bEnable; return ERR_NOERROR; }
+int16_t djRecorderEnableSoundPreloadForPlayback(int16_t nRecorder, int32_t bEnable) { SND(nRecorder); return ERR_NOERROR; }
 
 /* loads a sound file as the recorder's sound, ready for playback and editing */
 int16_t djLoadSoundFast(int16_t nRecorder, const char *strPathname)

@@ -19,7 +19,7 @@ typedef struct {
 	int pb;                /* enumPlaybackStatus while a sound is there */
 	double pos, from, to;
 	int64_t tick;
-	int rewind, preload, dir_on, dir;
+	int rewind, dir_on, dir;
 	float rate, tempo, volume; /* rate and tempo in %, volume as a linear gain */
 	/* the PCM image handed out by GetMemoryPtr */
 	void *img;
@@ -57,5 +57,8 @@ void snd_reset(snd_t *d);
 /* forgets the state of a recorder slot (index), so that the next recorder there starts afresh: the poller does it
  * when it finds the slot unused; a removal of the recorder should do it at once (core's RemoveRecorder) */
 void snd_forget(int idx);
+
+int16_t djRecordedSoundPlayFromTo(int16_t nRecorder, int32_t nStartPosition, int32_t nEndPosition);
+int16_t djRecordedSoundSeek(int16_t nRecorder, int32_t nPosition, int16_t nScaleUnits);
 
 #endif

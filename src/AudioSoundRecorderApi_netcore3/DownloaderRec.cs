@@ -99,12 +99,6 @@ namespace AudioSoundRecorderApi
 		// nBufferLength is the number of bytes that the engine can write inside pBuffer
 		public Int32 SessionStartToMemory(String strURL, String strUsername, String strPassword, char[] pBuffer, Int32 nBufferLength, Boolean bDisableCache)
 			{
-			if (pBuffer == null || nBufferLength <= 0 || nBufferLength > pBuffer.Length * sizeof(char))
-				{
-				m_recorder.m_errorLast = enumErrorCodes.ERR_DOWNLOADER_INVALID_MEMORY;
-				return ((Int32)m_recorder.m_errorLast);
-				}
-
 			GCHandle pinnedArray = GCHandle.Alloc(pBuffer, GCHandleType.Pinned);
 			IntPtr pointer = pinnedArray.AddrOfPinnedObject();
 			Int32 nResult = m_recorder.DJ.DownloaderSessionStartToMemory(m_recorder.Handle, strURL, strUsername, strPassword, pointer, nBufferLength, bDisableCache);
