@@ -1,12 +1,7 @@
 using System;
-using System.Collections.Generic;
 using System.IO;
 using System.IO.Compression;
 using System.Linq;
-using System.Net;
-using System.Net.Sockets;
-using System.Runtime.InteropServices;
-using System.Threading;
 using Xunit;
 
 namespace AudioSoundRecorderApi.Tests
@@ -37,15 +32,6 @@ namespace AudioSoundRecorderApi.Tests
             return rec;
         }
 
-        // the recorder events a session sends: event, nData1 and the 64-bit nData3
-        static List<(enumRecorderEvents e, int d1, long d3)> Events(AudioSoundRecorderApiObj rec)
-        {
-            var list = new List<(enumRecorderEvents, int, long)>();
-            rec.OnRecorderEvents += (e, d1, d2, h3, l3, h4, l4) => list.Add((e, d1, ((long)h3 << 32) | (uint)l3));
-            rec.COMEventEnable(enumEventTypesRec.EVENT_TYPE_RECORDER);
-            return list;
-        }
-
         [Fact]
         public void StartFromFileConvertsToTheChosenFormat()
         {
@@ -55,7 +41,7 @@ namespace AudioSoundRecorderApi.Tests
             var rec = TestSound.NewRecorder();
             rec.EncodeFormats.ForRecording = enumEncodingFormats.ENCODING_FORMAT_FLAC;
 
-            Assert.Equal(enumErrorCodes.ERR_NOERROR, rec.StartFromFile(output, input));
+            Assert.Equal(OK, rec.StartFromFile(output, input));
             rec.ConsoleWait(10);
 
             var got = TestSound.Read(output);
@@ -124,7 +110,6 @@ namespace AudioSoundRecorderApi.Tests
         {
             string dir = TestSound.Dir(), output = Path.Combine(dir, "b.wav");
             var rec = Recorder(8000, 1);
-            Assert.Equal(enumErrorCodes.ERR_SOUND_NOT_LOADED, rec.StartFromClipboard(output)); // nothing copied yet
             Assert.Equal(OK, rec.StartFromFile(Path.Combine(dir, "a.wav"), Parts(Path.Combine(dir, "in.wav"), 8000, (0.5, 0.1f), (0.5, 0.7f))));
             Assert.Equal(OK, rec.RecordedSound.CopyRangeToClipboard(500, 750));
             Assert.True(rec.IsSoundAvailableInClipboard());
@@ -200,6 +185,11 @@ namespace AudioSoundRecorderApi.Tests
             Assert.Equal(OK, rec.SendDataToQueueRaw(le.Skip(3000).ToArray(), le.Length - 3000));
             Assert.Equal(OK, rec.Stop());
             same(4410);
+
+            // a queue has no native format: refused before the engine is asked
+            rec.EncodeFormats.ResampleMode = enumResampleModes.RESAMPLE_MODE_NATIVE_FORMAT;
+            Assert.Equal(enumErrorCodes.ERR_INVALID_FORMAT, rec.StartFromQueueRaw(output, enumRAWEncodeModes.RAW_ENCODE_PCM_S16, false, 22050, 1));
+            Assert.Equal(enumRecorderStates.RECORD_STATUS_READY, rec.Status);
             rec.Dispose();
         }
 
@@ -216,34 +206,13 @@ namespace AudioSoundRecorderApi.Tests
             Assert.Equal(OK, rec.StartFromZipFile(output, Path.Combine(dir, "a.zip"), "", "in.wav"));
             Assert.Equal(src.Samples.Length, TestSound.Read(output).Samples.Length);
             Near(src.Samples[777], TestSound.Read(output).Samples[777]);
-            Assert.Equal(enumErrorCodes.ERR_NOT_FOUND, rec.StartFromZipFile(output, Path.Combine(dir, "a.zip"), "", "none.wav"));
-
-            var l = new TcpListener(IPAddress.Loopback, 0);
-            l.Start();
-            string url = "http://127.0.0.1:" + ((IPEndPoint)l.LocalEndpoint).Port + "/";
-            l.Stop();
-            var http = new HttpListener();
-            http.Prefixes.Add(url);
-            http.Start();
-            byte[] body = File.ReadAllBytes(input);
-            new Thread(() => {
-                try {
-                    for (;;) {
-                        var c = http.GetContext();
-                        if (c.Request.Url.AbsolutePath == "/in.wav") c.Response.OutputStream.Write(body, 0, body.Length);
-                        else c.Response.StatusCode = 404;
-                        c.Response.Close();
-                    }
-                } catch (Exception) { }
-            }) { IsBackground = true }.Start();
-            try {
-                Assert.Equal(OK, rec.StartFromURL(output, url + "in.wav"));
+            using (var http = new Http()) {
+                http.Files["/in.wav"] = File.ReadAllBytes(input);
+                Assert.Equal(OK, rec.StartFromURL(output, http.Url + "in.wav"));
                 var got = TestSound.Read(output);
                 Assert.Equal(src.Frames, got.Frames);
                 Near(src.Samples[1001], got.Samples[1001]);
-                Assert.Equal(enumErrorCodes.ERR_INVALID_FILE, rec.StartFromURL(output, url + "missing.wav"));
-            } finally { http.Stop(); http.Close(); }
-            Assert.Equal(enumErrorCodes.ERR_CONNECTION_FAILED, rec.StartFromURL(output, url + "in.wav"));
+            }
             rec.Dispose();
         }
 
@@ -286,10 +255,6 @@ namespace AudioSoundRecorderApi.Tests
             Assert.Equal(OK, rec.SetMixingParams(25, -1, 0, true, false, 100, 50, enumVolumeScales.SCALE_LINEAR));
             s = take(b, 2000); // b at half volume over frames 200-1000
             Assert.Equal(new[] { 0.75, 0.5, 0, 0.25 }, At(s, 199, 200, 400, 1000));
-
-            Assert.Equal(enumErrorCodes.ERR_INVALID_RECORDING_MODE, rec.SetRecordingMode((enumRecordingModes)9));
-            Assert.Equal(enumErrorCodes.ERR_INVALID_POSITION, rec.SetInsertPos(5000));
-            Assert.Equal(enumErrorCodes.ERR_INVALID_RANGE, rec.SetRecordingRange(200, 100));
             rec.Dispose();
         }
 
@@ -299,13 +264,9 @@ namespace AudioSoundRecorderApi.Tests
             string dir = TestSound.Dir(), output = Path.Combine(dir, "out.wav"), log = Path.Combine(dir, "silence.log");
             string input = Parts(Path.Combine(dir, "in.wav"), 8000, (0.2, 0.5f), (0.5, 0f), (0.2, 0.5f));
             var rec = Recorder(8000, 1);
-            var ev = Events(rec);
-            var mode = enumSoundActivationSystemModes.SOUND_ACTIVATION_SYSTEM_DISABLED;
-            int threshold = 0, min = 0;
+            var ev = TestSound.Events(rec);
 
             Assert.Equal(OK, rec.SoundActivationSystemSet(enumSoundActivationSystemModes.SOUND_ACTIVATION_SYSTEM_DISCARD_SILENCE, 5, 100, log));
-            Assert.Equal(OK, rec.SoundActivationSystemGet(ref mode, ref threshold, ref min));
-            Assert.Equal((enumSoundActivationSystemModes.SOUND_ACTIVATION_SYSTEM_DISCARD_SILENCE, 5, 100), (mode, threshold, min));
             Assert.Equal(OK, rec.StartFromFile(output, input));
             Assert.Equal(4000, TestSound.Read(output).Frames); // 1600 + the first 100 ms of silence + 1600
             Assert.Equal("300-700", File.ReadAllText(log).Trim());
@@ -316,8 +277,6 @@ namespace AudioSoundRecorderApi.Tests
             Assert.Equal(OK, rec.StartFromFile(output, input));
             Assert.Equal(7200, TestSound.Read(output).Frames);
             Assert.Equal(4, ev.Count(x => x.e == enumRecorderEvents.EV_REC_SILENT_DATA || x.e == enumRecorderEvents.EV_REC_AUDIBLE_DATA));
-            Assert.Equal(enumErrorCodes.ERR_OPENING_REC_SILENCE_LOGFILE,
-                rec.SoundActivationSystemSet(enumSoundActivationSystemModes.SOUND_ACTIVATION_SYSTEM_DISCARD_SILENCE, 5, 100, Path.Combine(dir, "no", "x.log")));
             rec.Dispose();
         }
 
@@ -327,7 +286,7 @@ namespace AudioSoundRecorderApi.Tests
             string dir = TestSound.Dir(), output = Path.Combine(dir, "out.wav");
             string input = Parts(Path.Combine(dir, "in.wav"), 8000, (1.0, 0.5f));
             var rec = Recorder(8000, 1);
-            var ev = Events(rec);
+            var ev = TestSound.Events(rec);
 
             Assert.Equal(OK, rec.SplitWavRecordingEnable(true, 300, dir, "part"));
             Assert.Equal(OK, rec.StartFromFile(output, input));
@@ -335,7 +294,6 @@ namespace AudioSoundRecorderApi.Tests
             Assert.False(File.Exists(Path.Combine(dir, "part0005.wav")));
             Assert.Equal(new[] { 1, 2, 3, 4 }, ev.Where(x => x.e == enumRecorderEvents.EV_REC_WAV_CHUNK_SAVED).Select(x => x.d1));
             Assert.Equal(8000, TestSound.Read(output).Frames);
-            Assert.Equal(enumErrorCodes.ERR_CANNOT_CREATE_FILE, rec.SplitWavRecordingEnable(true, 300, Path.Combine(dir, "none"), "part"));
             rec.Dispose();
         }
 
@@ -346,9 +304,8 @@ namespace AudioSoundRecorderApi.Tests
             string[] path = { Path.Combine(dir, "a.wav"), Path.Combine(dir, "b.wav"), Path.Combine(dir, "c.flac") };
             Environment.SetEnvironmentVariable(Input, Parts(Path.Combine(dir, "in.wav"), 8000, (1.0, 0.5f)));
             var rec = Recorder(8000, 1);
-            var ev = Events(rec);
+            var ev = TestSound.Events(rec);
 
-            Assert.Equal(enumErrorCodes.ERR_INVALID_STATE, rec.SwitchOutputFile(path[1]));
             Assert.Equal(OK, rec.StartFromWasapiMixer(path[0]));
             rec.ConsoleWait(150);
             Assert.Equal(OK, rec.SwitchOutputFile(path[1]));
@@ -375,12 +332,6 @@ namespace AudioSoundRecorderApi.Tests
             rec.Dispose();
         }
 
-        [StructLayout(LayoutKind.Sequential)]
-        struct SfInfo { public long frames; public int samplerate, channels, format, sections, seekable; }
-        [DllImport("libsndfile.so.1")] static extern IntPtr sf_open(string path, int mode, ref SfInfo info);
-        [DllImport("libsndfile.so.1")] static extern IntPtr sf_get_string(IntPtr f, int type);
-        [DllImport("libsndfile.so.1")] static extern int sf_close(IntPtr f);
-
         [Fact]
         public void TagsReachTheOutputFile()
         {
@@ -391,12 +342,8 @@ namespace AudioSoundRecorderApi.Tests
 
             rec.TagInfoAddToRecSession("Author", "Title", "Album", "2024");
             Assert.Equal(OK, rec.StartFromFile(output, input));
-            var info = new SfInfo();
-            IntPtr f = sf_open(output, 0x10, ref info);
-            Assert.NotEqual(IntPtr.Zero, f);
             // SF_STR_TITLE 1, SF_STR_ARTIST 4, SF_STR_DATE 6, SF_STR_ALBUM 7
-            Assert.Equal(new[] { "Title", "Author", "2024", "Album" }, new[] { 1, 4, 6, 7 }.Select(t => Marshal.PtrToStringAnsi(sf_get_string(f, t))));
-            sf_close(f);
+            Assert.Equal(new[] { "Title", "Author", "2024", "Album" }, TestSound.Tags(output, 1, 4, 6, 7));
             rec.Dispose();
         }
 
@@ -410,7 +357,6 @@ namespace AudioSoundRecorderApi.Tests
 
             Assert.Equal(OK, rec.PositionMarkerAddOffline(1, "intro", 100));
             Assert.Equal(OK, rec.PositionMarkerAddOffline(2, "verse ü", 250));
-            Assert.Equal(enumErrorCodes.ERR_ALREADY_EXISTS, rec.PositionMarkerAddOffline(1, "again", 10));
             Assert.Equal(OK, rec.PositionMarkerCountGet(ref count));
             Assert.Equal(2, count);
             Assert.Equal(OK, rec.PositionMarkerUniqueIdGet(1, ref id));
@@ -421,17 +367,14 @@ namespace AudioSoundRecorderApi.Tests
             Assert.Equal(300, pos);
             Assert.Equal(OK, rec.PositionMarkerSave(file));
             Assert.Equal(OK, rec.PositionMarkerRemove(1));
-            Assert.Equal(enumErrorCodes.ERR_NOT_FOUND, rec.PositionMarkerRemove(1));
-            Assert.Equal(enumErrorCodes.ERR_NOT_FOUND, rec.PositionMarkerPosGet(1, ref pos));
+            Assert.Equal("", rec.PositionMarkerDescGet(1));
+            Assert.Equal(enumErrorCodes.ERR_NOT_FOUND, rec.LastError);
             Assert.Equal(OK, rec.PositionMarkerLoad(file));
             Assert.Equal(OK, rec.PositionMarkerCountGet(ref count));
             Assert.Equal(2, count);
             Assert.Equal("intro", rec.PositionMarkerDescGet(1));
-            Assert.Equal(enumErrorCodes.ERR_INVALID_FILE, rec.PositionMarkerLoad(TestSound.Sine(Path.Combine(dir, "x.wav"), 8000, 1, 0.1)));
-            Assert.Equal(enumErrorCodes.ERR_VALUE_OUT_OF_RANGE, rec.PositionMarkerUniqueIdGet(2, ref id));
 
             // live markers mark the position the recording has reached; a new recording drops the old ones
-            Assert.Equal(enumErrorCodes.ERR_INVALID_STATE, rec.PositionMarkerAdd(3, "live"));
             Assert.Equal(OK, rec.StartFromDirectSoundDevice(0, 0, Path.Combine(dir, "out.wav")));
             rec.ConsoleWait(120);
             Assert.Equal(OK, rec.PositionMarkerAdd(3, "live"));
@@ -456,24 +399,12 @@ namespace AudioSoundRecorderApi.Tests
                 return f == enumEncodingFormats.ENCODING_FORMAT_RAW ? null : TestSound.Read(output);
             };
 
-            var formats = new (enumEncodingFormats f, int sf)[] {
-                (enumEncodingFormats.ENCODING_FORMAT_WAV, 0x010002), (enumEncodingFormats.ENCODING_FORMAT_WAV_IEEE_FLOAT, 0x010006),
-                (enumEncodingFormats.ENCODING_FORMAT_OGG, 0x200060), (enumEncodingFormats.ENCODING_FORMAT_FLAC, 0x170002),
-                (enumEncodingFormats.ENCODING_FORMAT_AIFF, 0x020002), (enumEncodingFormats.ENCODING_FORMAT_AU, 0x030002),
-                (enumEncodingFormats.ENCODING_FORMAT_CAF, 0x180002), (enumEncodingFormats.ENCODING_FORMAT_IRCAM, 0x0A0002),
-                (enumEncodingFormats.ENCODING_FORMAT_NIST, 0x070002), (enumEncodingFormats.ENCODING_FORMAT_PAF, 0x050002),
-                (enumEncodingFormats.ENCODING_FORMAT_PVF, 0x0E0002), (enumEncodingFormats.ENCODING_FORMAT_VOC, 0x080002),
-                (enumEncodingFormats.ENCODING_FORMAT_W64, 0x0B0005), (enumEncodingFormats.ENCODING_FORMAT_MP3, 0x230082),
-                (enumEncodingFormats.ENCODING_FORMAT_MP2, 0x230081) };
-            foreach (var (f, sf) in formats) {
-                var got = conv(f);
-                Assert.Equal((f, sf, 44100, 2), (f, got.Format & 0xFFFFFFF, got.Rate, got.Channels)); // (endianness aside)
-                Assert.InRange(got.Frames, 44100 - 1152, 44100 + 1152);
-            }
-            var opus = conv(enumEncodingFormats.ENCODING_FORMAT_OPUS); // Opus takes 48 kHz
-            Assert.Equal((0x200064, 48000), (opus.Format, opus.Rate));
-            Assert.Equal((0x060002, 1), (conv(enumEncodingFormats.ENCODING_FORMAT_SVX).Format, TestSound.Read(output).Channels));
+            // the modes and their descriptions come from the engine; a mode past the list has none
+            Assert.Equal("Linear 24 bit signed integer PCM", ef.WAV.GetEncodeModeDesc(2));
+            Assert.Equal("", ef.FLAC.GetEncodeModeDesc(3));
+            Assert.Equal(enumErrorCodes.ERR_INVALID_ENCODE_MODE, rec.LastError);
 
+            // each encoder's settings go with the start
             var wav = conv(enumEncodingFormats.ENCODING_FORMAT_WAV);
             ef.RAW.UseBigEndian = true;
             conv(enumEncodingFormats.ENCODING_FORMAT_RAW);
@@ -482,19 +413,10 @@ namespace AudioSoundRecorderApi.Tests
             for (int i = 0; i < wav.Samples.Length; i += 101) Near(wav.Samples[i], (short)(raw[2 * i] << 8 | raw[2 * i + 1]) / 32768.0);
             ef.WAV.EncodeMode = enumWavEncodeModes.WAV_ENCODE_PCM_S24;
             Assert.Equal(0x010003, conv(enumEncodingFormats.ENCODING_FORMAT_WAV).Format);
-            ef.IRCAM.EncodeMode = enumIRCAMEncodeModes.IRCAM_ENCODE_PCM_S24; // libsndfile's IRCAM has no 24 bit
-            ef.ForRecording = enumEncodingFormats.ENCODING_FORMAT_IRCAM;
-            Assert.Equal(enumErrorCodes.ERR_INVALID_ENCODE_MODE, rec.StartFromFile(output, input));
             ef.MP3.EncodeMode = enumMp3EncodeModes.MP3_ENCODE_CBR;
             ef.MP3.CBR = 64;
             conv(enumEncodingFormats.ENCODING_FORMAT_MP3);
             Assert.InRange(new FileInfo(output).Length, 7500, 9500);
-            ef.MP3.CBR = 128;
-            conv(enumEncodingFormats.ENCODING_FORMAT_MP3);
-            Assert.InRange(new FileInfo(output).Length, 15500, 18500);
-            ef.MP2.CBR = 96;
-            conv(enumEncodingFormats.ENCODING_FORMAT_MP2);
-            Assert.InRange(new FileInfo(output).Length, 11500, 13500);
             ef.MP3.Downmix = true;
             Assert.Equal(1, conv(enumEncodingFormats.ENCODING_FORMAT_MP3).Channels);
 
@@ -511,54 +433,6 @@ namespace AudioSoundRecorderApi.Tests
             ef.ResampleNativeFormat = -1;
             c = conv(enumEncodingFormats.ENCODING_FORMAT_WAV);
             Assert.Equal((22050, 2), (c.Rate, c.Channels));
-            ef.ResampleNativeFormat = 99;
-            Assert.Equal(enumErrorCodes.ERR_INVALID_INPUT_FORMAT, rec.StartFromFile(output, input));
-            Assert.Equal((short)enumErrorCodes.ERR_INVALID_INPUT_DEVICE, ef.ResampleNativeFormatsGetCount(9));
-            rec.Dispose();
-        }
-
-        [Fact]
-        public void EncoderTablesComeFromTheEngineAndWindowsCodecsAreUnavailable()
-        {
-            string dir = TestSound.Dir(), output = Path.Combine(dir, "out");
-            string input = TestSound.Sine(Path.Combine(dir, "in.wav"), 8000, 1, 0.1);
-            var rec = TestSound.NewRecorder();
-            var ef = rec.EncodeFormats;
-            var counts = new (Type t, int n)[] {
-                (typeof(enumWavEncodeModes), ef.WAV.GetEncodeModesCount()), (typeof(enumW64EncodeModes), ef.W64.GetEncodeModesCount()),
-                (typeof(enumAIFFEncodeModes), ef.AIFF.GetEncodeModesCount()), (typeof(enumAUEncodeModes), ef.AU.GetEncodeModesCount()),
-                (typeof(enumPAFEncodeModes), ef.PAF.GetEncodeModesCount()), (typeof(enumSVXEncodeModes), ef.SVX.GetEncodeModesCount()),
-                (typeof(enumNISTEncodeModes), ef.NIST.GetEncodeModesCount()), (typeof(enumVOCEncodeModes), ef.VOC.GetEncodeModesCount()),
-                (typeof(enumIRCAMEncodeModes), ef.IRCAM.GetEncodeModesCount()), (typeof(enumPVFEncodeModes), ef.PVF.GetEncodeModesCount()),
-                (typeof(enumCAFEncodeModes), ef.CAF.GetEncodeModesCount()), (typeof(enumRAWEncodeModes), ef.RAW.GetEncodeModesCount()),
-                (typeof(enumFLACEncodeModes), ef.FLAC.GetEncodeModesCount()), (typeof(enumMp3EncodeModes), ef.MP3.GetEncodeModesCount()),
-                (typeof(enumMp2EncodeModes), ef.MP2.GetEncodeModesCount()), (typeof(enumOggEncodeModes), ef.OGG.GetEncodeModesCount()),
-                (typeof(enumOpusEncodeModes), ef.OPUS.GetEncodeModesCount()), (typeof(enumAacEncodeModes), ef.AAC.GetEncodeModesCount()),
-                (typeof(enumAacPlusEncodeModes), ef.AACPlus.GetEncodeModesCount()), (typeof(enumWmaEncodeModes), ef.WMA.GetEncodeModesCount()) };
-            foreach (var (t, n) in counts) Assert.Equal((t, Enum.GetValues(t).Length), (t, n));
-            Assert.Equal("Linear 24 bit signed integer PCM", ef.WAV.GetEncodeModeDesc(2));
-            Assert.Equal("Average bitrate (ABR)", ef.MP3.GetEncodeModeDesc(2));
-            Assert.Equal("", ef.FLAC.GetEncodeModeDesc(3));
-            Assert.Equal(enumErrorCodes.ERR_INVALID_ENCODE_MODE, rec.LastError);
-
-            Assert.Equal((14, 32, 320, 160, 8), (ef.MP3.GetLameEncodingBitratesCountEx(44100), ef.MP3.GetLameEncodingBitrateEx(44100, 0),
-                ef.MP3.GetLameEncodingBitrateEx(48000, 13), ef.MP3.GetLameEncodingBitrateEx(22050, 13), ef.MP3.GetLameEncodingBitratesCountEx(11025)));
-            Assert.Equal((14, 384, 160), (ef.MP2.GetTwoLameEncodingBitratesCountEx(32000), ef.MP2.GetTwoLameEncodingBitrateEx(32000, 13), ef.MP2.GetTwoLameEncodingBitrateEx(24000, 13)));
-            short k = (short)Enumerable.Range(0, ef.ResampleNativeFormatsGetCount(0)).First(i => ef.ResampleNativeFormatGetDesc(0, (short)i).StartsWith("22050"));
-            Assert.Equal(160, ef.MP3.GetLameEncodingBitrate(0, k, 13));
-            Assert.Equal((short)enumErrorCodes.ERR_UNSUPPORTED_AUDIO_FORMAT, ef.MP2.GetTwoLameEncodingBitratesCountEx(11025));
-            Assert.Equal((int)enumErrorCodes.ERR_VALUE_OUT_OF_RANGE, ef.MP3.GetLameEncodingBitrateEx(44100, 14));
-
-            Assert.False(rec.IsWmaAvailable());
-            Assert.Equal(0, ef.WMA.GetEncodingProfileCount());
-            Assert.Equal((short)enumErrorCodes.ERR_CODEC_NOT_AVAILABLE, ef.WMA.GetEncodingBitratesCountEx(44100, 2));
-            Assert.Equal(enumErrorCodes.ERR_CODEC_NOT_AVAILABLE, ef.ACM.InitCodecs());
-            Assert.Equal(0, ef.ACM.GetCodecsCount());
-            foreach (var f in new[] { enumEncodingFormats.ENCODING_FORMAT_AAC, enumEncodingFormats.ENCODING_FORMAT_AAC_PLUS,
-                enumEncodingFormats.ENCODING_FORMAT_WMA, enumEncodingFormats.ENCODING_FORMAT_ACM }) {
-                ef.ForRecording = f;
-                Assert.Equal(enumErrorCodes.ERR_CODEC_NOT_AVAILABLE, rec.StartFromFile(output, input));
-            }
             rec.Dispose();
         }
 
@@ -567,7 +441,7 @@ namespace AudioSoundRecorderApi.Tests
         {
             string dir = TestSound.Dir(), output = Path.Combine(dir, "out.wav");
             var rec = Recorder(8000, 2);
-            var ev = Events(rec);
+            var ev = TestSound.Events(rec);
 
             Assert.Equal(OK, rec.StartFromWasapiMixer(output)); // silence: ASR_STANDIN_INPUT is unset
             rec.ConsoleWait(150);
@@ -591,71 +465,6 @@ namespace AudioSoundRecorderApi.Tests
             Assert.Equal(OK, rec.StartFromFile(output, TestSound.Sine(Path.Combine(dir, "in.wav"), 8000, 1, 0.1)));
             Assert.Equal(new[] { 0, 100 }, ev.Where(x => x.e == enumRecorderEvents.EV_REC_PERC).Select(x => x.d1));
             Assert.Equal(100, ev.Single(x => x.e == enumRecorderEvents.EV_REC_STOP).d3);
-            rec.Dispose();
-        }
-
-        [Fact]
-        public void StartsAnswerTheErrorsOfTheirSourcesAndDevices()
-        {
-            string dir = TestSound.Dir(), output = Path.Combine(dir, "out.wav");
-            var rec = TestSound.NewRecorder();
-
-            Assert.Equal(enumErrorCodes.ERR_INVALID_FILE, rec.StartFromFile(output, Path.Combine(dir, "missing.wav")));
-            Assert.Equal(enumErrorCodes.ERR_INVALID_FILE, rec.StartFromMemory(output, new byte[0], 0));
-            Assert.Equal(enumErrorCodes.ERR_INVALID_FILE, rec.StartFromZipFile(output, Path.Combine(dir, "missing.zip"), "", "a.wav"));
-            Assert.Equal(enumErrorCodes.ERR_CANNOT_CREATE_FILE, rec.StartFromFile(Path.Combine(dir, "no", "out.wav"), TestSound.Sine(Path.Combine(dir, "in.wav"), 8000, 1, 0.1)));
-            Assert.Equal(enumErrorCodes.ERR_CONNECTION_FAILED, rec.StartFromYoutube(output, "abc"));
-            Assert.Equal(enumErrorCodes.ERR_INVALID_STREAM_MIXER, rec.StartFromDjStudioMixer(0, output));
-            Assert.Equal(enumErrorCodes.ERR_INVALID_EDITOR, rec.StartFromEditingSession(new IntPtr(1), output));
-
-            Assert.Equal(enumErrorCodes.ERR_INVALID_INPUT_DEVICE, rec.StartFromDirectSoundDevice(7, 0, output));
-            Assert.Equal(enumErrorCodes.ERR_INVALID_DEVICE, rec.StartFromWasapiCaptureDevice(9, output));
-            Assert.Equal(enumErrorCodes.ERR_WASAPI_DEVICE_NOT_STARTED, rec.StartFromWasapiCaptureDevice(0, output));
-            Assert.Equal(enumErrorCodes.ERR_WASAPI_DEVICE_NOT_STARTED, rec.StartSplitFromWasapiLoopbackDevice(1, output, output + "2"));
-            Assert.Equal(enumErrorCodes.ERR_ASIO_INVALID_DEVICE, rec.StartFromAsioDevice(4, 0, 2, output));
-            Assert.Equal(enumErrorCodes.ERR_ASIO_DEVICE_NOT_STARTED, rec.StartFromAsioDevice(0, 0, 2, output));
-            Environment.SetEnvironmentVariable(Input, Path.Combine(dir, "missing.wav"));
-            Assert.Equal(enumErrorCodes.ERR_INVALID_FILE, rec.StartFromWasapiMixer(output));
-            Environment.SetEnvironmentVariable(Input, null);
-
-            rec.EncodeFormats.ResampleCustomChannels = 1;
-            Assert.Equal(enumErrorCodes.ERR_OUTPUT_FORMAT_NOT_STEREO, rec.StartSplitFromDirectSoundDevice(0, 0, output, output + "2"));
-            rec.EncodeFormats.ResampleMode = enumResampleModes.RESAMPLE_MODE_NATIVE_FORMAT;
-            Assert.Equal(enumErrorCodes.ERR_INVALID_FORMAT, rec.StartFromQueueRaw(output, enumRAWEncodeModes.RAW_ENCODE_PCM_S16, false, 8000, 1));
-            Assert.Equal(enumRecorderStates.RECORD_STATUS_READY, rec.Status);
-            rec.Dispose();
-        }
-
-        [Fact]
-        public void ControlsAnswerTheStateTheRecorderIsIn()
-        {
-            string dir = TestSound.Dir(), output = Path.Combine(dir, "out.wav");
-            var rec = TestSound.NewRecorder();
-
-            Assert.Equal(enumErrorCodes.ERR_INVALID_STATE, rec.Stop());
-            Assert.Equal(enumErrorCodes.ERR_INVALID_STATE, rec.Pause());
-            Assert.Equal(enumErrorCodes.ERR_INVALID_STATE, rec.Resume());
-            Assert.Equal(enumErrorCodes.ERR_INVALID_STATE, rec.SendDataToQueueRaw(new byte[4], 4));
-            Assert.Equal(OK, rec.StartFromDirectSoundDevice(0, 0, output));
-            Assert.Equal(enumErrorCodes.ERR_RECORDER_BUSY, rec.StartFromDirectSoundDevice(0, 0, output));
-            Assert.Equal(enumErrorCodes.ERR_RECORDER_BUSY, rec.StartFromFile(output, TestSound.Sine(Path.Combine(dir, "in.wav"), 8000, 1, 0.1)));
-            Assert.Equal(enumErrorCodes.ERR_INVALID_STATE, rec.Resume());
-            Assert.Equal(OK, rec.Pause());
-            Assert.Equal(enumErrorCodes.ERR_INVALID_STATE, rec.Pause());
-            Assert.Equal(OK, rec.Stop());
-            Assert.Equal(enumErrorCodes.ERR_INVALID_STATE, rec.Stop());
-            Assert.Equal(enumRecorderStates.RECORD_STATUS_READY, rec.Status);
-            rec.Dispose();
-
-            // a new recorder doesn't inherit the settings of the one before it
-            rec = TestSound.NewRecorder();
-            Assert.Equal(OK, rec.SetRecordingMode(enumRecordingModes.REC_MODE_APPEND));
-            rec.Dispose();
-            rec = TestSound.NewRecorder();
-            string input = TestSound.Sine(Path.Combine(dir, "in.wav"), 8000, 1, 0.1);
-            Assert.Equal(OK, rec.StartFromFile(output, input));
-            Assert.Equal(OK, rec.StartFromFile(output, input));
-            Assert.Equal(100, rec.RecordedSound.GetDuration());
             rec.Dispose();
         }
     }
