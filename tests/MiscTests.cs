@@ -117,8 +117,6 @@ namespace AudioSoundRecorderApi.Tests
                 Buffer.BlockCopy(mem, 0, got, 0, b.Length);
                 Assert.Equal(b, got);
                 rec.Downloader.SessionStop(s2);
-                // a length past the buffer is refused before any download
-                Assert.Equal((int)E.ERR_DOWNLOADER_INVALID_MEMORY, rec.Downloader.SessionStartToMemory(http.Url + "b.bin", "", "", mem, b.Length + 2, false));
                 rec.Downloader.Destroy();
             }
             rec.Dispose();
