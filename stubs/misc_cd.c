@@ -2,6 +2,7 @@
    the folder named by ASR_STANDIN_CD (sorted by name) as its tracks; no disc when it's unset. CDDB and cover art
    servers can't be had: their requests answer the connection error. */
 #include "misc.h"
+#include "record.h"
 #include <stdio.h>
 #include <math.h>
 #include <strings.h>
@@ -373,13 +374,13 @@ static int rip_subformat(int format, int bits)
 		: bits == 16 ? SF_FORMAT_PCM_16 : bits == 24 ? SF_FORMAT_PCM_24 : SF_FORMAT_PCM_32;
 }
 
-/* the ripped sound becomes the recorder's recorded sound */
+/* the ripped sound becomes the recorder's recorded sound; the file takes the encoder settings for the ripping format */
 static int rip_write(recorder_t *r, rip_t *p, const char *path, sound_t *s)
 {
-	int err = sound_write_file(path, g_cd_format[rec_index(r)], rip_subformat(g_cd_format[rec_index(r)], p->rs_bits), s);
+	enc_t e = g_enc[rec_index(r)];
+	wopts_t o;
+	int err, rate = s->rate, ch = s->channels;
 	struct stat st;
-	fire_recorder_event(r, EV_CD_RIPPING_ENCODE_PERC, 100, 0, 0, 0);
-	if (!err) fire_recorder_event(r, EV_CD_RIPPING_SIZE, 0, 0, stat(path, &st) == 0 ? st.st_size : 0, 0);
 	pthread_mutex_lock(&r->lock);
 	free(r->pcm);
 	r->pcm = malloc(sizeof(float) * (s->frames * s->channels + 1));
@@ -388,6 +389,13 @@ static int rip_write(recorder_t *r, rip_t *p, const char *path, sound_t *s)
 	r->rate = s->rate;
 	r->channels = s->channels;
 	pthread_mutex_unlock(&r->lock);
+	e.format = g_cd_format[rec_index(r)];
+	if (!(err = enc_options(&e, &rate, &ch, &o)) && !(err = sound_convert(s, rate, ch))) {
+		if (rip_subformat(e.format, p->rs_bits)) o.sub = (o.sub & SF_FORMAT_ENDMASK) | rip_subformat(e.format, p->rs_bits);
+		err = sound_write_ex(path, &o, s);
+	}
+	fire_recorder_event(r, EV_CD_RIPPING_ENCODE_PERC, 100, 0, 0, 0);
+	if (!err) fire_recorder_event(r, EV_CD_RIPPING_SIZE, 0, 0, stat(path, &st) == 0 ? st.st_size : 0, 0);
 	return err;
 }
 

@@ -189,7 +189,7 @@ int enc_options(const enc_t *e, int *rate, int *ch, wopts_t *o)
 		else if (e->opus_downmix == 2 && *ch > 2) *ch = 2;
 		*rate = fit_rate(*rate, (const int[]){ 8000, 12000, 16000, 24000, 48000, 0 });
 		if (e->opus_mode < 3) o->brmode = (int[]){ SF_BITRATE_MODE_VARIABLE, SF_BITRATE_MODE_AVERAGE, SF_BITRATE_MODE_CONSTANT }[e->opus_mode];
-		if (e->opus_mode < 3 && e->opus_bitrate > 0) o->level = 1 - clamp01((e->opus_bitrate - 6) / 250.0);
+		if (e->opus_mode < 3 && e->opus_bitrate > 0) o->level = 1 - clamp01(((double)e->opus_bitrate / *ch - 6) / 250.0);
 		return ERR_NOERROR;
 	}
 	if (!subs_of(f)) return ERR_INVALID_OUTPUT_FORMAT;

@@ -394,6 +394,7 @@ int16_t djRequestExportToFile(int16_t nRecorder, int32_t nFrequency, int32_t nCh
 {
 	int64_t a, b;
 	sound_t z;
+	enc_t e;
 	int err;
 	SND(nRecorder);
 	if (d->ex_on) return ERR_RECORDER_BUSY;
@@ -403,17 +404,18 @@ int16_t djRequestExportToFile(int16_t nRecorder, int32_t nFrequency, int32_t nCh
 	if (!err) err = copy_range(r, a, b, &d->ex);
 	pthread_mutex_unlock(&r->lock);
 	if (err) return err;
-	/* the output file is created now, so that a wrong path or format answers here */
+	/* the output file is created now, so that a wrong path, format or mode answers here */
+	e = g_enc[rec_index(r)];
+	e.format = nForExporting;
 	z = (sound_t){ NULL, 0, nFrequency > 0 ? nFrequency : d->ex.rate, nChannels > 0 ? nChannels : d->ex.channels };
-	if (!strPathname || (err = sound_write_file(strPathname, nForExporting, 0, &z))) {
+	if (!strPathname || (err = enc_options(&e, &z.rate, &z.channels, &d->ex_o)) || (err = sound_write_ex(strPathname, &d->ex_o, &z))) {
 		free(d->ex.pcm);
 		d->ex.pcm = NULL;
 		return err ? err : ERR_CANNOT_CREATE_FILE;
 	}
 	fx_static(d, &d->ex);
-	d->ex_format = nForExporting;
-	d->ex_rate = nFrequency;
-	d->ex_ch = nChannels;
+	d->ex_rate = z.rate;
+	d->ex_ch = z.channels;
 	d->ex_done = 0;
 	d->ex_path = strdup(strPathname);
 	d->ex_on = 1;
@@ -438,7 +440,7 @@ static void ex_step(recorder_t *r, snd_t *d)
 	fx_dsp(d, &d->ex, d->ex_done, d->ex_done + n);
 	d->ex_done += n;
 	if (d->ex_done == d->ex.frames) {
-		if (fx_convert(d, &d->ex, d->ex_rate, d->ex_ch) || sound_write_file(d->ex_path, d->ex_format, 0, &d->ex)) unlink(d->ex_path);
+		if (fx_convert(d, &d->ex, d->ex_rate, d->ex_ch) || sound_write_ex(d->ex_path, &d->ex_o, &d->ex)) unlink(d->ex_path);
 		ex_end(d);
 		fire_recorder_event(r, EV_REC_SOUND_EXPORT_PERC, 100, 0, 0, 0);
 	} else fire_recorder_event(r, EV_REC_SOUND_EXPORT_PERC, (int32_t)(d->ex_done * 100 / d->ex.frames), 0, 0, 0);

@@ -2,7 +2,7 @@
  * edits; sound_fx.c: filters, equalizer, custom DSPs and the other effect settings). */
 #ifndef SOUND_H
 #define SOUND_H
-#include "engine.h"
+#include "record.h"
 
 #define EQ_MAX_BANDS 32
 #define DSP_MAX 16
@@ -24,7 +24,8 @@ typedef struct {
 	/* the PCM image handed out by GetMemoryPtr */
 	void *img;
 	/* an export in progress: the range to write, processed buffer by buffer by the poller */
-	int ex_on, ex_format, ex_rate, ex_ch;
+	int ex_on, ex_rate, ex_ch;
+	wopts_t ex_o;          /* written with the encoder settings for the export format */
 	sound_t ex;
 	int64_t ex_done;
 	char *ex_path;

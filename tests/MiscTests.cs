@@ -174,7 +174,7 @@ namespace AudioSoundRecorderApi.Tests
         [Fact]
         public void CdRippingAutomationWritesOneFileOrOneFileEachTrack()
         {
-            string cd = Disc(), dir = TestSound.Dir(), single = Path.Combine(dir, "all.wav");
+            string cd = Disc(), dir = TestSound.Dir(), single = Path.Combine(dir, "all.mp3");
             try {
                 var rec = TestSound.NewRecorder();
                 var ev = TestSound.Events(rec);
@@ -182,6 +182,9 @@ namespace AudioSoundRecorderApi.Tests
                 rec.CdRippingSetRange(0, 0, enumScaleUnits.SCALE_MILLISECONDS);
                 rec.CdRippingSetResampleParams(0, 0, 0);
                 rec.CdRippingNormalizationEnable(false, 0, 0, 0);
+                rec.EncodeFormats.ForCdRipping = enumEncodingFormats.ENCODING_FORMAT_MP3;
+                rec.EncodeFormats.MP3.EncodeMode = enumMp3EncodeModes.MP3_ENCODE_CBR;
+                rec.EncodeFormats.MP3.CBR = 128;
                 Assert.Equal(E.ERR_NOERROR, rec.CdRippingAutomationInit(0, true, 100, single));
                 rec.CdRippingAutomationTrackAdd(0, "");
                 rec.CdRippingAutomationTrackAdd(1, "");
@@ -191,7 +194,9 @@ namespace AudioSoundRecorderApi.Tests
                 Assert.Equal(44100, all.Rate);
                 Assert.Equal(2, all.Channels);
                 Assert.Equal(22050 + 4410 + 13230, all.Frames);
-                Assert.Equal(0f, all.Samples[(22050 + 100) * 2]); // in the silence between the tracks
+                Assert.InRange(all.Samples[(22050 + 100) * 2], -0.001f, 0.001f); // in the silence between the tracks
+                Assert.Equal(0, all.BitrateMode);
+                Assert.InRange(new FileInfo(single).Length * 8 / 900, 128, 144); // 0.9 s at 128 kbit/s and LAME's header frame
                 Assert.Equal(R.EV_CD_RIPPING_AUTOMATION_START, ev[0].e);
                 Assert.Contains(ev, e => e.e == R.EV_CD_RIPPING_AUTOMATION_TOTAL_PERC && e.d1 == 100);
                 Assert.Equal(R.EV_CD_RIPPING_AUTOMATION_STOP, ev.Last().e);
@@ -199,10 +204,11 @@ namespace AudioSoundRecorderApi.Tests
                 rec.CdRippingAutomationInit(0, false, 0, "");
                 rec.CdRippingAutomationTrackAdd(0, Path.Combine(dir, "t1.wav"));
                 rec.EncodeFormats.ForCdRipping = enumEncodingFormats.ENCODING_FORMAT_FLAC;
+                rec.EncodeFormats.FLAC.EncodeMode = enumFLACEncodeModes.FLAC_ENCODE_PCM_S24;
                 rec.CdRippingAutomationExec();
                 WaitFor(rec, () => rec.Status == enumRecorderStates.RECORD_STATUS_READY);
                 var t1 = TestSound.Read(Path.Combine(dir, "t1.wav"));
-                Assert.Equal(0x170000, t1.Format & 0xff0000); // the ForCdRipping format, whatever the name says
+                Assert.Equal(0x170003, t1.Format); // the ForCdRipping format in its 24-bit mode, whatever the name says
                 Assert.Equal(22050, t1.Frames);
                 rec.Dispose();
             } finally { Environment.SetEnvironmentVariable("ASR_STANDIN_CD", null); }

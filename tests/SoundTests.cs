@@ -80,12 +80,13 @@ namespace AudioSoundRecorderApi.Tests
             CallbackForRecorderEvents events = (ev, d1, d2, h3, l3, h4, l4) => { if (ev == enumRecorderEvents.EV_REC_SOUND_EXPORT_PERC) perc.Add(d1); };
             rec.CallbackForRecorderEventsSet(events);
             rec.EncodeFormats.ForExporting = enumEncodingFormats.ENCODING_FORMAT_FLAC;
+            rec.EncodeFormats.FLAC.EncodeMode = enumFLACEncodeModes.FLAC_ENCODE_PCM_S24;
 
             string flac = Path.Combine(dir, "range.flac");
             Assert.Equal(enumErrorCodes.ERR_NOERROR, rec.RecordedSound.RequestExportToFile(8000, 1, 16, 100, 400, flac));
             rec.ConsoleWait(100);
             var got = TestSound.Read(flac);
-            Assert.Equal(0x170000, got.Format & 0xff0000);
+            Assert.Equal(0x170003, got.Format); // FLAC in its 24-bit mode
             Assert.Equal(8000, got.Rate);
             Assert.Equal(1, got.Channels);
             Assert.Equal(2400, got.Frames);
@@ -99,6 +100,14 @@ namespace AudioSoundRecorderApi.Tests
             Assert.Equal(enumErrorCodes.ERR_NOERROR, rec.RecordedSound.CancelExportToFile());
             rec.ConsoleWait(50);
             Assert.False(File.Exists(cancelled));
+
+            string mp3 = Path.Combine(dir, "cbr.mp3");
+            rec.EncodeFormats.ForExporting = enumEncodingFormats.ENCODING_FORMAT_MP3;
+            rec.EncodeFormats.MP3.EncodeMode = enumMp3EncodeModes.MP3_ENCODE_CBR;
+            rec.EncodeFormats.MP3.CBR = 96;
+            Export(rec, mp3);
+            Assert.Equal(0, TestSound.Read(mp3).BitrateMode);
+            Assert.InRange(new FileInfo(mp3).Length * 8 / 1000, 96, 112); // 1 s at 96 kbit/s and LAME's header frame
             GC.KeepAlive(events);
             Done(rec);
         }

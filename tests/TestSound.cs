@@ -21,6 +21,7 @@ namespace AudioSoundRecorderApi.Tests
         [DllImport("libsndfile.so.1")] private static extern long sf_readf_float(IntPtr f, [Out] float[] buffer, long frames);
         [DllImport("libsndfile.so.1")] private static extern long sf_writef_float(IntPtr f, float[] buffer, long frames);
         [DllImport("libsndfile.so.1")] private static extern IntPtr sf_get_string(IntPtr f, int type);
+        [DllImport("libsndfile.so.1")] private static extern int sf_command(IntPtr f, int cmd, IntPtr data, int size);
         [DllImport("libsndfile.so.1")] private static extern int sf_close(IntPtr f);
 
         public class Info
@@ -29,6 +30,7 @@ namespace AudioSoundRecorderApi.Tests
             public int Channels;
             public long Frames;
             public int Format;
+            public int BitrateMode; // libsndfile's SF_BITRATE_MODE_*: 0 constant
             public float[] Samples;
         }
 
@@ -67,8 +69,9 @@ namespace AudioSoundRecorderApi.Tests
             Assert.True(f != IntPtr.Zero, "libsndfile can't read " + path);
             var samples = new float[info.frames * info.channels];
             long got = sf_readf_float(f, samples, info.frames);
+            int mode = sf_command(f, 0x1304, IntPtr.Zero, 0);
             sf_close(f);
-            return new Info { Rate = info.samplerate, Channels = info.channels, Frames = got, Format = info.format, Samples = samples };
+            return new Info { Rate = info.samplerate, Channels = info.channels, Frames = got, Format = info.format, BitrateMode = mode, Samples = samples };
         }
 
         // a file's text tags by libsndfile's SF_STR_* numbers
