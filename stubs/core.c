@@ -11,7 +11,6 @@
 recorder_t g_rec[MAX_RECORDERS];
 void *g_cb_core_audio;
 void *g_cb_device_change;
-void *g_cb_downloader;
 char g_temp_folder[1024] = "/tmp";
 sound_t g_clipboard;
 pthread_mutex_t g_clipboard_lock = PTHREAD_MUTEX_INITIALIZER;
@@ -187,7 +186,7 @@ int16_t djEnableInternalEncoders(int32_t bEnable) { return ERR_NOERROR; } /* the
 int16_t djDotNetExit(void)
 {
 	for (int i = 0; i < MAX_RECORDERS; i++) if (g_rec[i].used) return ERR_NOERROR;
-	g_cb_core_audio = g_cb_device_change = g_cb_downloader = NULL;
+	g_cb_core_audio = g_cb_device_change = NULL;
 	return ERR_NOERROR;
 }
 
@@ -269,5 +268,11 @@ int16_t djCallbackForCoreAudioEventsSet(void *function) { g_cb_core_audio = func
 int16_t djCallbackForCoreAudioEventsSetPtr(int64_t function) { g_cb_core_audio = (void *)(intptr_t)function; return ERR_NOERROR; }
 int16_t djCallbackDeviceChangeSet(void *function) { g_cb_device_change = function; return ERR_NOERROR; }
 int16_t djCallbackDeviceChangeSetPtr(int64_t function) { g_cb_device_change = (void *)(intptr_t)function; return ERR_NOERROR; }
-int16_t djCallbackForDownloaderEventsParamSet(intptr_t hHWndCtrl, void *function) { g_cb_downloader = function; return ERR_NOERROR; }
-int16_t djCallbackForDownloaderEventsParamSetPtr(intptr_t hHWndCtrl, int64_t function) { g_cb_downloader = (void *)(intptr_t)function; return ERR_NOERROR; }
+/* the downloader's events go to the recorder whose control handle registered them */
+static int16_t cb_set_hwnd(intptr_t h, void *function)
+{
+	for (int i = 0; i < MAX_RECORDERS; i++) if (g_rec[i].used && g_rec[i].hwnd == h) g_rec[i].cb[CB_DOWNLOADER] = function;
+	return ERR_NOERROR;
+}
+int16_t djCallbackForDownloaderEventsParamSet(intptr_t hHWndCtrl, void *function) { return cb_set_hwnd(hHWndCtrl, function); }
+int16_t djCallbackForDownloaderEventsParamSetPtr(intptr_t hHWndCtrl, int64_t function) { return cb_set_hwnd(hHWndCtrl, (void *)(intptr_t)function); }

@@ -31,7 +31,7 @@ enum {
 	CB_WA_SELECTION, CB_WA_RANGE, CB_WA_WIDTH, CB_WA_MOUSE, CB_WA_LINE_MOVED, CB_WA_LINE_REACHED,
 	CB_WA_PAINT_DONE, CB_WS_MOUSE, CB_WS_MANUAL_SCROLL, CB_WA_HLINE_MOVED, CB_WA_HLINE_REACHED,
 	CB_WA_HLINE_LEAVED, CB_WA_RANGE_REACHED, CB_WA_RANGE_LEAVED, CB_WA_ITEM_CLICK, CB_WA_ITEM_DBLCLICK,
-	CB_WA_SPECTRAL_START, CB_WA_SPECTRAL_DONE, CB_ZIP_PERC, CB_COUNT
+	CB_WA_SPECTRAL_START, CB_WA_SPECTRAL_DONE, CB_ZIP_PERC, CB_DOWNLOADER, CB_COUNT
 };
 
 typedef void (*cb_recorder_events_t)(int32_t nEvent, int32_t nData1, int32_t nData2, int32_t nDataHigh3,
@@ -62,7 +62,6 @@ typedef struct {
 extern recorder_t g_rec[MAX_RECORDERS];
 extern void *g_cb_core_audio;     /* cb_int4_t */
 extern void *g_cb_device_change;  /* cb_void_t */
-extern void *g_cb_downloader;     /* cb_int5_t */
 extern char g_temp_folder[1024];
 
 /* the recorder of an index, or of an index + PLAYER_BASE; NULL when there's none */

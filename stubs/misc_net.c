@@ -53,9 +53,11 @@ void *net_multi(void)
 	return g_multi;
 }
 
-static void dl_event(int ev, int id, int a, int b, int c)
+/* to the callback registered for the downloader's control handle */
+static void dl_event(intptr_t hwnd, int ev, int id, int a, int b, int c)
 {
-	if (g_cb_downloader) ((cb_int5_t)g_cb_downloader)(ev, id, a, b, c);
+	for (int i = 0; i < MAX_RECORDERS; i++)
+		if (g_rec[i].used && g_rec[i].hwnd == hwnd && g_rec[i].cb[CB_DOWNLOADER]) ((cb_int5_t)g_rec[i].cb[CB_DOWNLOADER])(ev, id, a, b, c);
 }
 
 static downloader_t *dl_get(intptr_t hwnd)
@@ -229,7 +231,7 @@ static int32_t dl_start(intptr_t hwnd, const char *url, const char *user, const 
 	s->pass = strdup(pass ? pass : "");
 	if (cache_off) s->hdr = curl_slist_append(curl_slist_append(NULL, "Cache-Control: no-cache"), "Pragma: no-cache");
 	s->state = 1;
-	dl_event(DL_STARTED, (int)(s - d->s) + 1, 0, 0, 0);
+	dl_event(hwnd, DL_STARTED, (int)(s - d->s) + 1, 0, 0, 0);
 	if (d->parallel || !running) dl_run(d, s);
 	return (int32_t)(s - d->s) + 1;
 }
@@ -261,7 +263,7 @@ int16_t djDownloaderSessionStop(intptr_t pValue, int32_t nDllSessionUniqueId)
 	if (!s) return err;
 	if (s->state == 3) return ERR_INVALID_STATE;
 	dl_session_free(s, 3);
-	dl_event(DL_STOPPED, nDllSessionUniqueId, 0, 0, 0);
+	dl_event(pValue, DL_STOPPED, nDllSessionUniqueId, 0, 0, 0);
 	return ERR_NOERROR;
 }
 
@@ -278,7 +280,7 @@ int16_t djDownloaderDestroy(intptr_t pValue)
 	downloader_t *d = dl_get(pValue);
 	if (!d) return ERR_DOWNLOADER_INVALID_SERVICE;
 	for (int i = 0; i < DL_SESSIONS; i++) {
-		if (d->s[i].state == 1 || d->s[i].state == 2) dl_event(DL_STOPPED, i + 1, 0, 0, 0);
+		if (d->s[i].state == 1 || d->s[i].state == 2) dl_event(pValue, DL_STOPPED, i + 1, 0, 0, 0);
 		dl_session_free(&d->s[i], 0);
 		free(d->s[i].path);
 	}
@@ -399,7 +401,7 @@ void net_poll(void)
 			if (s->state != 2 || !s->got) continue;
 			curl_easy_getinfo(s->h, CURLINFO_CONTENT_LENGTH_DOWNLOAD_T, &total);
 			perc = total > 0 ? (int)(s->got * 100 / total) : 0;
-			if (perc != s->perc) { s->perc = perc; dl_event(DL_PROGRESS, k + 1, (int)s->got, (int)total, perc); }
+			if (perc != s->perc) { s->perc = perc; dl_event(g_dl[i].hwnd, DL_PROGRESS, k + 1, (int)s->got, (int)total, perc); }
 		}
 	while ((m = curl_multi_info_read(g_multi, &left))) {
 		int *kind = NULL;
@@ -411,13 +413,14 @@ void net_poll(void)
 		} else {
 			dl_session_t *s = (dl_session_t *)kind;
 			int id = 0, err;
-			for (int i = 0; i < DOWNLOADERS; i++) if (s >= g_dl[i].s && s < g_dl[i].s + DL_SESSIONS) id = (int)(s - g_dl[i].s) + 1;
+			intptr_t hwnd = 0;
+			for (int i = 0; i < DOWNLOADERS; i++) if (s >= g_dl[i].s && s < g_dl[i].s + DL_SESSIONS) { id = (int)(s - g_dl[i].s) + 1; hwnd = g_dl[i].hwnd; }
 			err = dl_error(s->h, m->data.result, s->timed_out, s->got > 0);
 			if (!err && s->f && fflush(s->f) != 0) err = ERR_DOWNLOADER_LOCAL_FILE_FAILURE;
 			if (m->data.result == CURLE_WRITE_ERROR) err = s->f ? ERR_DOWNLOADER_LOCAL_FILE_FAILURE : ERR_DOWNLOADER_INVALID_MEMORY;
 			dl_session_free(s, 3);
-			if (err) dl_event(DL_FAILED, id, err, 0, 0);
-			else dl_event(DL_COMPLETED, id, (int)s->got, 0, 0);
+			if (err) dl_event(hwnd, DL_FAILED, id, err, 0, 0);
+			else dl_event(hwnd, DL_COMPLETED, id, (int)s->got, 0, 0);
 		}
 	}
 	/* without parallel download, a queued session starts when none runs */

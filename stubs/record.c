@@ -315,19 +315,20 @@ static int landing(recorder_t *r, rstate_t *s)
 	return p < 0 || p > dur ? dur : p;
 }
 
-/* a session starts on a ready recorder, with the encoder settings the library sent and an output file it can create */
-static int begin(int16_t n, const char *outpath, recorder_t **rp, rstate_t **sp)
+/* a session starts on a ready recorder, with the encoder settings the library sent, an output format set_format takes
+ * for the source's rate and channels and an output file it can create */
+static int begin(int16_t n, const char *outpath, int custom, int rate, int ch, int native, int src_rate, int src_ch, recorder_t **rp, rstate_t **sp)
 {
 	recorder_t *r;
 	rstate_t *s = rs_get(n, &r);
 	char *sep;
-	int err, rate = 44100, ch = 2;
+	int err, erate = 44100, ech = 2;
 	wopts_t o;
 	if (!s) return ERR_INVALID_RECORDER;
 	if (r->status != RECORD_STATUS_READY || s->src != SRC_NONE) return ERR_RECORDER_BUSY;
 	free_session(s);
 	s->enc = g_enc[rec_index(r)];
-	if ((err = enc_options(&s->enc, &rate, &ch, &o))) return err;
+	if ((err = enc_options(&s->enc, &erate, &ech, &o))) return err;
 	snprintf(s->out[0], sizeof s->out[0], "%s", outpath ? outpath : "");
 	s->out[1][0] = 0;
 	s->split_out = 0;
@@ -336,6 +337,7 @@ static int begin(int16_t n, const char *outpath, recorder_t **rp, rstate_t **sp)
 		*sep = 0;
 		s->split_out = 1;
 	}
+	if ((err = set_format(s, custom, rate, ch, native, src_rate, src_ch))) return err;
 	for (int k = 0; k <= s->split_out && s->enc.format != ENC_NOFILE; k++) {
 		FILE *f = *s->out[k] ? fopen(s->out[k], "ab") : NULL;
 		if (!f) return ERR_CANNOT_CREATE_FILE;
@@ -357,8 +359,7 @@ static int16_t convert(int16_t n, int custom, int rate, int ch, int native, cons
 {
 	recorder_t *r;
 	rstate_t *s;
-	if (!err) err = begin(n, out, &r, &s);
-	if (!err) err = set_format(s, custom, rate, ch, native, in->rate, in->channels);
+	if (!err) err = begin(n, out, custom, rate, ch, native, in->rate, in->channels, &r, &s);
 	if (!err) err = sound_convert(in, s->orate, s->och);
 	if (err) { free(in->pcm); return err; }
 	fx_dsp(snd_get(n, NULL), in, 0, in->frames); /* the custom DSPs process what is recorded */
@@ -405,22 +406,22 @@ int16_t djRecorderStartParamFromFileW(int16_t nRecorder, int32_t nResampleCustom
 	W2(djRecorderStartParamFromFile(nRecorder, nResampleCustomFrequency, nResampleCustomChannels, nValue, strOutputPath8, strInputPath8), strOutputPath, strInputPath);
 }
 
-/* raw file: headerless samples in an enumRAWEncodeModes encoding */
-static int16_t from_raw(int16_t n, int custom, int rate, int ch, int native, const char *out, const char *path, int mode, int big, int frq, int chans)
+/* raw file or memory (buf): headerless samples in an enumRAWEncodeModes encoding */
+static int16_t from_raw(int16_t n, int custom, int rate, int ch, int native, const char *out, const uint8_t *buf, int32_t len, const char *path, int mode, int big, int frq, int chans)
 {
 	sound_t in = { 0 };
-	int sub = raw_sub(mode), err = sub ? sound_read_raw(NULL, 0, path, sub | (big ? SF_ENDIAN_BIG : SF_ENDIAN_LITTLE), frq, chans, &in) : ERR_INVALID_FORMAT;
-	return convert(n, custom, rate, ch, native, out, &in, err, RECORD_STATUS_RECORDING_FILE);
+	int sub = raw_sub(mode), err = sub ? sound_read_raw(buf, len, path, sub | (big ? SF_ENDIAN_BIG : SF_ENDIAN_LITTLE), frq, chans, &in) : ERR_INVALID_FORMAT;
+	return convert(n, custom, rate, ch, native, out, &in, err, path ? RECORD_STATUS_RECORDING_FILE : RECORD_STATUS_RECORDING_MEMORY);
 }
 
 int16_t djRecorderStartFromFileRaw(int16_t nRecorder, int16_t nResampleNativeFormat, const char *strOutputPath, const char *strInputPath, int16_t nEncodeMode, int32_t bIsBigEndian, int32_t nFrequency, int32_t nChannels)
 {
-	return from_raw(nRecorder, 0, 0, 0, nResampleNativeFormat, strOutputPath, strInputPath, nEncodeMode, bIsBigEndian, nFrequency, nChannels);
+	return from_raw(nRecorder, 0, 0, 0, nResampleNativeFormat, strOutputPath, NULL, 0, strInputPath, nEncodeMode, bIsBigEndian, nFrequency, nChannels);
 }
 
 int16_t djRecorderStartParamFromFileRaw(int16_t nRecorder, int32_t nResampleCustomFrequency, int16_t nResampleCustomChannels, int32_t nValue, const char *strOutputPath, const char *strInputPath, int16_t nEncodeMode, int32_t bIsBigEndian, int32_t nFrequency, int32_t nChannels)
 {
-	return from_raw(nRecorder, 1, nResampleCustomFrequency, nResampleCustomChannels, -1, strOutputPath, strInputPath, nEncodeMode, bIsBigEndian, nFrequency, nChannels);
+	return from_raw(nRecorder, 1, nResampleCustomFrequency, nResampleCustomChannels, -1, strOutputPath, NULL, 0, strInputPath, nEncodeMode, bIsBigEndian, nFrequency, nChannels);
 }
 
 int16_t djRecorderStartFromFileRawW(int16_t nRecorder, int16_t nResampleNativeFormat, const uint16_t *strOutputPath, const uint16_t *strInputPath, int16_t nEncodeMode, int32_t bIsBigEndian, int32_t nFrequency, int32_t nChannels)
@@ -433,19 +434,11 @@ int16_t djRecorderStartParamFromFileRawW(int16_t nRecorder, int32_t nResampleCus
 	W2(djRecorderStartParamFromFileRaw(nRecorder, nResampleCustomFrequency, nResampleCustomChannels, nValue, strOutputPath8, strInputPath8, nEncodeMode, bIsBigEndian, nFrequency, nChannels), strOutputPath, strInputPath);
 }
 
-/* memory: a sound file image; the library's StartFromMemoryRaw passes its headerless samples here too, without their
- * encoding, so a buffer libsndfile doesn't recognise is read in the recorder's RAW encode mode and endianness at the
- * rate and channels asked for the output (44100 Hz stereo when the source's own format is asked) */
+/* memory: a sound file image */
 static int16_t from_memory(int16_t n, int custom, int rate, int ch, int native, const char *out, const uint8_t *buf, int32_t len)
 {
 	sound_t in;
-	recorder_t *r;
-	enc_t *e = rs_get(n, &r) ? &g_enc[rec_index(r)] : NULL;
-	int err = sound_read_memory(buf, len, &in), rr = custom ? rate : 44100, rc = custom ? ch : 2;
-	if (err && e && buf && len > 0) {
-		if (!custom && native >= 0) native_format(native, &rr, &rc);
-		err = raw_sub(e->modes.nRAWMode) ? sound_read_raw(buf, len, NULL, raw_sub(e->modes.nRAWMode) | (e->raw_big ? SF_ENDIAN_BIG : SF_ENDIAN_LITTLE), rr, rc, &in) : err;
-	}
+	int err = sound_read_memory(buf, len, &in);
 	return convert(n, custom, rate, ch, native, out, &in, err, RECORD_STATUS_RECORDING_MEMORY);
 }
 
@@ -467,6 +460,27 @@ int16_t djRecorderStartFromMemoryW(int16_t nRecorder, int16_t nResampleNativeFor
 int16_t djRecorderStartParamFromMemoryW(int16_t nRecorder, int32_t nResampleCustomFrequency, int32_t nResampleCustomChannels, int32_t nValue, const uint16_t *strOutputPath, uint8_t *pBuffer, int32_t nBufferLength)
 {
 	W1(djRecorderStartParamFromMemory(nRecorder, nResampleCustomFrequency, nResampleCustomChannels, nValue, strOutputPath8, pBuffer, nBufferLength), strOutputPath);
+}
+
+/* raw memory */
+int16_t djRecorderStartFromMemoryRaw(int16_t nRecorder, int16_t nResampleNativeFormat, const char *strOutputPath, uint8_t *pBuffer, int32_t nBufferLength, int16_t nEncodeMode, int32_t bIsBigEndian, int32_t nFrequency, int32_t nChannels)
+{
+	return from_raw(nRecorder, 0, 0, 0, nResampleNativeFormat, strOutputPath, pBuffer, nBufferLength, NULL, nEncodeMode, bIsBigEndian, nFrequency, nChannels);
+}
+
+int16_t djRecorderStartParamFromMemoryRaw(int16_t nRecorder, int32_t nResampleCustomFrequency, int16_t nResampleCustomChannels, int32_t nValue, const char *strOutputPath, uint8_t *pBuffer, int32_t nBufferLength, int16_t nEncodeMode, int32_t bIsBigEndian, int32_t nFrequency, int32_t nChannels)
+{
+	return from_raw(nRecorder, 1, nResampleCustomFrequency, nResampleCustomChannels, -1, strOutputPath, pBuffer, nBufferLength, NULL, nEncodeMode, bIsBigEndian, nFrequency, nChannels);
+}
+
+int16_t djRecorderStartFromMemoryRawW(int16_t nRecorder, int16_t nResampleNativeFormat, const uint16_t *strOutputPath, uint8_t *pBuffer, int32_t nBufferLength, int16_t nEncodeMode, int32_t bIsBigEndian, int32_t nFrequency, int32_t nChannels)
+{
+	W1(djRecorderStartFromMemoryRaw(nRecorder, nResampleNativeFormat, strOutputPath8, pBuffer, nBufferLength, nEncodeMode, bIsBigEndian, nFrequency, nChannels), strOutputPath);
+}
+
+int16_t djRecorderStartParamFromMemoryRawW(int16_t nRecorder, int32_t nResampleCustomFrequency, int16_t nResampleCustomChannels, int32_t nValue, const uint16_t *strOutputPath, uint8_t *pBuffer, int32_t nBufferLength, int16_t nEncodeMode, int32_t bIsBigEndian, int32_t nFrequency, int32_t nChannels)
+{
+	W1(djRecorderStartParamFromMemoryRaw(nRecorder, nResampleCustomFrequency, nResampleCustomChannels, nValue, strOutputPath8, pBuffer, nBufferLength, nEncodeMode, bIsBigEndian, nFrequency, nChannels), strOutputPath);
 }
 
 /* the engine's clipboard */
@@ -648,13 +662,12 @@ static int16_t start_device(int16_t n, int custom, int rate, int ch, int native,
 	rstate_t *s;
 	const char *env = getenv("ASR_STANDIN_INPUT");
 	sound_t in = *dev_standin_input(); /* the devices' copy of the input; silence when unset */
-	int err = begin(n, out, &r, &s);
-	if (err) return err;
+	int err;
 	if (env && *env && !in.frames) return ERR_INVALID_FILE;
 	if (!in.frames) in = (sound_t){ NULL, 0, 44100, 2 };
+	if ((err = begin(n, out, custom, rate, ch, native, in.rate, count > 0 ? count : in.channels, &r, &s))) return err;
 	s->first_ch = first_ch;
 	s->nch = count > 0 ? count : in.channels;
-	if ((err = set_format(s, custom, rate, ch, native, in.rate, s->nch))) return err;
 	s->in = in;
 	s->cap = (sound_t){ NULL, 0, in.rate, s->nch };
 	s->in_pos = 0;
@@ -740,7 +753,7 @@ int16_t djRecorderStartParamFromQueue(int16_t nRecorder, int32_t nResampleCustom
 	SF_INFO info = { 0, nFrequency, nChannels, SF_FORMAT_RAW | sub };
 	if (!rec_get(nRecorder)) return ERR_INVALID_RECORDER;
 	if (!sub || nFrequency <= 0 || nChannels <= 0 || !sf_format_check(&info)) return ERR_INVALID_FORMAT;
-	if ((err = begin(nRecorder, strOutputPath, &r, &s)) || (err = set_format(s, 1, nResampleCustomFrequency, nResampleCustomChannels, -1, nFrequency, nChannels))) return err;
+	if ((err = begin(nRecorder, strOutputPath, 1, nResampleCustomFrequency, nResampleCustomChannels, -1, nFrequency, nChannels, &r, &s))) return err;
 	s->qsub = sub | (bIsBigEndian ? SF_ENDIAN_BIG : SF_ENDIAN_LITTLE);
 	s->cap = (sound_t){ NULL, 0, nFrequency, nChannels };
 	s->src = SRC_QUEUE;

@@ -1247,8 +1247,8 @@ namespace AudioSoundRecorderApi {
             SendRecordingParameters();
             DJ.CloseSound(m_nPlayerIndex);
 
-            if (EncodeFormats.m_nResampleMode == enumResampleModes.RESAMPLE_MODE_NATIVE_FORMAT) m_errorLast = (enumErrorCodes)DJ.RecorderStartFromMemory(m_nRecorderIndex, EncodeFormats.m_nResampleNativeFormat, strOutputPath, pBuffer, nBufferLength);
-            else m_errorLast = (enumErrorCodes)DJ.RecorderStartParamFromMemory(m_nRecorderIndex, EncodeFormats.m_nResampleCustomFrequency, (int)EncodeFormats.m_nResampleCustomChannels, -1, strOutputPath, pBuffer, nBufferLength);
+            if (EncodeFormats.m_nResampleMode == enumResampleModes.RESAMPLE_MODE_NATIVE_FORMAT) m_errorLast = (enumErrorCodes)DJ.RecorderStartFromMemoryRaw(m_nRecorderIndex, EncodeFormats.m_nResampleNativeFormat, strOutputPath, pBuffer, nBufferLength, (short)nEncodeMode, bIsBigEndian, nFrequency, nChannels);
+            else m_errorLast = (enumErrorCodes)DJ.RecorderStartParamFromMemoryRaw(m_nRecorderIndex, EncodeFormats.m_nResampleCustomFrequency, EncodeFormats.m_nResampleCustomChannels, -1, strOutputPath, pBuffer, nBufferLength, (short)nEncodeMode, bIsBigEndian, nFrequency, nChannels);
 
             return m_errorLast;
 
@@ -1261,8 +1261,8 @@ namespace AudioSoundRecorderApi {
             SendRecordingParameters();
             DJ.CloseSound(m_nPlayerIndex);
 
-            if (EncodeFormats.m_nResampleMode == enumResampleModes.RESAMPLE_MODE_NATIVE_FORMAT) m_errorLast = (enumErrorCodes)DJ.RecorderStartFromMemory(m_nRecorderIndex, EncodeFormats.m_nResampleNativeFormat, strOutputPath, pBuffer, nBufferLength);
-            else m_errorLast = (enumErrorCodes)DJ.RecorderStartParamFromMemory(m_nRecorderIndex, EncodeFormats.m_nResampleCustomFrequency, (int)EncodeFormats.m_nResampleCustomChannels, -1, strOutputPath, pBuffer, nBufferLength);
+            if (EncodeFormats.m_nResampleMode == enumResampleModes.RESAMPLE_MODE_NATIVE_FORMAT) m_errorLast = (enumErrorCodes)DJ.RecorderStartFromMemoryRaw(m_nRecorderIndex, EncodeFormats.m_nResampleNativeFormat, strOutputPath, pBuffer, nBufferLength, (short)nEncodeMode, bIsBigEndian, nFrequency, nChannels);
+            else m_errorLast = (enumErrorCodes)DJ.RecorderStartParamFromMemoryRaw(m_nRecorderIndex, EncodeFormats.m_nResampleCustomFrequency, EncodeFormats.m_nResampleCustomChannels, -1, strOutputPath, pBuffer, nBufferLength, (short)nEncodeMode, bIsBigEndian, nFrequency, nChannels);
 
             return m_errorLast;
 
@@ -1596,8 +1596,8 @@ namespace AudioSoundRecorderApi {
             SendRecordingParameters();
             DJ.CloseSound(m_nPlayerIndex);
 
-            if (EncodeFormats.m_nResampleMode == enumResampleModes.RESAMPLE_MODE_NATIVE_FORMAT) m_errorLast = (enumErrorCodes)DJ.RecorderStartFromMemoryW(m_nRecorderIndex, EncodeFormats.m_nResampleNativeFormat, strOutputPath, pBuffer, nBufferLength);
-            else m_errorLast = (enumErrorCodes)DJ.RecorderStartParamFromMemoryW(m_nRecorderIndex, EncodeFormats.m_nResampleCustomFrequency, (int)EncodeFormats.m_nResampleCustomChannels, -1, strOutputPath, pBuffer, nBufferLength);
+            if (EncodeFormats.m_nResampleMode == enumResampleModes.RESAMPLE_MODE_NATIVE_FORMAT) m_errorLast = (enumErrorCodes)DJ.RecorderStartFromMemoryRawW(m_nRecorderIndex, EncodeFormats.m_nResampleNativeFormat, strOutputPath, pBuffer, nBufferLength, (short)nEncodeMode, bIsBigEndian, nFrequency, nChannels);
+            else m_errorLast = (enumErrorCodes)DJ.RecorderStartParamFromMemoryRawW(m_nRecorderIndex, EncodeFormats.m_nResampleCustomFrequency, EncodeFormats.m_nResampleCustomChannels, -1, strOutputPath, pBuffer, nBufferLength, (short)nEncodeMode, bIsBigEndian, nFrequency, nChannels);
 
             return m_errorLast;
         }
@@ -1614,8 +1614,8 @@ namespace AudioSoundRecorderApi {
             SendRecordingParameters();
             DJ.CloseSound(m_nPlayerIndex);
 
-            if (EncodeFormats.m_nResampleMode == enumResampleModes.RESAMPLE_MODE_NATIVE_FORMAT) m_errorLast = (enumErrorCodes)DJ.RecorderStartFromMemoryW(m_nRecorderIndex, EncodeFormats.m_nResampleNativeFormat, strOutputPath, pBuffer, nBufferLength);
-            else m_errorLast = (enumErrorCodes)DJ.RecorderStartParamFromMemoryW(m_nRecorderIndex, EncodeFormats.m_nResampleCustomFrequency, (int)EncodeFormats.m_nResampleCustomChannels, -1, strOutputPath, pBuffer, nBufferLength);
+            if (EncodeFormats.m_nResampleMode == enumResampleModes.RESAMPLE_MODE_NATIVE_FORMAT) m_errorLast = (enumErrorCodes)DJ.RecorderStartFromMemoryRawW(m_nRecorderIndex, EncodeFormats.m_nResampleNativeFormat, strOutputPath, pBuffer, nBufferLength, (short)nEncodeMode, bIsBigEndian, nFrequency, nChannels);
+            else m_errorLast = (enumErrorCodes)DJ.RecorderStartParamFromMemoryRawW(m_nRecorderIndex, EncodeFormats.m_nResampleCustomFrequency, EncodeFormats.m_nResampleCustomChannels, -1, strOutputPath, pBuffer, nBufferLength, (short)nEncodeMode, bIsBigEndian, nFrequency, nChannels);
 
             return m_errorLast;
         }
@@ -2467,7 +2467,7 @@ namespace AudioSoundRecorderApi {
             g_strCommonDialogSavePath = g_strCommonDialogSaveFullPathname.Substring(0, nPosBK);
 
             int nPosPt = g_strCommonDialogSaveFullPathname.LastIndexOf(".");
-            if (-1 != nPosPt) {
+            if (nPosPt > nPosBK) {
                 g_strCommonDialogSaveFilenameNoExt = g_strCommonDialogSaveFullPathname.Substring(nPosBK + 1, (nPosPt - 1 - nPosBK));
                 g_strCommonDialogSaveExt = g_strCommonDialogSaveFullPathname.Substring(nPosPt + 1);
             } else {

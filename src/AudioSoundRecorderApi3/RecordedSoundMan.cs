@@ -377,7 +377,7 @@ namespace AudioSoundRecorderApi
             if (nCursorPosition >= 0)
             {
                 m_recorder.m_errorLast = enumErrorCodes.ERR_NOERROR;
-                m_recorder.DJ.GetFormattedTime(0 /*never show year*/, (uint)nCursorPosition, chTemp, 64, bShowHour, bShowMs);
+                m_recorder.DJ.GetFormattedTimeFloat(nCursorPosition, chTemp, 64, bShowHour, bShowMs, strHourSeparator, strMsSeparator, (short)nNumberOfMsDigits);
                 string sBack = new string(chTemp);
                 sBack = sBack.Trim();
                 return sBack;
@@ -407,7 +407,7 @@ namespace AudioSoundRecorderApi
             if (nDuration >= 0)
             {
                 m_recorder.m_errorLast = enumErrorCodes.ERR_NOERROR;
-                m_recorder.DJ.GetFormattedTime(0 /*never show year*/, (uint)nDuration, chTemp, 64, bShowHour, bShowMs);
+                m_recorder.DJ.GetFormattedTimeFloat(nDuration, chTemp, 64, bShowHour, bShowMs, strHourSeparator, strMsSeparator, (short)nNumberOfMsDigits);
                 string sBack = new string(chTemp);
                 // trim end
                 sBack = sBack.Trim();

@@ -338,6 +338,10 @@ namespace JalteBex
 		[DllImport("AdjRenvatecEng64.dll", CharSet = CharSet.Unicode)] internal static extern Int16 djRecorderStartFromFileW(Int16 nRecorder, Int16 nResampleNativeFormat, string strOutputPath, string strInputPath);
 		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djRecorderStartFromMemory(Int16 nRecorder, Int16 nResampleNativeFormat, string strOutputPath, [In, Out] byte[] pBuffer, Int32 nBufferLength);
 		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djRecorderStartFromMemory(Int16 nRecorder, Int16 nResampleNativeFormat, string strOutputPath, IntPtr pBuffer, Int32 nBufferLength);
+		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djRecorderStartFromMemoryRaw(Int16 nRecorder, Int16 nResampleNativeFormat, string strOutputPath, [In, Out] byte[] pBuffer, Int32 nBufferLength, Int16 nEncodeMode, bool bIsBigEndian, Int32 nFrequency, Int32 nChannels);
+		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djRecorderStartFromMemoryRaw(Int16 nRecorder, Int16 nResampleNativeFormat, string strOutputPath, IntPtr pBuffer, Int32 nBufferLength, Int16 nEncodeMode, bool bIsBigEndian, Int32 nFrequency, Int32 nChannels);
+		[DllImport("AdjRenvatecEng64.dll", CharSet = CharSet.Unicode)] internal static extern Int16 djRecorderStartFromMemoryRawW(Int16 nRecorder, Int16 nResampleNativeFormat, string strOutputPath, [In, Out] byte[] pBuffer, Int32 nBufferLength, Int16 nEncodeMode, bool bIsBigEndian, Int32 nFrequency, Int32 nChannels);
+		[DllImport("AdjRenvatecEng64.dll", CharSet = CharSet.Unicode)] internal static extern Int16 djRecorderStartFromMemoryRawW(Int16 nRecorder, Int16 nResampleNativeFormat, string strOutputPath, IntPtr pBuffer, Int32 nBufferLength, Int16 nEncodeMode, bool bIsBigEndian, Int32 nFrequency, Int32 nChannels);
 		[DllImport("AdjRenvatecEng64.dll", CharSet = CharSet.Unicode)] internal static extern Int16 djRecorderStartFromMemoryW(Int16 nRecorder, Int16 nResampleNativeFormat, string strOutputPath, [In, Out] byte[] pBuffer, Int32 nBufferLength);
 		[DllImport("AdjRenvatecEng64.dll", CharSet = CharSet.Unicode)] internal static extern Int16 djRecorderStartFromMemoryW(Int16 nRecorder, Int16 nResampleNativeFormat, string strOutputPath, IntPtr pBuffer, Int32 nBufferLength);
 		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djRecorderStartFromStreamMixer(Int16 nRecorder, Int16 nStreamMixerID, string strOutputPath);
@@ -356,6 +360,10 @@ namespace JalteBex
 		[DllImport("AdjRenvatecEng64.dll", CharSet = CharSet.Unicode)] internal static extern Int16 djRecorderStartParamFromFileW(Int16 nRecorder, Int32 nResampleCustomFrequency, Int16 nResampleCustomChannels, Int32 nValue, string strOutputPath, string strInputPath);
 		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djRecorderStartParamFromMemory(Int16 nRecorder, Int32 nResampleCustomFrequency, Int32 nResampleCustomChannels, Int32 nValue, string strOutputPath, [In, Out] byte[] pBuffer, Int32 nBufferLength);
 		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djRecorderStartParamFromMemory(Int16 nRecorder, Int32 nResampleCustomFrequency, Int32 nResampleCustomChannels, Int32 nValue, string strOutputPath, IntPtr pBuffer, Int32 nBufferLength);
+		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djRecorderStartParamFromMemoryRaw(Int16 nRecorder, Int32 nResampleCustomFrequency, Int16 nResampleCustomChannels, Int32 nValue, string strOutputPath, [In, Out] byte[] pBuffer, Int32 nBufferLength, Int16 nEncodeMode, bool bIsBigEndian, Int32 nFrequency, Int32 nChannels);
+		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djRecorderStartParamFromMemoryRaw(Int16 nRecorder, Int32 nResampleCustomFrequency, Int16 nResampleCustomChannels, Int32 nValue, string strOutputPath, IntPtr pBuffer, Int32 nBufferLength, Int16 nEncodeMode, bool bIsBigEndian, Int32 nFrequency, Int32 nChannels);
+		[DllImport("AdjRenvatecEng64.dll", CharSet = CharSet.Unicode)] internal static extern Int16 djRecorderStartParamFromMemoryRawW(Int16 nRecorder, Int32 nResampleCustomFrequency, Int16 nResampleCustomChannels, Int32 nValue, string strOutputPath, [In, Out] byte[] pBuffer, Int32 nBufferLength, Int16 nEncodeMode, bool bIsBigEndian, Int32 nFrequency, Int32 nChannels);
+		[DllImport("AdjRenvatecEng64.dll", CharSet = CharSet.Unicode)] internal static extern Int16 djRecorderStartParamFromMemoryRawW(Int16 nRecorder, Int32 nResampleCustomFrequency, Int16 nResampleCustomChannels, Int32 nValue, string strOutputPath, IntPtr pBuffer, Int32 nBufferLength, Int16 nEncodeMode, bool bIsBigEndian, Int32 nFrequency, Int32 nChannels);
 		[DllImport("AdjRenvatecEng64.dll", CharSet = CharSet.Unicode)] internal static extern Int16 djRecorderStartParamFromMemoryW(Int16 nRecorder, Int32 nResampleCustomFrequency, Int32 nResampleCustomChannels, Int32 nValue, string strOutputPath, [In, Out] byte[] pBuffer, Int32 nBufferLength);
 		[DllImport("AdjRenvatecEng64.dll", CharSet = CharSet.Unicode)] internal static extern Int16 djRecorderStartParamFromMemoryW(Int16 nRecorder, Int32 nResampleCustomFrequency, Int32 nResampleCustomChannels, Int32 nValue, string strOutputPath, IntPtr pBuffer, Int32 nBufferLength);
 		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djRecorderStartParamFromQueue(Int16 nRecorder, Int32 nResampleCustomFrequency, Int16 nResampleCustomChannels, string strOutputPath, Int16 nEncodeMode, bool bIsBigEndian, Int32 nFrequency, Int32 nChannels);
@@ -2220,6 +2228,26 @@ namespace JalteBex
 			return djRecorderStartFromMemory(nRecorder, nResampleNativeFormat, strOutputPath, pBuffer, nBufferLength);
 		}
 
+		public Int16 RecorderStartFromMemoryRaw(Int16 nRecorder, Int16 nResampleNativeFormat, string strOutputPath, byte[] pBuffer, Int32 nBufferLength, Int16 nEncodeMode, bool bIsBigEndian, Int32 nFrequency, Int32 nChannels)
+		{
+			return djRecorderStartFromMemoryRaw(nRecorder, nResampleNativeFormat, strOutputPath, pBuffer, nBufferLength, nEncodeMode, bIsBigEndian, nFrequency, nChannels);
+		}
+
+		public Int16 RecorderStartFromMemoryRaw(Int16 nRecorder, Int16 nResampleNativeFormat, string strOutputPath, IntPtr pBuffer, Int32 nBufferLength, Int16 nEncodeMode, bool bIsBigEndian, Int32 nFrequency, Int32 nChannels)
+		{
+			return djRecorderStartFromMemoryRaw(nRecorder, nResampleNativeFormat, strOutputPath, pBuffer, nBufferLength, nEncodeMode, bIsBigEndian, nFrequency, nChannels);
+		}
+
+		public Int16 RecorderStartFromMemoryRawW(Int16 nRecorder, Int16 nResampleNativeFormat, string strOutputPath, byte[] pBuffer, Int32 nBufferLength, Int16 nEncodeMode, bool bIsBigEndian, Int32 nFrequency, Int32 nChannels)
+		{
+			return djRecorderStartFromMemoryRawW(nRecorder, nResampleNativeFormat, strOutputPath, pBuffer, nBufferLength, nEncodeMode, bIsBigEndian, nFrequency, nChannels);
+		}
+
+		public Int16 RecorderStartFromMemoryRawW(Int16 nRecorder, Int16 nResampleNativeFormat, string strOutputPath, IntPtr pBuffer, Int32 nBufferLength, Int16 nEncodeMode, bool bIsBigEndian, Int32 nFrequency, Int32 nChannels)
+		{
+			return djRecorderStartFromMemoryRawW(nRecorder, nResampleNativeFormat, strOutputPath, pBuffer, nBufferLength, nEncodeMode, bIsBigEndian, nFrequency, nChannels);
+		}
+
 		public Int16 RecorderStartFromMemoryW(Int16 nRecorder, Int16 nResampleNativeFormat, string strOutputPath, byte[] pBuffer, Int32 nBufferLength)
 		{
 			return djRecorderStartFromMemoryW(nRecorder, nResampleNativeFormat, strOutputPath, pBuffer, nBufferLength);
@@ -2308,6 +2336,26 @@ namespace JalteBex
 		public Int16 RecorderStartParamFromMemory(Int16 nRecorder, Int32 nResampleCustomFrequency, Int32 nResampleCustomChannels, Int32 nValue, string strOutputPath, IntPtr pBuffer, Int32 nBufferLength)
 		{
 			return djRecorderStartParamFromMemory(nRecorder, nResampleCustomFrequency, nResampleCustomChannels, nValue, strOutputPath, pBuffer, nBufferLength);
+		}
+
+		public Int16 RecorderStartParamFromMemoryRaw(Int16 nRecorder, Int32 nResampleCustomFrequency, Int16 nResampleCustomChannels, Int32 nValue, string strOutputPath, byte[] pBuffer, Int32 nBufferLength, Int16 nEncodeMode, bool bIsBigEndian, Int32 nFrequency, Int32 nChannels)
+		{
+			return djRecorderStartParamFromMemoryRaw(nRecorder, nResampleCustomFrequency, nResampleCustomChannels, nValue, strOutputPath, pBuffer, nBufferLength, nEncodeMode, bIsBigEndian, nFrequency, nChannels);
+		}
+
+		public Int16 RecorderStartParamFromMemoryRaw(Int16 nRecorder, Int32 nResampleCustomFrequency, Int16 nResampleCustomChannels, Int32 nValue, string strOutputPath, IntPtr pBuffer, Int32 nBufferLength, Int16 nEncodeMode, bool bIsBigEndian, Int32 nFrequency, Int32 nChannels)
+		{
+			return djRecorderStartParamFromMemoryRaw(nRecorder, nResampleCustomFrequency, nResampleCustomChannels, nValue, strOutputPath, pBuffer, nBufferLength, nEncodeMode, bIsBigEndian, nFrequency, nChannels);
+		}
+
+		public Int16 RecorderStartParamFromMemoryRawW(Int16 nRecorder, Int32 nResampleCustomFrequency, Int16 nResampleCustomChannels, Int32 nValue, string strOutputPath, byte[] pBuffer, Int32 nBufferLength, Int16 nEncodeMode, bool bIsBigEndian, Int32 nFrequency, Int32 nChannels)
+		{
+			return djRecorderStartParamFromMemoryRawW(nRecorder, nResampleCustomFrequency, nResampleCustomChannels, nValue, strOutputPath, pBuffer, nBufferLength, nEncodeMode, bIsBigEndian, nFrequency, nChannels);
+		}
+
+		public Int16 RecorderStartParamFromMemoryRawW(Int16 nRecorder, Int32 nResampleCustomFrequency, Int16 nResampleCustomChannels, Int32 nValue, string strOutputPath, IntPtr pBuffer, Int32 nBufferLength, Int16 nEncodeMode, bool bIsBigEndian, Int32 nFrequency, Int32 nChannels)
+		{
+			return djRecorderStartParamFromMemoryRawW(nRecorder, nResampleCustomFrequency, nResampleCustomChannels, nValue, strOutputPath, pBuffer, nBufferLength, nEncodeMode, bIsBigEndian, nFrequency, nChannels);
 		}
 
 		public Int16 RecorderStartParamFromMemoryW(Int16 nRecorder, Int32 nResampleCustomFrequency, Int32 nResampleCustomChannels, Int32 nValue, string strOutputPath, byte[] pBuffer, Int32 nBufferLength)

@@ -389,6 +389,10 @@ namespace JalteBex
 		Int16 RecorderStartFromFileW(Int16 nRecorder, Int16 nResampleNativeFormat, string strOutputPath, string strInputPath);
 		Int16 RecorderStartFromMemory(Int16 nRecorder, Int16 nResampleNativeFormat, string strOutputPath, byte[] pBuffer, Int32 nBufferLength);
 		Int16 RecorderStartFromMemory(Int16 nRecorder, Int16 nResampleNativeFormat, string strOutputPath, IntPtr pBuffer, Int32 nBufferLength);
+		Int16 RecorderStartFromMemoryRaw(Int16 nRecorder, Int16 nResampleNativeFormat, string strOutputPath, byte[] pBuffer, Int32 nBufferLength, Int16 nEncodeMode, bool bIsBigEndian, Int32 nFrequency, Int32 nChannels);
+		Int16 RecorderStartFromMemoryRaw(Int16 nRecorder, Int16 nResampleNativeFormat, string strOutputPath, IntPtr pBuffer, Int32 nBufferLength, Int16 nEncodeMode, bool bIsBigEndian, Int32 nFrequency, Int32 nChannels);
+		Int16 RecorderStartFromMemoryRawW(Int16 nRecorder, Int16 nResampleNativeFormat, string strOutputPath, byte[] pBuffer, Int32 nBufferLength, Int16 nEncodeMode, bool bIsBigEndian, Int32 nFrequency, Int32 nChannels);
+		Int16 RecorderStartFromMemoryRawW(Int16 nRecorder, Int16 nResampleNativeFormat, string strOutputPath, IntPtr pBuffer, Int32 nBufferLength, Int16 nEncodeMode, bool bIsBigEndian, Int32 nFrequency, Int32 nChannels);
 		Int16 RecorderStartFromMemoryW(Int16 nRecorder, Int16 nResampleNativeFormat, string strOutputPath, byte[] pBuffer, Int32 nBufferLength);
 		Int16 RecorderStartFromMemoryW(Int16 nRecorder, Int16 nResampleNativeFormat, string strOutputPath, IntPtr pBuffer, Int32 nBufferLength);
 		Int16 RecorderStartFromStreamMixer(Int16 nRecorder, Int16 nStreamMixerID, string strOutputPath);
@@ -407,6 +411,10 @@ namespace JalteBex
 		Int16 RecorderStartParamFromFileW(Int16 nRecorder, Int32 nResampleCustomFrequency, Int16 nResampleCustomChannels, Int32 nValue, string strOutputPath, string strInputPath);
 		Int16 RecorderStartParamFromMemory(Int16 nRecorder, Int32 nResampleCustomFrequency, Int32 nResampleCustomChannels, Int32 nValue, string strOutputPath, byte[] pBuffer, Int32 nBufferLength);
 		Int16 RecorderStartParamFromMemory(Int16 nRecorder, Int32 nResampleCustomFrequency, Int32 nResampleCustomChannels, Int32 nValue, string strOutputPath, IntPtr pBuffer, Int32 nBufferLength);
+		Int16 RecorderStartParamFromMemoryRaw(Int16 nRecorder, Int32 nResampleCustomFrequency, Int16 nResampleCustomChannels, Int32 nValue, string strOutputPath, byte[] pBuffer, Int32 nBufferLength, Int16 nEncodeMode, bool bIsBigEndian, Int32 nFrequency, Int32 nChannels);
+		Int16 RecorderStartParamFromMemoryRaw(Int16 nRecorder, Int32 nResampleCustomFrequency, Int16 nResampleCustomChannels, Int32 nValue, string strOutputPath, IntPtr pBuffer, Int32 nBufferLength, Int16 nEncodeMode, bool bIsBigEndian, Int32 nFrequency, Int32 nChannels);
+		Int16 RecorderStartParamFromMemoryRawW(Int16 nRecorder, Int32 nResampleCustomFrequency, Int16 nResampleCustomChannels, Int32 nValue, string strOutputPath, byte[] pBuffer, Int32 nBufferLength, Int16 nEncodeMode, bool bIsBigEndian, Int32 nFrequency, Int32 nChannels);
+		Int16 RecorderStartParamFromMemoryRawW(Int16 nRecorder, Int32 nResampleCustomFrequency, Int16 nResampleCustomChannels, Int32 nValue, string strOutputPath, IntPtr pBuffer, Int32 nBufferLength, Int16 nEncodeMode, bool bIsBigEndian, Int32 nFrequency, Int32 nChannels);
 		Int16 RecorderStartParamFromMemoryW(Int16 nRecorder, Int32 nResampleCustomFrequency, Int32 nResampleCustomChannels, Int32 nValue, string strOutputPath, byte[] pBuffer, Int32 nBufferLength);
 		Int16 RecorderStartParamFromMemoryW(Int16 nRecorder, Int32 nResampleCustomFrequency, Int32 nResampleCustomChannels, Int32 nValue, string strOutputPath, IntPtr pBuffer, Int32 nBufferLength);
 		Int16 RecorderStartParamFromQueue(Int16 nRecorder, Int32 nResampleCustomFrequency, Int16 nResampleCustomChannels, string strOutputPath, Int16 nEncodeMode, bool bIsBigEndian, Int32 nFrequency, Int32 nChannels);
