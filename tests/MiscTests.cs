@@ -93,6 +93,10 @@ namespace AudioSoundRecorderApi.Tests
             rec.OnDownloaderEvents += (e, id, p1, p2, p3) => ev.Add(new[] { (int)e, id, p1 });
             rec.COMEventEnable(enumEventTypesRec.EVENT_TYPE_REC_DOWNLOADER);
             Func<int, bool> completed = id => ev.Any(x => x[0] == (int)D.EV_DOWNLOADER_SESSION_COMPLETED && x[1] == id);
+            var rec2 = TestSound.NewRecorder(); // each object's events reach its own handler
+            var ev2 = new List<int>();
+            rec2.OnDownloaderEvents += (e, id, p1, p2, p3) => ev2.Add((int)e);
+            rec2.COMEventEnable(enumEventTypesRec.EVENT_TYPE_REC_DOWNLOADER);
             using (var http = new Http()) {
                 byte[] a = Bytes(300000, 2), b = Bytes(1000, 3);
                 http.Files["/a.bin"] = a;
@@ -117,6 +121,15 @@ namespace AudioSoundRecorderApi.Tests
                 Buffer.BlockCopy(mem, 0, got, 0, b.Length);
                 Assert.Equal(b, got);
                 rec.Downloader.SessionStop(s2);
+                Assert.Empty(ev2);
+
+                ev.Clear();
+                rec2.Downloader.Create(2000, 2000);
+                rec2.Downloader.SessionStartToFile(http.Url + "b.bin", "", "", Path.Combine(dir, "b2"), false);
+                WaitFor(rec2, () => ev2.Contains((int)D.EV_DOWNLOADER_SESSION_COMPLETED));
+                Assert.Empty(ev);
+                rec2.Downloader.Destroy();
+                rec2.Dispose();
                 rec.Downloader.Destroy();
             }
             rec.Dispose();
@@ -273,7 +286,7 @@ namespace AudioSoundRecorderApi.Tests
 
             rec.StartFromFile(Path.Combine(dir, "conv.wav"), wav);
             rec.ConsoleWait(10);
-            Assert.Equal("00:00.500", rec.RecordedSound.DurationStringGet(false, true, ":", ".", 3));
+            Assert.Equal("00h00ms50", rec.RecordedSound.DurationStringGet(false, true, "h", "ms", 2));
             Assert.Equal(E.ERR_FFDSHOW_NOT_AVAILABLE, rec.ExtractAudioFromVideoFile(Path.Combine(dir, "o.wav"), wav));
             rec.Dispose();
         }
@@ -308,9 +321,11 @@ namespace AudioSoundRecorderApi.Tests
             Assert.Equal(dir, rec.CommonDialogGetInfoFromLastOpen(enumCommonDialogInfo.COMMON_DLG_PATH));
             Assert.Equal("in", rec.CommonDialogGetInfoFromLastOpen(enumCommonDialogInfo.COMMON_DLG_FILENAME_NOEXT));
             Assert.Equal("wav", rec.CommonDialogGetInfoFromLastOpen(enumCommonDialogInfo.COMMON_DLG_EXT));
-            AnswerDialog(1, Path.Combine(dir, "out.flac"));
-            Assert.Equal(Path.Combine(dir, "out.flac"), rec.CommonDialogShowSave("Save", dir, "Flac|*.flac", ref filter));
-            Assert.Equal("out.flac", rec.CommonDialogGetInfoFromLastSave(enumCommonDialogInfo.COMMON_DLG_FILENAME));
+            string dotted = Directory.CreateDirectory(Path.Combine(dir, "a.b")).FullName, saved = Path.Combine(dotted, "out");
+            AnswerDialog(1, saved); // no extension, in a folder with a dot
+            Assert.Equal(saved, rec.CommonDialogShowSave("Save", dir, "All|*", ref filter));
+            Assert.Equal("out", rec.CommonDialogGetInfoFromLastSave(enumCommonDialogInfo.COMMON_DLG_FILENAME_NOEXT));
+            Assert.Equal("", rec.CommonDialogGetInfoFromLastSave(enumCommonDialogInfo.COMMON_DLG_EXT));
             Assert.Equal("1", rec.CommonDialogGetInfoFromLastSave(enumCommonDialogInfo.COMMON_DLG_FILTER_INDEX));
             Assert.Equal("in", rec.CommonDialogGetInfoFromLastOpen(enumCommonDialogInfo.COMMON_DLG_FILENAME_NOEXT));
             rec.Dispose();

@@ -172,9 +172,12 @@ namespace AudioSoundRecorderApi.Tests
             Assert.Equal(OK, rec.StartFromFileRaw(output, Path.Combine(dir, "in.raw"), enumRAWEncodeModes.RAW_ENCODE_PCM_S16, true, 22050, 1));
             same(4410);
 
-            // the library hands raw memory over without its encoding: the recorder's RAW mode and the output format read it
-            Assert.Equal(OK, rec.StartFromMemoryRaw(output, le, le.Length, enumRAWEncodeModes.RAW_ENCODE_PCM_S16, false, 22050, 1));
-            same(4410);
+            // raw memory in its own encoding, rate and channels: float samples at 11025 Hz become twice as many frames
+            byte[] fl = src.Samples.SelectMany(v => BitConverter.GetBytes(v)).ToArray();
+            Assert.Equal(OK, rec.StartFromMemoryRaw(output, fl, fl.Length, enumRAWEncodeModes.RAW_ENCODE_FLOAT32, false, 11025, 1));
+            var got2 = TestSound.Read(output);
+            Assert.Equal(8820, got2.Frames);
+            for (int i = 0; i < 4410; i += 7) Near(src.Samples[i], got2.Samples[2 * i]);
 
             Assert.Equal(OK, rec.StartFromQueueRaw(output, enumRAWEncodeModes.RAW_ENCODE_PCM_S16, false, 22050, 1));
             Assert.Equal(enumRecorderStates.RECORD_STATUS_RECORDING, rec.Status);
