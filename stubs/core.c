@@ -1,6 +1,7 @@
 /* Engine stand-in: recorders, players, callbacks, events, versions, licence and common helpers. */
 #include "engine.h"
 #include "sound.h"
+#include "misc.h"
 #include <stdio.h>
 #include <time.h>
 #include <unistd.h>
@@ -128,6 +129,7 @@ int16_t djRemoveRecorder(int16_t nRecorder)
 	free(r->pcm);
 	r->pcm = NULL;
 	r->used = 0;
+	djDownloaderDestroy(r->hwnd); /* its downloader goes with it */
 	return ERR_NOERROR;
 }
 

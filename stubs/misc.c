@@ -517,11 +517,6 @@ static int format_time(uint16_t *buf, int32_t len, double ms, int bShowHour, int
 	return ERR_NOERROR;
 }
 
-int16_t djGetFormattedTime(int32_t nValue, uint32_t nCursorPosition, uint16_t *chTemp, int32_t nBufferLength, int32_t bShowHour, int32_t bShowMs)
-{
-	return (int16_t)format_time(chTemp, nBufferLength, nCursorPosition, bShowHour, bShowMs, ":", ".", 3);
-}
-
 int32_t djGetFormattedTimeFloat(double fTimeInMs, uint16_t *aDesc, int32_t nBufferLength, int32_t bShowHour, int32_t bShowMs, const uint16_t *strHourSeparator, const uint16_t *strMsSeparator, int16_t nNumberOfMsDigits)
 {
 	char *h = w2u(strHourSeparator), *m = w2u(strMsSeparator);

@@ -193,7 +193,6 @@ namespace JalteBex
 		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djGetEncodingWmaVBRQualitiesCountEx(Int32 nFrequency, Int16 nChannels);
 		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int32 djGetEncodingWmaVBRQuality(Int16 nInputDevice, Int16 nFormatIndex, Int16 nQualityIndex);
 		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int32 djGetEncodingWmaVBRQualityEx(Int32 nFrequency, Int16 nChannels, Int16 nQualityIndex);
-		[DllImport("AdjRenvatecEng64.dll", CharSet = CharSet.Unicode)] internal static extern Int16 djGetFormattedTime(Int32 nValue, UInt32 nCursorPosition, [In, Out] char[] chTemp, Int32 nBufferLength, bool bShowHour, bool bShowMs);
 		[DllImport("AdjRenvatecEng64.dll", CharSet = CharSet.Unicode)] internal static extern Int32 djGetFormattedTimeFloat(double fTimeInMs, [In, Out] char[] aDesc, Int32 nBufferLength, bool bShowHour, bool bShowMs, string strHourSeparator, string strMsSeparator, Int16 nNumberOfMsDigits);
 		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djGetInitInfo(Int32 nValue, string asrecnetapi);
 		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djGetInputDeviceChannelDefault(Int16 nInputDevice);
@@ -1501,11 +1500,6 @@ namespace JalteBex
 		public Int32 GetEncodingWmaVBRQualityEx(Int32 nFrequency, Int16 nChannels, Int16 nQualityIndex)
 		{
 			return djGetEncodingWmaVBRQualityEx(nFrequency, nChannels, nQualityIndex);
-		}
-
-		public Int16 GetFormattedTime(Int32 nValue, UInt32 nCursorPosition, char[] chTemp, Int32 nBufferLength, bool bShowHour, bool bShowMs)
-		{
-			return djGetFormattedTime(nValue, nCursorPosition, chTemp, nBufferLength, bShowHour, bShowMs);
 		}
 
 		public Int32 GetFormattedTimeFloat(double fTimeInMs, char[] aDesc, Int32 nBufferLength, bool bShowHour, bool bShowMs, string strHourSeparator, string strMsSeparator, Int16 nNumberOfMsDigits)

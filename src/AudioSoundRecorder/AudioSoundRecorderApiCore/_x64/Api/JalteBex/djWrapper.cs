@@ -244,7 +244,6 @@ namespace JalteBex
 		Int16 GetEncodingWmaVBRQualitiesCountEx(Int32 nFrequency, Int16 nChannels);
 		Int32 GetEncodingWmaVBRQuality(Int16 nInputDevice, Int16 nFormatIndex, Int16 nQualityIndex);
 		Int32 GetEncodingWmaVBRQualityEx(Int32 nFrequency, Int16 nChannels, Int16 nQualityIndex);
-		Int16 GetFormattedTime(Int32 nValue, UInt32 nCursorPosition, char[] chTemp, Int32 nBufferLength, bool bShowHour, bool bShowMs);
 		Int32 GetFormattedTimeFloat(double fTimeInMs, char[] aDesc, Int32 nBufferLength, bool bShowHour, bool bShowMs, string strHourSeparator, string strMsSeparator, Int16 nNumberOfMsDigits);
 		Int16 GetInitInfo(Int32 nValue, string asrecnetapi);
 		Int16 GetInputDeviceChannelDefault(Int16 nInputDevice);
