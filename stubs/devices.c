@@ -71,7 +71,11 @@ const sound_t *dev_standin_input(void)
 
 float dev_input_level(int64_t pos_ms, int len_ms, int ch, int rms)
 {
-	const sound_t *s = dev_standin_input();
+	return dev_level(dev_standin_input(), pos_ms, len_ms, ch, rms);
+}
+
+float dev_level(const sound_t *s, int64_t pos_ms, int len_ms, int ch, int rms)
+{
 	double acc = 0;
 	int64_t n = 0, b, e;
 	if (!s->frames) return 0;

@@ -42,6 +42,8 @@ int dev_vol_in(float v, int scale, float *gain); /* ERR_VALUE_OUT_OF_RANGE when 
 const sound_t *dev_standin_input(void);
 /* peak (or rms) 0..1 of a channel (-1: all) of the stand-in input over the len_ms before pos_ms of the capture */
 float dev_input_level(int64_t pos_ms, int len_ms, int ch, int rms);
+/* the same of a sound */
+float dev_level(const sound_t *s, int64_t pos_ms, int len_ms, int ch, int rms);
 
 /* ERR_NOERROR for an input device (GetInputDevicesCount's list) that can be opened, ERR_INVALID_INPUT_DEVICE otherwise */
 int dev_input_check(int idx);
@@ -59,5 +61,6 @@ void dev_asio_reset(void);
 void dev_wasapi_reset(int all);
 void dev_core_reset(void);
 int16_t djAsioGetDeviceChannelsCount(int16_t nDeviceIndex, int32_t bInputChannel);
+int16_t djGetOutputDevice(int16_t nRecorder);
 
 #endif

@@ -1,6 +1,7 @@
 /* Engine stand-in: Core Audio endpoints (CoreAudioDevicesMan): enumeration by state, defaults per role, volumes and mute,
  * topology parts, jacks, peak meters, and the events they raise (OnCoreAudioEvents, OnDeviceChange). */
 #include "devices.h"
+#include "sound.h"
 #include <math.h>
 #include <stdio.h>
 
@@ -298,12 +299,22 @@ int16_t djCoreAudioDevicesJackDescriptorGet(int16_t nDataFlow, int32_t nDeviceIn
 	return ERR_NOERROR;
 }
 
-/* --- peak meters: a capture device delivers the stand-in input while WASAPI captures from it; render devices stay silent --- */
+/* --- peak meters: a capture device delivers the stand-in input while WASAPI captures from it; a render device, the
+ * recorded sounds that play on its output at their positions (the loudest when several do) --- */
 
 static float peak(int flow, int slot, int ch)
 {
 	int64_t since;
-	if (flow != FLOW_CAPTURE) return 0;
+	float p = 0;
+	for (int i = 0; flow == FLOW_RENDER && i < MAX_RECORDERS; i++) {
+		recorder_t *r = &g_rec[i];
+		double pos = djGetOutputDevice(i) == dev_ep_index(FLOW_RENDER, ST_ACTIVE, slot) ? snd_play_pos(i) : -1;
+		if (pos < 0) continue;
+		pthread_mutex_lock(&r->lock);
+		p = fmaxf(p, dev_level(&(sound_t){ r->pcm, r->frames, r->rate, r->channels }, (int64_t)pos, 100, ch, 0));
+		pthread_mutex_unlock(&r->lock);
+	}
+	if (flow != FLOW_CAPTURE) return p;
 	since = dev_wasapi_since(dev_ep_index(FLOW_CAPTURE, ST_ACTIVE, slot), WT_CAPTURE);
 	return since < 0 ? 0 : dev_input_level(now_ms() - since, 100, ch, 0);
 }

@@ -1,7 +1,10 @@
 /* Engine stand-in: the real-time displays (VU meter, spectrum, oscilloscope, waveform, enhanced spectrum), the graphic
  * bars and the waveform scrollers. The renderer draws nothing: windows, positions and settings are kept and read back,
- * and what the displays would show (levels, spectrum bands) is computed from the recorded sound. */
+ * and what the displays would show (levels, spectrum bands) is computed from the sound being captured or played, or else
+ * from the recorded sound. */
 #include "display.h"
+#include "record.h"
+#include "sound.h"
 #include <math.h>
 #include <stdio.h>
 
@@ -171,38 +174,55 @@ CONFIG(Spectrum, SPECTR_PARAMS_DESC, sp)
 CONFIG(Oscilloscope, OSCILL_PARAMS_DESC, osc)
 CONFIG(Waveform, WAVEFORM_DISPLAY_DESC, wf)
 
-/* --- levels of the latest samples: VU meter and waveform values while recording, and for a conversion's sound --- */
+/* --- levels of the latest samples: VU meter and waveform values while recording or playing, and for a conversion's sound --- */
 
 static int16_t to16(float v)
 {
 	return (int16_t)lrintf((v > 1 ? 1 : v < -1 ? -1 : v) * 32767);
 }
 
+/* a copy of the newest ms that the displays show: what a device session is capturing, the part of the recorded sound
+   that ends at the playback position while it plays, or else the end of the recorded sound; no samples when none */
+static sound_t shown(recorder_t *r, int ms)
+{
+	sound_t s = { NULL, 0, 0, 0 };
+	double pos = snd_play_pos(rec_index(r));
+	int64_t end, from;
+	if (rec_captured(rec_index(r), ms, &s)) return s;
+	pthread_mutex_lock(&r->lock);
+	if (r->pcm && r->frames > 0 && r->rate > 0) {
+		end = pos < 0 || pos * r->rate / 1000 > r->frames ? r->frames : (int64_t)(pos * r->rate / 1000);
+		from = end > (int64_t)r->rate * ms / 1000 ? end - (int64_t)r->rate * ms / 1000 : 0;
+		s = (sound_t){ malloc(sizeof(float) * ((end - from) * r->channels + 1)), end - from, r->rate, r->channels };
+		memcpy(s.pcm, r->pcm + from * r->channels, sizeof(float) * (end - from) * r->channels);
+	}
+	pthread_mutex_unlock(&r->lock);
+	return s;
+}
+
 /* the peak of each of the first two channels (mono: both the same) and the lowest and highest sample of the last ms */
 static void levels(recorder_t *r, int ms, float pk[2], float *lo, float *hi)
 {
+	sound_t s = shown(r, ms);
 	pk[0] = pk[1] = *lo = *hi = 0;
-	pthread_mutex_lock(&r->lock);
-	if (r->pcm && r->frames > 0 && r->rate > 0) {
-		int64_t n = (int64_t)r->rate * ms / 1000, from = r->frames > n ? r->frames - n : 0;
-		for (int64_t i = from * r->channels; i < r->frames * r->channels; i++) {
-			float v = r->pcm[i];
-			int c = (int)(i % r->channels);
-			if (c < 2 && fabsf(v) > pk[c]) pk[c] = fabsf(v);
-			if (v < *lo) *lo = v;
-			if (v > *hi) *hi = v;
-		}
-		if (r->channels == 1) pk[1] = pk[0];
+	for (int64_t i = 0; i < s.frames * s.channels; i++) {
+		float v = s.pcm[i];
+		int c = (int)(i % s.channels);
+		if (c < 2 && fabsf(v) > pk[c]) pk[c] = fabsf(v);
+		if (v < *lo) *lo = v;
+		if (v > *hi) *hi = v;
 	}
-	pthread_mutex_unlock(&r->lock);
+	if (s.channels == 1) pk[1] = pk[0];
+	free(s.pcm);
 }
 
-static int recording(int s)
+/* the displays move while a recorder records or plays */
+static int live(int s)
 {
-	return s == RECORD_STATUS_RECORDING || s == RECORD_STATUS_SILENT || s == RECORD_STATUS_CD_RIPPING || s >= RECORD_STATUS_RECORDING_URL;
+	return s == RECORD_STATUS_RECORDING || s == RECORD_STATUS_SILENT || s == RECORD_STATUS_CD_RIPPING || s == RECORD_STATUS_PLAYING || s >= RECORD_STATUS_RECORDING_URL;
 }
 
-/* run by ConsoleWait: every 50 ms while a recorder records, and once when its sound changed */
+/* run by ConsoleWait: every 50 ms while a recorder records or plays, and once when its sound changed */
 static void disp_poll(void)
 {
 	for (int i = 0; i < MAX_RECORDERS; i++) {
@@ -214,7 +234,7 @@ static void disp_poll(void)
 		pthread_mutex_lock(&r->lock);
 		frames = r->frames;
 		pthread_mutex_unlock(&r->lock);
-		if (frames == d->seen_frames && !(recording(r->status) && now - d->last_ms >= 50)) continue;
+		if (frames == d->seen_frames && !(live(r->status) && now - d->last_ms >= 50)) continue;
 		d->seen_frames = frames;
 		d->last_ms = now;
 		levels(r, 50, pk, &lo, &hi);
@@ -274,23 +294,21 @@ int16_t djGetSpectrumTable(int16_t nRecorder, int16_t *tableValues, uint32_t nTa
 	enum { N = 2048 };
 	static double re[N], im[N];
 	recorder_t *r = rec_get(nRecorder);
+	sound_t s;
 	int rate;
 	DISP(d, nRecorder);
 	if (!d->fbk[FBK_SPECTRUM].created) return ERR_FEEDBACK_NOT_CREATED;
 	if (!tableValues) return ERR_VALUE_OUT_OF_RANGE;
 	memset(re, 0, sizeof re);
 	memset(im, 0, sizeof im);
-	pthread_mutex_lock(&r->lock);
-	rate = r->pcm ? r->rate : 0;
-	if (rate) {
-		int64_t from = r->frames > N ? r->frames - N : 0;
-		for (int64_t i = from; i < r->frames; i++) {
-			double v = 0;
-			for (int c = 0; c < r->channels; c++) v += r->pcm[i * r->channels + c];
-			re[i - from] = v / r->channels * (0.5 - 0.5 * cos(2 * M_PI * (i - from) / (N - 1)));
-		}
+	s = shown(r, N * 1000 / 8000); /* N frames at 8 kHz and above */
+	rate = s.rate;
+	for (int64_t i = s.frames > N ? s.frames - N : 0, from = i; i < s.frames; i++) {
+		double v = 0;
+		for (int c = 0; c < s.channels; c++) v += s.pcm[i * s.channels + c];
+		re[i - from] = v / s.channels * (0.5 - 0.5 * cos(2 * M_PI * (i - from) / (N - 1)));
 	}
-	pthread_mutex_unlock(&r->lock);
+	free(s.pcm);
 	fft(re, im, N);
 	for (uint32_t b = 0; b < nTableLength; b++) {
 		double lo, hi, m = 0, ny = rate / 2.0;
@@ -351,7 +369,7 @@ int16_t djSpectrumEnhMove(int16_t nRecorder, int32_t nLeft, int32_t nTop, int32_
 
 typedef struct {
 	int used;
-	int32_t value, min, max;
+	int32_t parent, value, min, max;
 	GRAPHIC_BAR_SETTINGS_DLL set;
 } bar_t;
 
@@ -371,7 +389,7 @@ intptr_t djGraphicBarCreateDotNet(int32_t hWndParent, int32_t nValue, int32_t nL
 	if (nWidth < 0 || nHeight < 0) return fail0(ERR_VALUE_OUT_OF_RANGE);
 	for (int i = 0; i < MAX_BARS; i++) {
 		if (g_bars[i].used) continue;
-		g_bars[i] = (bar_t){ 1, 0, 0, 100, { 0, 1, 0, 0, 0x00ff00, 0x0000ff, 0x000000, 0 } };
+		g_bars[i] = (bar_t){ 1, hWndParent, 0, 0, 100, { 0, 1, 0, 0, 0x00ff00, 0x0000ff, 0x000000, 0 } };
 		g_bars[i].value = nValue < 0 ? 0 : nValue > 100 ? 100 : nValue;
 		return BAR_BASE + i;
 	}
@@ -382,10 +400,10 @@ int16_t djGraphicBarDestroy(int32_t hWndGraphicBar) { BAR(b, hWndGraphicBar); b-
 int16_t djGraphicBarRefresh(int32_t hWndGraphicBar) { BAR(b, hWndGraphicBar); return ERR_NOERROR; }
 int16_t djGraphicBarShow(int32_t hWndGraphicBar, int32_t bShow) { BAR(b, hWndGraphicBar); return ERR_NOERROR; }
 
-/* the engine can't tell which control made a bar: all of them go with it */
+/* the bars made in the control's window go with it */
 int16_t djGraphicBarsDestroyFromCtrl(intptr_t hCtrlHandle)
 {
-	for (int i = 0; i < MAX_BARS; i++) g_bars[i].used = 0;
+	for (int i = 0; i < MAX_BARS; i++) if (g_bars[i].parent == hCtrlHandle) g_bars[i].used = 0;
 	return ERR_NOERROR;
 }
 

@@ -17,5 +17,7 @@ int disp_picture(const char *file);
 
 /* a new recorder starts with the analyzer's defaults and no analysis, items or windows (display_wa.c) */
 void wa_reset(int idx);
+/* the playback of a recorder (index) went from one position (ms) to another: the analyzer items it crossed fire */
+void wa_playback(int idx, double from, double to);
 
 #endif

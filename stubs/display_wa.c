@@ -1197,6 +1197,25 @@ int16_t djWaveformAnalyzerGraphicItemsMaskSet(int16_t nRecorder, int32_t nGraphi
 	return ERR_NOERROR;
 }
 
+/* the items that a playback crosses: a vertical line is reached when the position passes it; a horizontal line or a
+ * wave range is reached when the position comes into its span and left when it goes out of it */
+void wa_playback(int idx, double from, double to)
+{
+	wa_t *a = &g_wa[idx];
+	for (int i = 0; a->init && i < a->nitems; i++) {
+		item_t t = a->items[i];
+		int in0 = from >= t.start && from < t.end, in1 = to >= t.start && to < t.end;
+		int touched = fmin(from, to) < t.end && fmax(from, to) >= t.start, hl = t.type == GI_HLINE;
+		if (t.type == GI_VLINE && (from < t.start) != (to < t.start) && CB(a, CB_WA_LINE_REACHED))
+			((cb_short_int_t)CB(a, CB_WA_LINE_REACHED))(t.id, t.start);
+		if (t.type == GI_VLINE) continue;
+		if (touched && !in0 && CB(a, hl ? CB_WA_HLINE_REACHED : CB_WA_RANGE_REACHED))
+			((cb_short_int2_t)CB(a, hl ? CB_WA_HLINE_REACHED : CB_WA_RANGE_REACHED))(t.id, t.start, t.end);
+		if (touched && !in1 && CB(a, hl ? CB_WA_HLINE_LEAVED : CB_WA_RANGE_LEAVED))
+			((cb_short_int2_t)CB(a, hl ? CB_WA_HLINE_LEAVED : CB_WA_RANGE_LEAVED))(t.id, t.start, t.end);
+	}
+}
+
 /* --- buddies: a text and a picture that go with an item; an empty text takes the text away --- */
 
 int16_t djWaveformAnalyzerGraphicItemBuddyTextSet(int16_t nRecorder, int16_t nUniqueID, const char *strText, WANALYZER_BUDDY_TEXT_DLL *nValue, ADJ_LOGFONT_DLL *font, const char *strFontName)

@@ -641,6 +641,16 @@ static void capture_poll(void)
 	busy = 0;
 }
 
+int rec_captured(int idx, int ms, sound_t *out)
+{
+	rstate_t *s = &g_rs[idx];
+	if (s->src != SRC_DEVICE) return 0;
+	pthread_mutex_lock(&g_rec[idx].lock);
+	*out = snd_part(&s->cap, s->cap.frames - (int64_t)ms * s->cap.rate / 1000, s->cap.frames);
+	pthread_mutex_unlock(&g_rec[idx].lock);
+	return 1;
+}
+
 /* a device session: first_ch/count pick the input's channels (count 0: all of them) */
 static int16_t start_device(int16_t n, int custom, int rate, int ch, int native, int first_ch, int count, const char *out)
 {

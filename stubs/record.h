@@ -37,6 +37,10 @@ int raw_sub(int mode);
 int native_format(int idx, int *rate, int *channels);
 void enc_reset(int idx);
 
+/* a copy of the newest ms of what the device session of a recorder (index) has captured, in the device's format;
+ * 0 when no device session runs */
+int rec_captured(int idx, int ms, sound_t *s);
+
 /* exports that the other parts call */
 int16_t djRecorderStartFromFile(int16_t nRecorder, int16_t nResampleNativeFormat, const char *strOutputPath, const char *strInputPath);
 int16_t djRecorderStartParamFromFile(int16_t nRecorder, int32_t nResampleCustomFrequency, int16_t nResampleCustomChannels, int32_t nValue, const char *strOutputPath, const char *strInputPath);

@@ -4,6 +4,7 @@
  * ConsoleWait). Positions and ranges are in ms of the sound; an end of -1 means the end of the sound. */
 #include "sound.h"
 #include "misc.h"
+#include "display.h"
 #include <stdio.h>
 #include <math.h>
 #include <unistd.h>
@@ -75,12 +76,13 @@ static void pb_set(recorder_t *r, snd_t *d, int st)
 static void pb_update(recorder_t *r, snd_t *d)
 {
 	int64_t now = now_ms();
-	double dur = dur_ms(r);
+	double dur = dur_ms(r), was = d->pos;
 	cb_void_t done;
 	if (d->pb != PLAYBACK_PLAYING) return;
 	d->pos += (reverse(d) ? -1 : 1) * (now - d->tick) * d->rate / 100 * d->tempo / 100;
 	d->tick = now;
 	if (d->to > dur) d->to = dur;
+	wa_playback(rec_index(r), was, reverse(d) ? fmax(d->pos, d->from) : fmin(d->pos, d->to));
 	if (reverse(d) ? d->pos > d->from : d->pos < d->to) return;
 	d->pos = reverse(d) != d->rewind ? d->from : d->to;
 	pb_set(r, d, PLAYBACK_STOPPED);
@@ -148,6 +150,15 @@ int16_t djRecorderGetPlaybackStatus(int16_t nRecorder)
 	SND(nRecorder);
 	pb_update(r, d);
 	return empty(r) ? PLAYBACK_NO_SOUND : d->pb;
+}
+
+double snd_play_pos(int idx)
+{
+	recorder_t *r;
+	snd_t *d = snd_get(idx, &r);
+	if (!d) return -1;
+	pb_update(r, d);
+	return d->pb == PLAYBACK_PLAYING ? d->pos : -1;
 }
 
 int32_t djGetCurrentPos(int16_t nRecorder)

@@ -58,6 +58,9 @@ void snd_reset(snd_t *d);
  * when it finds the slot unused; a removal of the recorder should do it at once (core's RemoveRecorder) */
 void snd_forget(int idx);
 
+/* the playback position (ms) of a recorder (index) while its sound plays, -1 when it doesn't */
+double snd_play_pos(int idx);
+
 int16_t djRecordedSoundPlayFromTo(int16_t nRecorder, int32_t nStartPosition, int32_t nEndPosition);
 int16_t djRecordedSoundSeek(int16_t nRecorder, int32_t nPosition, int16_t nScaleUnits);
 

@@ -2778,6 +2778,7 @@ namespace AudioSoundRecorderApi
             settings.nSelectionMode = (enumWaveformSelectionMode)(i.nSelectionMode);
             m_recorder.IntToColor(i.colorWaveLineSelPeak, ref settings.colorWaveLineSelPeak);
             m_recorder.IntToColor(i.colorWaveLineSelCenter, ref settings.colorWaveLineSelCenter);
+            m_recorder.IntToColor(i.colorWaveSelBackground, ref settings.colorWaveSelBackground);
             m_recorder.IntToColor(i.colorTransparentGlass, ref settings.colorTransparentGlass);
             settings.nTransparentGlassFactor = i.nTransparentGlassFactor;
             m_recorder.IntToColor(i.colorVolumeLevelLine, ref settings.colorVolumeLevelLine);
