@@ -214,6 +214,13 @@ namespace AudioSoundRecorderApi.Tests
                 ca.VuMeterChannelPeakValueGet(C, 0, 0, ref peak);
                 Assert.Equal(0.25f, peak, 3);
                 rec.WASAPI.DeviceStop(0, CAP, true);
+
+                // a render endpoint meters the recorded sound that plays on its output
+                Assert.Equal(E.ERR_NOERROR, rec.StartFromFile(Path.Combine(TestSound.Dir(), "out.wav"), ConstantInput()));
+                rec.RecordedSound.Play();
+                rec.ConsoleWait(100);
+                ca.VuMeterChannelPeakValueGet(R, 1, 1, ref peak);
+                Assert.Equal(0.5f, peak, 3);
             }
             finally
             {

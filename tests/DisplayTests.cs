@@ -2,14 +2,16 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using JalteBex;
 using Xunit;
 using static AudioSoundRecorderApi.enumErrorCodes;
+using static AudioSoundRecorderApi.enumEventTypesRec;
 
 namespace AudioSoundRecorderApi.Tests
 {
-    // the displays are made in a form's window under Xvfb; what they would show is computed from the recorded sound
+    // the displays are made in a form's window under Xvfb; what they would show is computed from the sound recorded, played or captured
     public class DisplayTests
     {
         static Form NewForm()
@@ -50,46 +52,51 @@ namespace AudioSoundRecorderApi.Tests
         }
 
         [Fact]
-        public void VuMeterAndWaveformValuesComeFromTheRecordedSound()
+        public void VuMeterWaveformAndSpectrumShowTheSoundRecordedPlayedAndCaptured()
         {
             var vu = new List<short[]>();
             var wave = new List<short[]>();
             CallbackVuMeterValueChange onVu = (l, r) => vu.Add(new[] { l, r });
             CallbackWaveformValueChange onWave = (lo, hi) => wave.Add(new[] { lo, hi });
-            var s = new float[44100 / 5 * 2];
-            for (int i = 0; i < s.Length / 2; i++) { s[i * 2] = 0.5f * (float)Math.Sin(i * 0.1); s[i * 2 + 1] = s[i * 2] / 2; }
-            var rec = TestSound.Recorded(TestSound.Dir(), 44100, 2, s);
+            // a second of 440 Hz at 0.8 (left) and 0.4 (right), then a second of 5 kHz at 0.2 and 0.1
+            var s = new float[44100 * 4];
+            for (int i = 0; i < 88200; i++) { s[i * 2] = (i < 44100 ? 0.8f : 0.2f) * (float)Math.Sin(2 * Math.PI * (i < 44100 ? 440 : 5000) * i / 44100); s[i * 2 + 1] = s[i * 2] / 2; }
+            string dir = TestSound.Dir();
+            var rec = TestSound.Recorded(dir, 44100, 2, s);
             rec.CallbackVuMeterValueChangeSet(onVu);
             rec.CallbackWaveformValueChangeSet(onWave);
-            rec.ConsoleWait(20);
-
-            Assert.NotEmpty(vu); // the latest levels: 0.5 and 0.25 of full scale
-            Assert.InRange(vu[vu.Count - 1][0], 16000, 16500);
-            Assert.InRange(vu[vu.Count - 1][1], 8000, 8300);
-            Assert.InRange(wave[wave.Count - 1][0], -16500, -16000);
-            Assert.InRange(wave[wave.Count - 1][1], 16000, 16500);
-            GC.KeepAlive(onVu);
-            GC.KeepAlive(onWave);
-            rec.Dispose();
-        }
-
-        [Fact]
-        public void SpectrumTableShowsTheToneInItsBand()
-        {
-            var s = new float[44100 / 5];
-            for (int i = 0; i < s.Length; i++) s[i] = 0.5f * (float)Math.Sin(2 * Math.PI * 7500 * i / 44100);
-            var rec = TestSound.Recorded(TestSound.Dir(), 44100, 1, s);
             var sp = rec.DisplaySpectrum;
             var table = new short[20];
             Ok(sp.Create(IntPtr.Zero)); // a spectrum may go without a window
-            Ok(sp.SetNumberOfBands(16));
-
-            Ok(sp.GetTable(table, table.Length));
-            short max = 0;
-            foreach (var v in table) max = Math.Max(max, v);
-            Assert.Equal(5, Array.IndexOf(table, max)); // 22050 Hz in 16 bands of 1378 Hz
-            Assert.InRange(max, 12000, 16500);
+            Ok(sp.SetNumberOfBands(16)); // 22050 Hz in 16 bands of 1378 Hz
+            Action<int, int, int> shows = (left, right, band) => {
+                Assert.InRange(vu[vu.Count - 1][0], left - 100, left + 100);
+                Assert.InRange(vu[vu.Count - 1][1], right - 100, right + 100);
+                Ok(sp.GetTable(table, table.Length));
+                Assert.Equal(band, Array.IndexOf(table, table.Max()));
+            };
+            rec.ConsoleWait(20);
+            shows(6553, 3277, 3); // the end of the recorded sound
+            Assert.InRange(wave[wave.Count - 1][0], -6650, -6450);
+            Assert.InRange(wave[wave.Count - 1][1], 6450, 6650);
             Assert.Equal(0, table[16]); // no band beyond the 16
+
+            Ok(rec.RecordedSound.Play()); // the sound at the playback position
+            rec.ConsoleWait(400);
+            shows(26214, 13107, 0);
+            Assert.InRange(table.Max(), 15000, 20000); // 0.6, a full-scale sine reaching 32767
+            Ok(rec.RecordedSound.Stop());
+            Environment.SetEnvironmentVariable("ASR_STANDIN_INPUT", Path.Combine(dir, "in.wav"));
+            try
+            {
+                Ok(rec.StartFromDirectSoundDevice(0, 0, Path.Combine(dir, "dev.wav"))); // what the device is capturing
+                rec.ConsoleWait(300);
+                shows(26214, 13107, 0);
+                Ok(rec.Stop());
+            }
+            finally { Environment.SetEnvironmentVariable("ASR_STANDIN_INPUT", null); }
+            GC.KeepAlive(onVu);
+            GC.KeepAlive(onWave);
             rec.Dispose();
         }
 
@@ -115,6 +122,8 @@ namespace AudioSoundRecorderApi.Tests
             Assert.False(got.bAppearance3d);
             Assert.Equal(Argb(set.colorEnd), Argb(got.colorEnd));
             Assert.Equal(enumGraphicBarShapes.GRAPHIC_BAR_SHAPE_ELLIPSE, got.nShape);
+            TestSound.NewRecorder().Dispose(); // another object's bars go with it, not this one's
+            Ok(bars.Refresh(bar));
             rec.Dispose();
         }
 
@@ -251,6 +260,10 @@ namespace AudioSoundRecorderApi.Tests
             var sb2 = new WANALYZER_SCROLLBARS_SETTINGS();
             wa.SettingsScrollbarsGet(ref sb2);
             Assert.Equal(30, sb2.nHeightInPixels);
+            Ok(wa.SettingsWaveSet(new WANALYZER_WAVEFORM_SETTINGS { colorWaveSelBackground = Color.FromArgb(8, 9, 10) }));
+            var wave = new WANALYZER_WAVEFORM_SETTINGS();
+            wa.SettingsWaveGet(ref wave);
+            Assert.Equal(Argb(Color.FromArgb(8, 9, 10)), Argb(wave.colorWaveSelBackground));
             rec.Dispose();
         }
 
@@ -258,7 +271,7 @@ namespace AudioSoundRecorderApi.Tests
         public void WaveformAnalyzerGraphicItemsKeepTheirParamsBuddiesAndIds()
         {
             string dir = TestSound.Dir();
-            var rec = TestSound.NewRecorder();
+            var rec = TestSound.Recorded(dir, 44100, 1, new float[44100]);
             var wa = rec.DisplayWaveformAnalyzer;
             short v = wa.GraphicItemVerticalLineAdd("cue", "a mark", 100, new WANALYZER_VERTICAL_LINE { color = Color.Red, nWidth = 2 });
             short hl = wa.GraphicItemHorizontalLineAdd("level", "", 200, 300, new WANALYZER_HORIZONTAL_LINE { color = Color.Blue, nVertPosInPerc = 25 });
@@ -298,6 +311,20 @@ namespace AudioSoundRecorderApi.Tests
             Assert.Equal("Verse", wa.GraphicItemBuddyTextGet(v, ref hFont));
             short added = wa.GraphicItemVerticalLineAdd("next", "", 10, new WANALYZER_VERTICAL_LINE());
             Assert.DoesNotContain(added, new[] { v, hl, r1, r2 });
+
+            // played across, the lines fire as the position passes them, the ranges as it goes in and out
+            var fired = new List<string>();
+            rec.OnWaveformAnalyzerLineReached += (id, pos) => fired.Add($"line {id} {pos}");
+            rec.OnWaveformAnalyzerHorzLineReached += (id, a, b) => fired.Add($"in {id}");
+            rec.OnWaveformAnalyzerHorzLineLeaved += (id, a, b) => fired.Add($"out {id}");
+            rec.OnWaveformAnalyzerWaveRangeReached += (id, a, b) => fired.Add($"in {id} {a}");
+            rec.OnWaveformAnalyzerWaveRangeLeaved += (id, a, b) => fired.Add($"out {id} {b}");
+            foreach (var e in new[] { EVENT_TYPE_REC_WAVE_VERT_LINE_REACHED, EVENT_TYPE_REC_WAVE_HORZ_LINE_REACHED,
+                EVENT_TYPE_REC_WAVE_HORZ_LINE_LEAVED, EVENT_TYPE_REC_WAVE_RANGE_REACHED, EVENT_TYPE_REC_WAVE_RANGE_LEAVED })
+                rec.COMEventEnable(e);
+            Ok(rec.RecordedSound.PlayRange(60, 650));
+            rec.ConsoleWait(700);
+            Assert.Equal(new[] { $"line {v} 100", $"in {hl}", $"out {hl}", $"in {r2} 400", $"out {r2} 600" }, fired);
             rec.Dispose();
         }
 
