@@ -227,3 +227,14 @@ int sound_convert(sound_t *s, int rate, int channels)
 	s->channels = channels;
 	return ERR_NOERROR;
 }
+
+sound_t sound_part(const sound_t *s, int64_t a, int64_t b)
+{
+	sound_t p = { NULL, 0, s->rate, s->channels };
+	if (a < 0) a = 0;
+	if (b > s->frames) b = s->frames;
+	p.frames = b > a ? b - a : 0;
+	p.pcm = malloc(sizeof(float) * (p.frames ? p.frames : 1) * s->channels);
+	if (p.frames) memcpy(p.pcm, s->pcm + a * s->channels, sizeof(float) * p.frames * s->channels);
+	return p;
+}

@@ -187,14 +187,12 @@ static sound_t shown(recorder_t *r, int ms)
 {
 	sound_t s = { NULL, 0, 0, 0 };
 	double pos = snd_play_pos(rec_index(r));
-	int64_t end, from;
+	int64_t end;
 	if (rec_captured(rec_index(r), ms, &s)) return s;
 	pthread_mutex_lock(&r->lock);
 	if (r->pcm && r->frames > 0 && r->rate > 0) {
 		end = pos < 0 || pos * r->rate / 1000 > r->frames ? r->frames : (int64_t)(pos * r->rate / 1000);
-		from = end > (int64_t)r->rate * ms / 1000 ? end - (int64_t)r->rate * ms / 1000 : 0;
-		s = (sound_t){ malloc(sizeof(float) * ((end - from) * r->channels + 1)), end - from, r->rate, r->channels };
-		memcpy(s.pcm, r->pcm + from * r->channels, sizeof(float) * (end - from) * r->channels);
+		s = sound_part(&(sound_t){ r->pcm, r->frames, r->rate, r->channels }, end - (int64_t)r->rate * ms / 1000, end);
 	}
 	pthread_mutex_unlock(&r->lock);
 	return s;

@@ -1275,11 +1275,9 @@ static int16_t picture_set(int16_t nRecorder, int16_t id, int32_t h, WANALYZER_B
 
 int16_t djWaveformAnalyzerGraphicItemBuddyPictureSet(int16_t nRecorder, int16_t nUniqueID, const char *strPathname, WANALYZER_BUDDY_PICTURE_DLL *nValue)
 {
-	FILE *f;
 	WA(a, nRecorder);
 	ITEM(t, a, nUniqueID, -1);
-	if (!(f = strPathname && *strPathname ? fopen(strPathname, "rb") : NULL)) return ERR_INVALID_FILE;
-	fclose(f);
+	if (disp_picture(strPathname)) return ERR_INVALID_FILE;
 	return picture_set(nRecorder, nUniqueID, PICTURE_BASE + ++g_pictures, nValue);
 }
 

@@ -108,6 +108,8 @@ int sound_read_memory(const void *buf, int64_t len, sound_t *s);
 int sound_write_file(const char *path, int format, int subformat, const sound_t *s);
 /* to another rate and channel count (<= 0 keeps the sound's own) */
 int sound_convert(sound_t *s, int rate, int channels);
+/* a copy of frames [a, b), clipped to the sound */
+sound_t sound_part(const sound_t *s, int64_t a, int64_t b);
 
 /* the engine's own clipboard: CopyRangeToClipboard (sound.c) fills it, StartFromClipboard (record.c) reads it */
 extern sound_t g_clipboard;

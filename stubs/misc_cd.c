@@ -379,19 +379,19 @@ static int rip_write(recorder_t *r, rip_t *p, const char *path, sound_t *s)
 {
 	enc_t e = g_enc[rec_index(r)];
 	wopts_t o;
-	int err, rate = s->rate, ch = s->channels;
+	int err, rate = s->rate, ch = s->channels, sub;
 	struct stat st;
 	pthread_mutex_lock(&r->lock);
 	free(r->pcm);
-	r->pcm = malloc(sizeof(float) * (s->frames * s->channels + 1));
-	memcpy(r->pcm, s->pcm, sizeof(float) * s->frames * s->channels);
+	r->pcm = sound_part(s, 0, s->frames).pcm;
 	r->frames = s->frames;
 	r->rate = s->rate;
 	r->channels = s->channels;
 	pthread_mutex_unlock(&r->lock);
 	e.format = g_cd_format[rec_index(r)];
+	sub = rip_subformat(e.format, p->rs_bits);
 	if (!(err = enc_options(&e, &rate, &ch, &o)) && !(err = sound_convert(s, rate, ch))) {
-		if (rip_subformat(e.format, p->rs_bits)) o.sub = (o.sub & SF_FORMAT_ENDMASK) | rip_subformat(e.format, p->rs_bits);
+		if (sub) o.sub = (o.sub & SF_FORMAT_ENDMASK) | sub;
 		err = sound_write_ex(path, &o, s);
 	}
 	fire_recorder_event(r, EV_CD_RIPPING_ENCODE_PERC, 100, 0, 0, 0);

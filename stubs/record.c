@@ -59,17 +59,6 @@ static rstate_t *rs_get(int16_t nRecorder, recorder_t **rp)
 
 /* --- sounds --- */
 
-static sound_t snd_part(const sound_t *s, int64_t a, int64_t b)
-{
-	sound_t p = { NULL, 0, s->rate, s->channels };
-	if (a < 0) a = 0;
-	if (b > s->frames) b = s->frames;
-	p.frames = b > a ? b - a : 0;
-	p.pcm = malloc(sizeof(float) * (p.frames ? p.frames : 1) * s->channels);
-	if (p.frames) memcpy(p.pcm, s->pcm + a * s->channels, sizeof(float) * p.frames * s->channels);
-	return p;
-}
-
 static void snd_cat(sound_t *d, const float *pcm, int64_t frames)
 {
 	if (frames <= 0) return;
@@ -189,7 +178,7 @@ static int write_out(rstate_t *s, char out[2][1024], const sound_t *snd)
 	for (int k = 0; k <= s->split_out && !err; k++) {
 		int rate = snd->rate, ch = s->split_out ? 1 : snd->channels;
 		wopts_t o;
-		sound_t w = snd_part(snd, 0, snd->frames);
+		sound_t w = sound_part(snd, 0, snd->frames);
 		if ((err = enc_options(&s->enc, &rate, &ch, &o))) { free(w.pcm); break; }
 		memcpy(o.tags, s->tags, sizeof o.tags);
 		if (s->split_out) /* the channel k alone */
@@ -208,7 +197,7 @@ static void write_chunks(recorder_t *r, rstate_t *s, const sound_t *snd, int las
 	if (!s->split_on || cf <= 0) return;
 	while (snd->frames - s->chunk0 >= cf || (last && snd->frames > s->chunk0)) {
 		int64_t a = s->chunk0, b = a + cf < snd->frames ? a + cf : snd->frames;
-		sound_t c = snd_part(snd, a, b);
+		sound_t c = sound_part(snd, a, b);
 		char path[1400];
 		snprintf(path, sizeof path, "%s/%s%04d.wav", s->split_dir, s->split_prefix, ++s->chunks);
 		sound_convert(&c, s->orate, s->och);
@@ -225,7 +214,7 @@ static sound_t join(rstate_t *s, const sound_t *old, sound_t *nw)
 	sound_t o, d;
 	int64_t a, b;
 	if (s->mode == REC_NEW || !old->frames || !old->rate) return *nw;
-	o = snd_part(old, 0, old->frames);
+	o = sound_part(old, 0, old->frames);
 	sound_convert(&o, nw->rate, nw->channels);
 	if (s->mode == REC_MIX) {
 		int64_t seek = (int64_t)s->mix_seek * nw->rate / 1000, n = nw->frames - seek, len, ch = nw->channels;
@@ -251,7 +240,7 @@ static sound_t join(rstate_t *s, const sound_t *old, sound_t *nw)
 	else if (s->range_a >= 0) { a = ms2f(&o, s->range_a); b = ms2f(&o, s->range_b); }
 	else { a = ms2f(&o, s->ovr_pos); b = a + nw->frames; }
 	if (b < a) b = a;
-	d = snd_part(&o, 0, a);
+	d = sound_part(&o, 0, a);
 	snd_cat(&d, nw->pcm, nw->frames);
 	if (b < o.frames) snd_cat(&d, o.pcm + b * o.channels, o.frames - b);
 	free(o.pcm);
@@ -488,7 +477,7 @@ static int16_t from_clipboard(int16_t n, int custom, int rate, int ch, int nativ
 {
 	sound_t in;
 	pthread_mutex_lock(&g_clipboard_lock);
-	in = snd_part(&g_clipboard, 0, g_clipboard.frames);
+	in = sound_part(&g_clipboard, 0, g_clipboard.frames);
 	pthread_mutex_unlock(&g_clipboard_lock);
 	return convert(n, custom, rate, ch, native, out, &in, in.frames && in.rate ? ERR_NOERROR : ERR_SOUND_NOT_LOADED, RECORD_STATUS_RECORDING_CLIPBOARD);
 }
@@ -660,7 +649,7 @@ int rec_captured(int idx, int ms, sound_t *out)
 	rstate_t *s = &g_rs[idx];
 	if (s->src != SRC_DEVICE) return 0;
 	pthread_mutex_lock(&g_rec[idx].lock);
-	*out = snd_part(&s->cap, s->cap.frames - (int64_t)ms * s->cap.rate / 1000, s->cap.frames);
+	*out = sound_part(&s->cap, s->cap.frames - (int64_t)ms * s->cap.rate / 1000, s->cap.frames);
 	pthread_mutex_unlock(&g_rec[idx].lock);
 	return 1;
 }
@@ -831,7 +820,7 @@ int16_t djRecorderResume(int16_t nRecorder)
 /* what the session took since the last switch, in the output format */
 static sound_t segment(rstate_t *s)
 {
-	sound_t seg = snd_part(&s->cap, s->seg0, s->cap.frames);
+	sound_t seg = sound_part(&s->cap, s->seg0, s->cap.frames);
 	sound_convert(&seg, s->orate, s->och);
 	return seg;
 }

@@ -390,11 +390,8 @@ int16_t djRecordedSoundSaveMemory(int16_t nRecorder, const char *strPathname)
 /* a copy of frames [a, b); call with r->lock held */
 static int copy_range(const recorder_t *r, int64_t a, int64_t b, sound_t *s)
 {
-	size_t n = (size_t)(b - a) * r->channels;
-	*s = (sound_t){ malloc(sizeof(float) * n), b - a, r->rate, r->channels };
-	if (!s->pcm) return ERR_NOT_ENOUGH_MEMORY;
-	memcpy(s->pcm, r->pcm + a * r->channels, sizeof(float) * n);
-	return ERR_NOERROR;
+	*s = sound_part(&(sound_t){ r->pcm, r->frames, r->rate, r->channels }, a, b);
+	return s->pcm ? ERR_NOERROR : ERR_NOT_ENOUGH_MEMORY;
 }
 
 /* --- export: the range, through the recorder's live effects, in the ForExporting format at the rate and channels
