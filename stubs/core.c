@@ -59,7 +59,7 @@ void put_wstr(uint16_t *buf, int32_t len, const char *s)
 			buf[i++] = (uint16_t)(0xdc00 | (c & 0x3ff));
 		} else buf[i++] = (uint16_t)c;
 	}
-	while (i < len) buf[i++] = ' ';
+	while (i < len) buf[i++] = 0;
 }
 
 char *w2u(const uint16_t *w)

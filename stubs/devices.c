@@ -225,7 +225,7 @@ int16_t djAsioDeviceGetIndexFromInput(int16_t nInputIndex)
 	return e < STANDIN_INPUTS ? ERR_INVALID_INPUT_DEVICE : (int16_t)(e - STANDIN_INPUTS);
 }
 
-int16_t djAsioGetDeviceOutputIndex(int16_t nDeviceIndex)
+int16_t djAsioGetDeviceInputIndex(int16_t nDeviceIndex)
 {
 	if (nDeviceIndex < 0 || nDeviceIndex >= STANDIN_ASIO) return ERR_ASIO_INVALID_DEVICE;
 	for (int i = 0, n = djGetInputDevicesCount(); i < n; i++)

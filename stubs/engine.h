@@ -76,7 +76,7 @@ typedef void (*poller_t)(void);
 void engine_add_poller(poller_t p);
 void engine_poll(void);
 
-/* strings: a char[] buffer of the library is UTF-16, padded with spaces that the library trims */
+/* strings: a char[] buffer of the library is UTF-16; the text ends at a null, and the rest of the buffer is nulls */
 void put_wstr(uint16_t *buf, int32_t len, const char *utf8);
 char *w2u(const uint16_t *w); /* malloc-ed UTF-8 copy, "" for NULL */
 int64_t now_ms(void);

@@ -293,6 +293,7 @@ namespace AudioSoundRecorderApi.Tests
             rec.StartFromFile(Path.Combine(dir, "conv.wav"), wav);
             rec.ConsoleWait(10);
             Assert.Equal("00h00ms50", rec.RecordedSound.DurationStringGet(false, true, "h", "ms", 2));
+            Assert.Equal("00h00ms00", rec.RecordedSound.PositionStringGet(false, true, "h", "ms", 2));
             Assert.Equal(E.ERR_FFDSHOW_NOT_AVAILABLE, rec.ExtractAudioFromVideoFile(Path.Combine(dir, "o.wav"), wav));
             rec.Dispose();
         }

@@ -404,6 +404,7 @@ namespace AudioSoundRecorderApi.Tests
 
             // the modes and their descriptions come from the engine; a mode past the list has none
             Assert.Equal("Linear 24 bit signed integer PCM", ef.WAV.GetEncodeModeDesc(2));
+            Assert.Equal("Constant bitrate (CBR)", ef.WMA.GetEncodeModeDesc(1));
             Assert.Equal("", ef.FLAC.GetEncodeModeDesc(3));
             Assert.Equal(enumErrorCodes.ERR_INVALID_ENCODE_MODE, rec.LastError);
 

@@ -641,6 +641,7 @@ namespace AudioSoundRecorderApi {
             nTemp = DJ.AddPlayerForRecorder(m_hCtrlHandle, m_nRecorderIndex);
             if (nTemp < 0) {
                 m_errorLast = (enumErrorCodes)nTemp;
+                DJ.RemoveRecorder(m_nRecorderIndex);
                 return m_errorLast;
             }
             m_nPlayerIndex = nTemp; // audio stream index for a player object
@@ -677,7 +678,7 @@ namespace AudioSoundRecorderApi {
             if (0 == retCode) {
                 m_errorLast = enumErrorCodes.ERR_NOERROR;
                 string strDesc = new String(aDesc);
-                strDesc = strDesc.Trim();
+                strDesc = strDesc.TrimEnd('\0').Trim();
                 return strDesc;
             }
             m_errorLast = (enumErrorCodes)retCode;
@@ -701,7 +702,7 @@ namespace AudioSoundRecorderApi {
             if (0 == retCode) {
                 m_errorLast = enumErrorCodes.ERR_NOERROR;
                 string strDesc = new String(aDesc);
-                strDesc = strDesc.Trim();
+                strDesc = strDesc.TrimEnd('\0').Trim();
                 return strDesc;
             }
             m_errorLast = (enumErrorCodes)retCode;
@@ -751,7 +752,7 @@ namespace AudioSoundRecorderApi {
             if (0 == retCode) {
                 m_errorLast = enumErrorCodes.ERR_NOERROR;
                 string strDesc = new String(aDesc);
-                strDesc = strDesc.Trim(); // removes white spaces
+                strDesc = strDesc.TrimEnd('\0').Trim(); // removes white spaces
                 return strDesc;
             }
             m_errorLast = (enumErrorCodes)retCode;
@@ -765,7 +766,7 @@ namespace AudioSoundRecorderApi {
             if (0 == retCode) {
                 m_errorLast = enumErrorCodes.ERR_NOERROR;
                 string strDesc = new String(aDesc);
-                strDesc = strDesc.Trim();
+                strDesc = strDesc.TrimEnd('\0').Trim();
                 return strDesc;
             }
             m_errorLast = (enumErrorCodes)retCode;
@@ -789,7 +790,7 @@ namespace AudioSoundRecorderApi {
             if (0 == retCode) {
                 m_errorLast = enumErrorCodes.ERR_NOERROR;
                 string strDesc = new String(aDesc);
-                strDesc = strDesc.Trim();
+                strDesc = strDesc.TrimEnd('\0').Trim();
                 return strDesc;
             }
             m_errorLast = (enumErrorCodes)retCode;
@@ -827,7 +828,7 @@ namespace AudioSoundRecorderApi {
             if (0 == retCode) {
                 m_errorLast = enumErrorCodes.ERR_NOERROR;
                 string strDesc = new String(aDesc);
-                strDesc = strDesc.Trim();
+                strDesc = strDesc.TrimEnd('\0').Trim();
                 return strDesc;
             }
             m_errorLast = (enumErrorCodes)retCode;
@@ -856,7 +857,7 @@ namespace AudioSoundRecorderApi {
             if (0 == retCode) {
                 m_errorLast = enumErrorCodes.ERR_NOERROR;
                 string strDesc = new String(aDesc);
-                strDesc = strDesc.Trim();
+                strDesc = strDesc.TrimEnd('\0').Trim();
                 return strDesc;
             }
             m_errorLast = (enumErrorCodes)retCode;
@@ -870,7 +871,7 @@ namespace AudioSoundRecorderApi {
             if (0 == retCode) {
                 m_errorLast = enumErrorCodes.ERR_NOERROR;
                 string strDesc = new String(aDesc);
-                strDesc = strDesc.Trim();
+                strDesc = strDesc.TrimEnd('\0').Trim();
                 return strDesc;
             }
             m_errorLast = (enumErrorCodes)retCode;
@@ -889,7 +890,7 @@ namespace AudioSoundRecorderApi {
             if (0 == retCode) {
                 m_errorLast = enumErrorCodes.ERR_NOERROR;
                 string strDesc = new String(aDesc);
-                strDesc = strDesc.Trim();
+                strDesc = strDesc.TrimEnd('\0').Trim();
                 return strDesc;
             }
             m_errorLast = (enumErrorCodes)retCode;
@@ -1017,7 +1018,7 @@ namespace AudioSoundRecorderApi {
             if (0 == retCode) {
                 m_errorLast = enumErrorCodes.ERR_NOERROR;
                 string strDesc = new String(aDesc);
-                strDesc = strDesc.Trim();
+                strDesc = strDesc.TrimEnd('\0').Trim();
                 return strDesc;
             }
             m_errorLast = (enumErrorCodes)retCode;
@@ -1215,6 +1216,10 @@ namespace AudioSoundRecorderApi {
         }
 
         public enumErrorCodes ResetControl() {
+            if (m_bInitialized) {
+                DJ.RemoveAllocatedPlayers(m_nPlayerIndex, 1);
+                DJ.RemoveRecorder(m_nRecorderIndex);
+            }
             m_bInitialized = false;
             return InitRecordingSystem();
         }
@@ -1418,7 +1423,7 @@ namespace AudioSoundRecorderApi {
             if (0 == retCode) {
                 m_errorLast = enumErrorCodes.ERR_NOERROR;
                 string strDesc = new String(aDesc);
-                strDesc = strDesc.Trim();
+                strDesc = strDesc.TrimEnd('\0').Trim();
                 return strDesc;
             }
 
@@ -1732,7 +1737,7 @@ namespace AudioSoundRecorderApi {
             if (0 == retCode) {
                 m_errorLast = enumErrorCodes.ERR_NOERROR;
                 string strDesc = new String(aDesc);
-                strDesc = strDesc.Trim();
+                strDesc = strDesc.TrimEnd('\0').Trim();
                 return strDesc;
             }
             m_errorLast = (enumErrorCodes)retCode;
@@ -1765,7 +1770,7 @@ namespace AudioSoundRecorderApi {
             if (0 == retCode) {
                 m_errorLast = enumErrorCodes.ERR_NOERROR;
                 string strDesc = new String(aDesc);
-                strDesc = strDesc.Trim();
+                strDesc = strDesc.TrimEnd('\0').Trim();
                 return strDesc;
             }
 
@@ -1874,7 +1879,7 @@ namespace AudioSoundRecorderApi {
             if (0 == retCode) {
                 m_errorLast = enumErrorCodes.ERR_NOERROR;
                 string strDesc = new String(aDesc);
-                strDesc = strDesc.Trim();
+                strDesc = strDesc.TrimEnd('\0').Trim();
                 return strDesc;
             }
 
@@ -1941,7 +1946,7 @@ namespace AudioSoundRecorderApi {
             if (0 == retCode) {
                 m_errorLast = enumErrorCodes.ERR_NOERROR;
                 string strDesc = new String(aDesc);
-                strDesc = strDesc.Trim();
+                strDesc = strDesc.TrimEnd('\0').Trim();
                 return strDesc;
             }
             m_errorLast = (enumErrorCodes)retCode;

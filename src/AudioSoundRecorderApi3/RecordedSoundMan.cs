@@ -379,7 +379,7 @@ namespace AudioSoundRecorderApi
                 m_recorder.m_errorLast = enumErrorCodes.ERR_NOERROR;
                 m_recorder.DJ.GetFormattedTimeFloat(nCursorPosition, chTemp, 64, bShowHour, bShowMs, strHourSeparator, strMsSeparator, (short)nNumberOfMsDigits);
                 string sBack = new string(chTemp);
-                sBack = sBack.Trim();
+                sBack = sBack.TrimEnd('\0').Trim();
                 return sBack;
             }
             else
@@ -410,7 +410,7 @@ namespace AudioSoundRecorderApi
                 m_recorder.DJ.GetFormattedTimeFloat(nDuration, chTemp, 64, bShowHour, bShowMs, strHourSeparator, strMsSeparator, (short)nNumberOfMsDigits);
                 string sBack = new string(chTemp);
                 // trim end
-                sBack = sBack.Trim();
+                sBack = sBack.TrimEnd('\0').Trim();
                 return sBack;
             }
             else

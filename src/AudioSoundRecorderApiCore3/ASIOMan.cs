@@ -40,7 +40,7 @@ namespace AudioSoundRecorderApi
 			if (Result == 0)
 			{
 				this.m_recorder.m_errorLast = enumErrorCodes.ERR_NOERROR;
-				string s = new String(chars); s = s.Trim();
+				string s = new String(chars); s = s.TrimEnd('\0').Trim();
 				return s;
 			}
 			else
@@ -62,7 +62,7 @@ namespace AudioSoundRecorderApi
 		}
 		public Int16 DeviceGetInputIndex(Int32 nDeviceIndex)
 		{
-			Int16 Result = this.m_recorder.DJ.AsioGetDeviceOutputIndex((Int16)nDeviceIndex);
+			Int16 Result = this.m_recorder.DJ.AsioGetDeviceInputIndex((Int16)nDeviceIndex);
 			if (Result >= 0)
 			{
 				this.m_recorder.m_errorLast = enumErrorCodes.ERR_NOERROR;
@@ -97,7 +97,7 @@ namespace AudioSoundRecorderApi
 			if (Result == 0)
 			{
 				this.m_recorder.m_errorLast = enumErrorCodes.ERR_NOERROR;
-				string s = new String(chars); s = s.Trim();
+				string s = new String(chars); s = s.TrimEnd('\0').Trim();
 				return s;
 			}
 			else
@@ -209,7 +209,7 @@ namespace AudioSoundRecorderApi
 			if (Result == 0)
 			{
 				this.m_recorder.m_errorLast = enumErrorCodes.ERR_NOERROR;
-				string s = new String(chars); s = s.Trim();
+				string s = new String(chars); s = s.TrimEnd('\0').Trim();
 				return s;
 			}
 			else

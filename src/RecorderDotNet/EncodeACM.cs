@@ -92,7 +92,7 @@ namespace AudioSoundRecorderApi
 			{
 				m_recorder.m_errorLast = enumErrorCodes.ERR_NOERROR;
 				string str = (new string(pBuffer));
-				str = str.Trim();
+				str = str.TrimEnd('\0').Trim();
 				return str;
 			}
 
@@ -118,7 +118,7 @@ namespace AudioSoundRecorderApi
 			{
 				m_recorder.m_errorLast = enumErrorCodes.ERR_NOERROR;
 				string str = (new string(pBuffer));
-				str = str.Trim();
+				str = str.TrimEnd('\0').Trim();
 				return str;
 			}
 

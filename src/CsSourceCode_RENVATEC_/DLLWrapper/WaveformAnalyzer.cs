@@ -1655,6 +1655,7 @@ namespace AudioSoundRecorderApi
                 font.lfPitchAndFamily = lf.lfPitchAndFamily;
 
                 string strFontName = f.Name;
+                f.Dispose();
 
                 m_recorder.m_errorLast =
                 (enumErrorCodes)m_recorder.DJ.WaveformAnalyzerGraphicItemBuddyTextSet(
@@ -1722,7 +1723,7 @@ namespace AudioSoundRecorderApi
 
             // Copies the result buffer into a new string
             strText = new string(pText, 0, nTextMaxSize);
-            strText = strText.Trim();
+            strText = strText.TrimEnd('\0').Trim();
 
             LOGFONT lf = new LOGFONT();
 
@@ -1792,7 +1793,7 @@ namespace AudioSoundRecorderApi
             string strText;
 
             strText = new string(pText, 0, nTextMaxSize);
-            strText = strText.Trim();
+            strText = strText.TrimEnd('\0').Trim();
 
             LOGFONT lf = new LOGFONT();
 
@@ -2026,7 +2027,7 @@ namespace AudioSoundRecorderApi
                 string str;
 
                 str = new string(pNewStr, 0, nMaxSize);
-                str = str.Trim();
+                str = str.TrimEnd('\0').Trim();
 
                 return (string)str;
             }
@@ -2074,7 +2075,7 @@ namespace AudioSoundRecorderApi
                 string str;
 
                 str = new string(pNewStr, 0, nMaxSize);
-                str = str.Trim();
+                str = str.TrimEnd('\0').Trim();
 
                 return (string)str;
             }

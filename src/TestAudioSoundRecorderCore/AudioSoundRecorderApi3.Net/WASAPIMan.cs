@@ -46,7 +46,7 @@ namespace AudioSoundRecorderApi
             {
                 m_recorder.m_errorLast = enumErrorCodes.ERR_NOERROR;
                 string tmp = new string(p);
-                tmp = tmp.Trim();
+                tmp = tmp.TrimEnd('\0').Trim();
                 return tmp;
             }
             else

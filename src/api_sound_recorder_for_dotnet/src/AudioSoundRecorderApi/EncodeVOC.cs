@@ -64,7 +64,7 @@ namespace AudioSoundRecorderApi
             {
                 m_recorder.m_errorLast = enumErrorCodes.ERR_NOERROR;
                 string s = new string(szDesc);
-                s = s.Trim();
+                s = s.TrimEnd('\0').Trim();
                 return s;
             }
             else

@@ -103,7 +103,7 @@ namespace AudioSoundRecorderApi
             {
                 m_recorder.m_errorLast = enumErrorCodes.ERR_NOERROR;
                 String outstr = new string(chars);
-                outstr = outstr.Trim();
+                outstr = outstr.TrimEnd('\0').Trim();
                 return outstr;
             }
             m_recorder.m_errorLast = (enumErrorCodes)nResult;
@@ -205,7 +205,7 @@ namespace AudioSoundRecorderApi
                 nEncodeMode = (enumWmaEncodeModes)nMode;
                 m_recorder.m_errorLast = enumErrorCodes.ERR_NOERROR;
                 String outstr = new string(chars);
-                outstr = outstr.Trim();
+                outstr = outstr.TrimEnd('\0').Trim();
                 return outstr;
             }
             m_recorder.m_errorLast = (enumErrorCodes)nResult;
@@ -227,7 +227,7 @@ namespace AudioSoundRecorderApi
                 nEncodeMode = (enumWmaEncodeModes)nMode;
                 m_recorder.m_errorLast = enumErrorCodes.ERR_NOERROR;
                 String outstr = new string(chars);
-                outstr = outstr.Trim();
+                outstr = outstr.TrimEnd('\0').Trim();
                 return outstr;
             }
             m_recorder.m_errorLast = (enumErrorCodes)nResult;

@@ -38,9 +38,9 @@ namespace JalteBex
 		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djAsioGetDeviceChannelsCount(Int16 nDeviceIndex, bool bInputChannel);
 		[DllImport("AdjRenvatecEng64.dll", CharSet = CharSet.Unicode)] internal static extern Int32 djAsioGetDeviceDescDotNet(Int16 nDeviceIndex, [In, Out] char[] chars, UInt32 sz);
 		[DllImport("AdjRenvatecEng64.dll", CharSet = CharSet.Unicode)] internal static extern Int32 djAsioGetDeviceDriverNameDotNet(Int16 nDeviceIndex, [In, Out] char[] chars, UInt32 sz);
+		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djAsioGetDeviceInputIndex(Int16 nDeviceIndex);
 		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int32 djAsioGetDeviceLatency(Int16 nDeviceIndex, bool bInputChannel);
 		[DllImport("AdjRenvatecEng64.dll")] internal static extern float djAsioGetDeviceMasterVolume(Int16 nDeviceIndex, bool bInputChannel, Int16 nScaleType);
-		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djAsioGetDeviceOutputIndex(Int16 nDeviceIndex);
 		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djAsioGetDevicesCount();
 		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djAsioSetDeviceChannelVolume(Int16 nDeviceIndex, Int16 nChannelIndex, bool bInputChannel, float fVolume, Int16 nScaleType);
 		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djAsioSetDeviceMasterVolume(Int16 nDeviceIndex, bool bInputChannel, float fVolume, Int16 nScaleType);
@@ -727,6 +727,11 @@ namespace JalteBex
 			return djAsioGetDeviceDriverNameDotNet(nDeviceIndex, chars, sz);
 		}
 
+		public Int16 AsioGetDeviceInputIndex(Int16 nDeviceIndex)
+		{
+			return djAsioGetDeviceInputIndex(nDeviceIndex);
+		}
+
 		public Int32 AsioGetDeviceLatency(Int16 nDeviceIndex, bool bInputChannel)
 		{
 			return djAsioGetDeviceLatency(nDeviceIndex, bInputChannel);
@@ -735,11 +740,6 @@ namespace JalteBex
 		public float AsioGetDeviceMasterVolume(Int16 nDeviceIndex, bool bInputChannel, Int16 nScaleType)
 		{
 			return djAsioGetDeviceMasterVolume(nDeviceIndex, bInputChannel, nScaleType);
-		}
-
-		public Int16 AsioGetDeviceOutputIndex(Int16 nDeviceIndex)
-		{
-			return djAsioGetDeviceOutputIndex(nDeviceIndex);
 		}
 
 		public Int16 AsioGetDevicesCount()

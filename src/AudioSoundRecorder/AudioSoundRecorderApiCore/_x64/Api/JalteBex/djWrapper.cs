@@ -37,9 +37,9 @@ namespace JalteBex
 		Int16 AsioGetDeviceChannelsCount(Int16 nDeviceIndex, bool bInputChannel);
 		Int32 AsioGetDeviceDescDotNet(Int16 nDeviceIndex, char[] chars, UInt32 sz);
 		Int32 AsioGetDeviceDriverNameDotNet(Int16 nDeviceIndex, char[] chars, UInt32 sz);
+		Int16 AsioGetDeviceInputIndex(Int16 nDeviceIndex);
 		Int32 AsioGetDeviceLatency(Int16 nDeviceIndex, bool bInputChannel);
 		float AsioGetDeviceMasterVolume(Int16 nDeviceIndex, bool bInputChannel, Int16 nScaleType);
-		Int16 AsioGetDeviceOutputIndex(Int16 nDeviceIndex);
 		Int16 AsioGetDevicesCount();
 		Int16 AsioSetDeviceChannelVolume(Int16 nDeviceIndex, Int16 nChannelIndex, bool bInputChannel, float fVolume, Int16 nScaleType);
 		Int16 AsioSetDeviceMasterVolume(Int16 nDeviceIndex, bool bInputChannel, float fVolume, Int16 nScaleType);
