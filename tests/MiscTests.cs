@@ -335,6 +335,8 @@ namespace AudioSoundRecorderApi.Tests
             Assert.Equal("", rec.CommonDialogGetInfoFromLastSave(enumCommonDialogInfo.COMMON_DLG_EXT));
             Assert.Equal("1", rec.CommonDialogGetInfoFromLastSave(enumCommonDialogInfo.COMMON_DLG_FILTER_INDEX));
             Assert.Equal("in", rec.CommonDialogGetInfoFromLastOpen(enumCommonDialogInfo.COMMON_DLG_FILENAME_NOEXT));
+            AnswerDialog(0, wav); // no filter
+            Assert.Equal(wav, rec.CommonDialogShowOpen("Open", dir, "", ref filter));
             rec.Dispose();
         }
     }

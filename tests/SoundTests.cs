@@ -278,7 +278,7 @@ namespace AudioSoundRecorderApi.Tests
             rec.EqualizerBandParamsGet(100, ref bw, ref gain);
             Assert.Equal((6f, 0f), (bw, gain));
             rec.EqualizerEnable(false);
-            Assert.Equal(enumErrorCodes.ERR_NOERROR, rec.EqualizerLoadFromMemoryStream(ms));
+            Assert.Equal(enumErrorCodes.ERR_NOERROR, rec.EqualizerLoadFromMemoryStream(new MemoryStream(ms.ToArray())));
             rec.EqualizerBandParamsGet(100, ref bw, ref gain);
             Assert.Equal((6f, -2f), (bw, gain));
             bool enabled = false;
@@ -292,6 +292,9 @@ namespace AudioSoundRecorderApi.Tests
             Assert.Equal((10, 14000f), (count, freq));
             rec.EqualizerBandParamsGet(60, ref bw, ref gain);
             Assert.Equal(5f, gain);
+            rec.EqualizerBandAdd(31.5f, 1, 3);
+            rec.EqualizerBandFrequencyGet(0, ref freq);
+            Assert.Equal(31.5f, freq);
             Done(rec);
         }
 

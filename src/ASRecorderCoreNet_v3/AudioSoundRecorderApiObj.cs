@@ -2386,7 +2386,7 @@ namespace AudioSoundRecorderApi {
 
             // removes the last | which is not necessary here
             int nPos = strDialogFilter.LastIndexOf("|");
-            if (nPos == strDialogFilter.Length - 1) strDialogFilter = strDialogFilter.Substring(0, (strDialogFilter.Length - 1));
+            if (nPos >= 0 && nPos == strDialogFilter.Length - 1) strDialogFilter = strDialogFilter.Substring(0, (strDialogFilter.Length - 1));
 
             OpenFileDialog dlg = new OpenFileDialog();
             dlg.Title = strTitle;
@@ -2453,7 +2453,7 @@ namespace AudioSoundRecorderApi {
 
             // removes the last | which is not necessary here
             int nPos = strDialogFilter.LastIndexOf("|");
-            if (nPos == strDialogFilter.Length - 1) strDialogFilter = strDialogFilter.Substring(0, (strDialogFilter.Length - 1));
+            if (nPos >= 0 && nPos == strDialogFilter.Length - 1) strDialogFilter = strDialogFilter.Substring(0, (strDialogFilter.Length - 1));
 
             SaveFileDialog dlg = new SaveFileDialog();
             dlg.Title = strTitle;
@@ -2696,7 +2696,7 @@ namespace AudioSoundRecorderApi {
         }
 
         public enumErrorCodes EqualizerBandFrequencyGet(int nIndex, ref float fFrequency) {
-            float fRetCode = (Int16)DJ.RecorderEqualizerBandGetFrequency(m_nRecorderIndex, nIndex);
+            float fRetCode = DJ.RecorderEqualizerBandGetFrequency(m_nRecorderIndex, nIndex);
             if (0 < fRetCode) {
                 fFrequency = fRetCode;
                 m_errorLast = enumErrorCodes.ERR_NOERROR;
@@ -2712,7 +2712,7 @@ namespace AudioSoundRecorderApi {
         }
 
         public enumErrorCodes EqualizerLoadFromMemoryStream(MemoryStream ms) {
-            byte[] pBuffer = ms.GetBuffer();
+            byte[] pBuffer = ms.ToArray();
             int nBufferLength = (int)ms.Length;
             m_errorLast = (enumErrorCodes)DJ.RecorderEqualizerLoadFromBuffer(m_nRecorderIndex, pBuffer, nBufferLength);
             return m_errorLast;

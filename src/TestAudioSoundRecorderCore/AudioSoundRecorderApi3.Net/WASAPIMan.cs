@@ -66,6 +66,10 @@ namespace AudioSoundRecorderApi
             {
                 tMode = 0;
             }
+            else if (nChannelMode == enumWasapiChannelModes.WASAPI_CHANNEL_MODE_MONO)
+            {
+                tMode = 1;
+            }
             m_recorder.m_errorLast = (enumErrorCodes)m_recorder.DJ.WasapiDeviceStart((short)nDeviceIndex, (short)nDeviceType, 0, tMode, false, nBufferLengthMs, nBufferUpdateTimeMs);
             return m_recorder.m_errorLast;
         }
