@@ -38,25 +38,19 @@ namespace AudioSoundRecorderApi
     /// <param name="nPeakRight">Peak, 0 to 32767, No Peak = 0, Max Peak = 32767</param>
     public delegate void CallbackVuMeterValueChange(Int16 nPeakLeft, Int16 nPeakRight);
 
-    /// <summary>
-    /// Graphic Bar display settings
-    /// </summary>
-    public struct GRAPHIC_BAR_SETTINGS
-    {
-        public enumGraphicBarOrientations nOrientation;
-        [MarshalAs(UnmanagedType.Bool)]
-        public bool bAppearance3d;
-        [MarshalAs(UnmanagedType.Bool)]
-        public bool bSmoothing;
-        [MarshalAs(UnmanagedType.Bool)]
-        public bool bAutomaticDrop;
-        public System.Drawing.Color colorStart;
-        public System.Drawing.Color colorEnd;
-        public System.Drawing.Color colorBackground;
-        public enumGraphicBarShapes nShape;
-    }
-
     public delegate void CallbackZipOperationPerc(Int16 nPercentage);
 
     public delegate void DSPCallbackFunction(IntPtr bufferSamples, Int32 bufferLength, Int32 userData);
+
+    /// <summary>
+    /// Callback to call for downloader events. 
+    /// </summary>
+    /// <param name="nEvent">Event code</param>
+    /// <param name="nDllSessionUniqueId">Unique Session ID (from 1 to 64).</param>
+    /// <param name="nParam1">Additional parameter for event. Meaning depend of event code</param>
+    /// <param name="nParam2">Additional parameter for event. Meaning depend of event code</param>
+    /// <param name="nParam3">Additional parameter for event. Meaning depend of event code</param>
+    public delegate void CallbackForDownloaderEvents(enumDownloaderEvents nEvent, Int32 nDllSessionUniqueId, Int32 nParam1, Int32 nParam2, Int32 nParam3);
+
+    internal delegate void CallbackSetLastError(int nLastError);
 }

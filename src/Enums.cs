@@ -1,7 +1,352 @@
+using System;
 using System.ComponentModel;
 
 namespace AudioSoundRecorderApi
 {
+    public enum enumAIFFEncodeModes
+    {
+        AIFF_ENCODE_PCM_U8,//	Linear 8 bit unsigned integer PCM.
+        AIFF_ENCODE_PCM_S8,//	Linear 8 bit signed integer PCM.
+        AIFF_ENCODE_PCM_S16,//	Linear 16 bit signed integer PCM.
+        AIFF_ENCODE_PCM_S24,//	Linear 24 bit signed integer PCM.
+        AIFF_ENCODE_PCM_S32,//	Linear 32 bit signed integer PCM.
+        AIFF_ENCODE_FLOAT32,//	32-bit floating point.
+        AIFF_ENCODE_G711_ULAW,//	G711 ULAW 8 bit. Encode-only, non-seekable file writer.
+        AIFF_ENCODE_G711_ALAW,//	G711 ALAW 8 bit. Encode-only, non-seekable file writer.
+        AIFF_ENCODE_GSM_610//	GSM 610 10:1 lossy. Encode-only, non-seekable file writer.
+    };
+
+    public enum enumAUEncodeModes
+    {
+        AU_ENCODE_PCM_S8,//	Linear 8 bit signed integer PCM.
+        AU_ENCODE_PCM_S16,//	Linear 16 bit signed integer PCM.
+        AU_ENCODE_PCM_S24,//	Linear 24 bit signed integer PCM.
+        AU_ENCODE_PCM_S32,//	Linear 32 bit signed integer PCM.
+        AU_ENCODE_FLOAT32,//	32-bit floating point.
+        AU_ENCODE_G711_ULAW,//	G711 ULAW 8 bit.Encode - only, non - seekable file writer.
+        AU_ENCODE_G711_ALAW,//	G711 ALAW 8 bit.Encode - only, non - seekable file writer.
+        AU_ENCODE_G721_ADPCM_32,//	G721 ADPCM 32kbits/s. Encode-only, non-seekable file writer.
+        AU_ENCODE_G723_ADPCM_24,//	G723 ADPCM 24kbits/s. Encode-only, non-seekable file writer.
+        AU_ENCODE_G723_ADPCM_40//	G723 FPCM 40kbits/s.Encode - only, non - seekable file writer.
+    };
+
+    public enum enumAacEncodeModes
+    {
+        AAC_ENCODE_VBR_QUALITY,
+        AAC_ENCODE_CUSTOM
+    };
+
+    public enum enumAacPlusEncodeModes
+    {
+        AACPLUS_ENCODE_MPEG4_LC,
+        AACPLUS_ENCODE_MPEG4_HE,
+        AACPLUS_ENCODE_MPEG4_HE_V2,
+        AACPLUS_ENCODE_CUSTOM
+    };
+
+    public enum enumAcmEncodeModes
+    {
+        ACM_ENCODE_USE_CODEC_INDEX,
+        ACM_ENCODE_USE_WAV_FORMAT
+    };
+
+    public enum enumAnalyzerResolutions
+    {
+        WAVEANALYZER_RES_MINIMUM = 100,
+        WAVEANALYZER_RES_VERY_LOW,
+        WAVEANALYZER_RES_LOW,
+        WAVEANALYZER_RES_MIDDLE,
+        WAVEANALYZER_RES_HIGH,
+        WAVEANALYZER_RES_VERY_HIGH,
+        WAVEANALYZER_RES_MAXIMUM
+    };
+
+    public enum enumAsioChannelModes
+    {
+        ASIO_CHANNEL_MODE_MULTI,
+        ASIO_CHANNEL_MODE_STEREO,
+        ASIO_CHANNEL_MODE_MIRROR
+    };
+
+    public enum enumAsioRecordMonoToStereoMode
+    {
+        ASIO_REC_MONO_BOTH_CHANS,
+        ASIO_REC_MONO_LEFT_CHAN,
+        ASIO_REC_MONO_RIGHT_CHAN
+    };
+
+    public enum enumBassModules
+    {
+        MODULE_BASS,
+        MODULE_BASS_FX,
+        MODULE_BASS_CD,
+        MODULE_BASS_ENC,
+        MODULE_BASS_MIX,
+        MODULE_BASS_WMA,
+        MODULE_BASS_MIDI,
+        MODULE_BASS_VST,
+        MODULE_BASS_FLAC,
+        MODULE_BASS_AAC,
+        MODULE_BASS_AC3,
+        MODULE_BASS_WAVPACK,
+        MODULE_BASS_ALAC,
+        MODULE_BASS_APE,
+        MODULE_BASS_MPC,
+        MODULE_BASS_SPX,
+        MODULE_BASS_WASAPI = 17,
+        MODULE_BASS_OPUS
+    };
+
+    public enum enumBassPluginStreamCreateFuncs
+    {
+        BASS_PLUGIN_STREAM_CREATE_FILE,
+        BASS_PLUGIN_STREAM_CREATE_URL
+    }
+
+    public enum enumBitmapModes
+    {
+        BITMAP_MODE_TOP_LEFT,
+        BITMAP_MODE_CENTER,
+        BITMAP_MODE_STRETCH,
+        BITMAP_MODE_TILE
+    };
+
+    public enum enumBuddyAlignment
+    {
+        BUDDY_ALIGN_LEFT_TOP,
+        BUDDY_ALIGN_CENTER_TOP,
+        BUDDY_ALIGN_RIGHT_TOP,
+        BUDDY_ALIGN_LEFT_MIDDLE,
+        BUDDY_ALIGN_CENTER_MIDDLE,
+        BUDDY_ALIGN_RIGHT_MIDDLE,
+        BUDDY_ALIGN_LEFT_BOTTOM,
+        BUDDY_ALIGN_CENTER_BOTTOM,
+        BUDDY_ALIGN_RIGHT_BOTTOM
+    };
+
+    public enum enumCAFEncodeModes
+    {
+        CAF_ENCODE_PCM_S8,//	Linear 8 bit signed integer PCM.
+        CAF_ENCODE_PCM_S16,//	Linear 16 bit signed integer PCM.
+        CAF_ENCODE_PCM_S24,//	Linear 24 bit signed integer PCM.
+        CAF_ENCODE_PCM_S32,//	Linear 32 bit signed integer PCM.
+        CAF_ENCODE_FLOAT32,//	32-bit floating point.
+        CAF_ENCODE_G711_ULAW,//	G711 ULAW 8 bit.Encode-only, non-seekable file writer.
+        CAF_ENCODE_G711_ALAW//	G711 ALAW 8 bit.Encode-only, non-seekable file writer.
+    };
+
+    public enum enumCdActions
+    {
+        CD_ACTION_OPEN,
+        CD_ACTION_CLOSE
+    };
+
+    public enum enumCdCoverSizes
+    {
+        CD_COVER_SIZE_SMALL,
+        CD_COVER_SIZE_MEDIUM,
+        CD_COVER_SIZE_LARGE
+    };
+
+    public enum enumCdIdCodes
+    {
+        CD_IDENTIF_TEXT,
+        CD_IDENTIF_CDDB,
+        CD_IDENTIF_MS,
+        CD_IDENTIF_UPC,
+        CD_IDENTIF_MUSICBRAINZ
+    };
+
+    public enum enumCdStatus
+    {
+        CD_STATUS_OPEN,
+        CD_STATUS_CLOSED,
+        CD_STATUS_READY,
+        CD_STATUS_BUSY
+    };
+
+    public enum enumCddbAlbumInfo
+    {
+        CDDB_ALBUM_TITLE,
+        CDDB_ALBUM_ARTIST,
+        CDDB_ALBUM_YEAR,
+        CDDB_ALBUM_GENRE,
+        CDDB_ALBUM_CLIENT_INFO
+    };
+
+    public enum enumCommonDialogInfo
+    {
+        COMMON_DLG_FULLPATHNAME,
+        COMMON_DLG_PATH,
+        COMMON_DLG_FILENAME,
+        COMMON_DLG_FILENAME_NOEXT,
+        COMMON_DLG_EXT,
+        COMMON_DLG_FILTER_INDEX
+    };
+
+    public enum enumComponentTypes
+    {
+        COMPONENTTYPE_DST_DIGITAL,
+        COMPONENTTYPE_DST_LINE,
+        COMPONENTTYPE_DST_MONITOR,
+        COMPONENTTYPE_DST_SPEAKERS,
+        COMPONENTTYPE_DST_HEADPHONES,
+        COMPONENTTYPE_DST_TELEPHONE,
+        COMPONENTTYPE_DST_WAVEIN,
+        COMPONENTTYPE_DST_VOICEIN,
+        COMPONENTTYPE_SRC_DIGITAL,
+        COMPONENTTYPE_SRC_LINE,
+        COMPONENTTYPE_SRC_MICROPHONE,
+        COMPONENTTYPE_SRC_SYNTHESIZER,
+        COMPONENTTYPE_SRC_COMPACTDISC,
+        COMPONENTTYPE_SRC_TELEPHONE,
+        COMPONENTTYPE_SRC_PCSPEAKER,
+        COMPONENTTYPE_SRC_WAVEOUT,
+        COMPONENTTYPE_SRC_AUXILIARY,
+        COMPONENTTYPE_SRC_ANALOG
+    };
+
+    public enum enumCoreAudioCaptureParts
+    {
+        CAPTURE_PART_MIC_BOOST
+    };
+
+    public enum enumCoreAudioDataFlows
+    {
+        DEVICE_DATA_FLOW_RENDER,
+        DEVICE_DATA_FLOW_CAPTURE
+    };
+
+    public enum enumCoreAudioDeviceNames
+    {
+        DEVICE_NAME_COMPOSITE,
+        DEVICE_NAME_DESCRIPTION,
+        DEVICE_NAME_SOUND_CARD
+    };
+
+    public enum enumCoreAudioDeviceStates
+    {
+        DEVICE_STATE_ACTIVE = 0x00000001,
+        DEVICE_STATE_DISABLED = 0x00000002,
+        DEVICE_STATE_NOTPRESENT = 0x00000004,
+        DEVICE_STATE_UNPLUGGED = 0x00000008
+    };
+
+    public enum enumCoreAudioDeviceTypes
+    {
+        DEVICE_TYPE_NETWORK_DEVICE,
+        DEVICE_TYPE_SPEAKERS,
+        DEVICE_TYPE_LINE_LEVEL,
+        DEVICE_TYPE_HEADPHONES,
+        DEVICE_TYPE_MICROPHONE,
+        DEVICE_TYPE_HANDSET,
+        DEVICE_TYPE_DIGITAL_PASSTHROUGH,
+        DEVICE_TYPE_SPDIF,
+        DEVICE_TYPE_HDMI,
+        DEVICE_TYPE_UNKNOWN
+    };
+
+    public enum enumCoreAudioEvents
+    {
+        EV_COREAUDIO_DEVICE_STATE_CHANGED,
+        EV_COREAUDIO_DEVICE_ADDED,
+        EV_COREAUDIO_DEVICE_REMOVED,
+        EV_COREAUDIO_DEVICE_DEFAULT_CHANGE,
+        EV_COREAUDIO_DEVICE_VOLUME_CHANGE,
+        EV_COREAUDIO_DEVICE_VUMETER_CHANGE
+    };
+
+    public enum enumCoreAudioRenderParts
+    {
+        RENDER_PART_CD_AUDIO,
+        RENDER_PART_MIC,
+        RENDER_PART_LINEIN
+    };
+
+    public enum enumCoreAudioRoles
+    {
+        DEVICE_ROLE_CONSOLE,
+        DEVICE_ROLE_MULTIMEDIA,
+        DEVICE_ROLE_COMMUNICATIONS,
+    };
+
+    public enum enumDownloaderEvents
+    {
+        EV_DOWNLOADER_SESSION_COMPLETED,
+        EV_DOWNLOADER_SESSION_FAILED,
+        EV_DOWNLOADER_SESSION_PROGRESS,
+        EV_DOWNLOADER_INVALID_FILE,
+        EV_DOWNLOADER_SESSION_STARTED,
+        EV_DOWNLOADER_SESSION_STOPPED
+    };
+
+    public enum enumDriverTypes
+    {
+        DRIVER_TYPE_DIRECT_SOUND,
+        DRIVER_TYPE_ASIO,
+        DRIVER_TYPE_BOTH_DS_FIRST,
+        DRIVER_TYPE_BOTH_ASIO_FIRST,
+        DRIVER_TYPE_WASAPI
+    }
+
+    public enum enumDspExternalFunctions
+    {
+        DSP_FUNC_CALLBACK,
+        DSP_FUNC_PARAMS_GET,
+        DSP_FUNC_PARAMS_SET,
+        DSP_FUNC_COMMAND_SEND,
+        DSP_FUNC_EDITOR_DISPLAY,
+        DSP_FUNC_EDITOR_GET_INFO
+    }
+
+    public enum enumEncodingFormats
+    {
+        ENCODING_FORMAT_NOFILE,// do not write wav file, used for streaming only
+        ENCODING_FORMAT_WAV,// default wav format
+        ENCODING_FORMAT_MP3,
+        ENCODING_FORMAT_WMA,
+        ENCODING_FORMAT_OGG,
+        ENCODING_FORMAT_WAV_IEEE_FLOAT,
+        ENCODING_FORMAT_AAC,
+        ENCODING_FORMAT_ACM,
+        ENCODING_FORMAT_AIFF,
+        ENCODING_FORMAT_AU,
+        ENCODING_FORMAT_PAF,
+        ENCODING_FORMAT_SVX,
+        ENCODING_FORMAT_NIST,
+        ENCODING_FORMAT_IRCAM,
+        ENCODING_FORMAT_VOC,
+        ENCODING_FORMAT_W64,
+        ENCODING_FORMAT_PVF,
+        ENCODING_FORMAT_CAF,
+        ENCODING_FORMAT_RAW,
+        ENCODING_FORMAT_FLAC,
+        ENCODING_FORMAT_MP2,
+        ENCODING_FORMAT_OPUS,
+        ENCODING_FORMAT_AAC_PLUS
+    }
+
+    public enum enumEqualizerPresets
+    {
+        EQU_PRESET_WINAMP_CLASSICAL,
+        EQU_PRESET_WINAMP_CLUB,
+        EQU_PRESET_WINAMP_DANCE,
+        EQU_PRESET_WINAMP_FULL_BASS,
+        EQU_PRESET_WINAMP_FULL_BASS_TREBLE,
+        EQU_PRESET_WINAMP_FULL_TREBLE,
+        EQU_PRESET_WINAMP_LAPTOP_SPEAKERS,
+        EQU_PRESET_WINAMP_LARGE_HALL,
+        EQU_PRESET_WINAMP_LIVE,
+        EQU_PRESET_WINAMP_PARTY,
+        EQU_PRESET_WINAMP_POP,
+        EQU_PRESET_WINAMP_REGGAE,
+        EQU_PRESET_WINAMP_ROCK,
+        EQU_PRESET_WINAMP_SKA,
+        EQU_PRESET_WINAMP_SOFT,
+        EQU_PRESET_WINAMP_SOFT_ROCK,
+        EQU_PRESET_WINAMP_TECHNO,
+    }
+
     internal enum enumFileTypes
     {
         SOUNDTYPE_MP3, // 0
@@ -660,5 +1005,214 @@ namespace AudioSoundRecorderApi
     {
         SVX_ENCODE_PCM_S8, // 0
         SVX_ENCODE_PCM_S16
+    }
+
+    // engine's indexes of the encoder classes, the same as their enumEncodingFormats values
+    internal static class enumClassIndex
+    {
+        internal const Int16 G_ENCODEWAV_INDEX = (Int16)enumEncodingFormats.ENCODING_FORMAT_WAV;
+        internal const Int16 G_ENCODEMP3_INDEX = (Int16)enumEncodingFormats.ENCODING_FORMAT_MP3;
+        internal const Int16 G_ENCODEOGG_INDEX = (Int16)enumEncodingFormats.ENCODING_FORMAT_OGG;
+        internal const Int16 G_ENCODEPAF_INDEX = (Int16)enumEncodingFormats.ENCODING_FORMAT_PAF;
+        internal const Int16 G_ENCODESVX_INDEX = (Int16)enumEncodingFormats.ENCODING_FORMAT_SVX;
+        internal const Int16 G_ENCODENIST_INDEX = (Int16)enumEncodingFormats.ENCODING_FORMAT_NIST;
+        internal const Int16 G_ENCODEVOC_INDEX = (Int16)enumEncodingFormats.ENCODING_FORMAT_VOC;
+        internal const Int16 G_ENCODEW64_INDEX = (Int16)enumEncodingFormats.ENCODING_FORMAT_W64;
+        internal const Int16 G_ENCODEPVF_INDEX = (Int16)enumEncodingFormats.ENCODING_FORMAT_PVF;
+        internal const Int16 G_ENCODERAW_INDEX = (Int16)enumEncodingFormats.ENCODING_FORMAT_RAW;
+        internal const Int16 G_ENCODEOPUS_INDEX = (Int16)enumEncodingFormats.ENCODING_FORMAT_OPUS;
+    }
+
+    public enum enumSpectrumEnhTypes
+    {
+        SPECTR_ENH_TYPE_LINES, // 0
+        SPECTR_ENH_TYPE_AREA
+    }
+
+    public enum enumSpectrumEnhWindowTypes
+    {
+        SPECTR_ENH_WINDOW_RECTANGULAR, // 0
+        SPECTR_ENH_WINDOW_HANNING,
+        SPECTR_ENH_WINDOW_HAMMING,
+        SPECTR_ENH_WINDOW_BLACKMAN
+    }
+
+    public enum enumTrackerCursorModes
+    {
+        TC_NONE, // 0
+        TC_RESIZE, // resizing cursor
+        TC_PAN // panning cursor
+    }
+
+    public enum enumTranspGlassType
+    {
+        TRANSP_GLASS_TYPE_FLAT, // 0
+        TRANSP_GLASS_TYPE_3D
+    }
+
+    public enum enumVOCEncodeModes
+    {
+        VOC_ENCODE_PCM_U8, // 0
+        VOC_ENCODE_PCM_S16,
+        VOC_ENCODE_G711_ULAW,
+        VOC_ENCODE_G711_ALAW
+    }
+
+    public enum enumVolumeScales
+    {
+        SCALE_LINEAR, // 0
+        SCALE_LOG // logarithmic
+    }
+
+    public enum enumVuBandsMode
+    {
+        VU_BANDS_MODE_SOLID, // 0
+        VU_BANDS_MODE_SEGMENTED
+    }
+
+    public enum enumW64EncodeModes
+    {
+        W64_ENCODE_PCM_U8, // 0
+        W64_ENCODE_PCM_S16,
+        W64_ENCODE_PCM_S24,
+        W64_ENCODE_PCM_S32,
+        W64_ENCODE_FLOAT32,
+        W64_ENCODE_FLOAT64,
+        W64_ENCODE_G711_ULAW,
+        W64_ENCODE_G711_ALAW,
+        W64_ENCODE_IMA_ADPCM,
+        W64_ENCODE_MS_ADPCM,
+        W64_ENCODE_GSM_610
+    }
+
+    public enum enumWasapiChannelModes
+    {
+        WASAPI_CHANNEL_MODE_MONO, // 0
+        WASAPI_CHANNEL_MODE_STEREO,
+        WASAPI_CHANNEL_MODE_MULTI
+    }
+
+    public enum enumWasapiDeviceTypes
+    {
+        WASAPI_TYPE_RENDER_DEVICE, // 0
+        WASAPI_TYPE_CAPTURE_DEVICE,
+        WASAPI_TYPE_CAPTURE_DEVICE_LOOPBACK
+    }
+
+    public enum enumWavEncodeModes
+    {
+        WAV_ENCODE_PCM_U8, // 0
+        WAV_ENCODE_PCM_S16,
+        WAV_ENCODE_PCM_S24,
+        WAV_ENCODE_PCM_S32,
+        WAV_ENCODE_FLOAT32,
+        WAV_ENCODE_FLOAT64,
+        WAV_ENCODE_G711_ULAW,
+        WAV_ENCODE_G711_ALAW,
+        WAV_ENCODE_IMA_ADPCM,
+        WAV_ENCODE_MS_ADPCM,
+        WAV_ENCODE_GSM_610
+    }
+
+    public enum enumWaveAnalyzerRectangles
+    {
+        WAVE_ANALYZER_RECTANGLE_WAVEFORM, // 0
+        WAVE_ANALYZER_RECTANGLE_TIME_RULER_LEFT,
+        WAVE_ANALYZER_RECTANGLE_TIME_RULER_RIGHT,
+        WAVE_ANALYZER_RECTANGLE_SCROLLBAR_TOP,
+        WAVE_ANALYZER_RECTANGLE_SCROLLBAR_BOTTOM
+    }
+
+    public enum enumWaveAnalyzerViewModes
+    {
+        WAVE_ANALYZER_VIEW_MODE_WAVEFORM, // 0
+        WAVE_ANALYZER_VIEW_MODE_SPECTRAL
+    }
+
+    public enum enumWaveScrollbarType
+    {
+        WAVE_SCROLLBAR_TYPE_STANDARD, // 0
+        WAVE_SCROLLBAR_TYPE_WAVEFORM
+    }
+
+    public enum enumWaveScrollerAutoUpdate
+    {
+        WAVE_SCROLLER_AUTO_UPDATE_NONE, // 0
+        WAVE_SCROLLER_AUTO_UPDATE_SLOW,
+        WAVE_SCROLLER_AUTO_UPDATE_MEDIUM,
+        WAVE_SCROLLER_AUTO_UPDATE_FAST
+    }
+
+    public enum enumWaveSnapshotViewMode
+    {
+        WAVE_SNAPSHOT_VIEW_MODE_FULL_RES, // 0 - bitmap containing all the resolution
+        WAVE_SNAPSHOT_VIEW_MODE_DISPLAYED // bitmap containing only the displayed information
+    }
+
+    public enum enumWaveformChannels
+    {
+        WAVEFORM_CHANNEL_ALL, // 0
+        WAVEFORM_CHANNEL_LEFT,
+        WAVEFORM_CHANNEL_RIGHT
+    }
+
+    public enum enumWaveformLineDashStyles
+    {
+        LINE_DASH_STYLE_SOLID, // 0
+        LINE_DASH_STYLE_DASH,
+        LINE_DASH_STYLE_DOT,
+        LINE_DASH_STYLE_DASH_DOT,
+        LINE_DASH_STYLE_DASH_DOT_DOT
+    }
+
+    public enum enumWaveformLineModes
+    {
+        LINE_MODE_SOLID, // 0
+        LINE_MODE_DASH,
+        LINE_MODE_DOT,
+        LINE_MODE_DASH_DOT,
+        LINE_MODE_DASH_DOT_DOT
+    }
+
+    public enum enumWaveformRes
+    {
+        WAVEFORM_RES_LOW, // 0
+        WAVEFORM_RES_MIDDLE,
+        WAVEFORM_RES_HIGH
+    }
+
+    public enum enumWaveformSelectionMode
+    {
+        SELECTION_MODE_COLORS, // 0 - selection painted with the selection colors
+        SELECTION_MODE_TRANSP_GLASS // selection painted with the transparent glass
+    }
+
+    public enum enumWaveformStereoModes
+    {
+        STEREO_MODE_SEPARATED, // 0 - each channel drawn on its own
+        STEREO_MODE_MIXED // channels mixed into a single waveform
+    }
+
+    public enum enumWaveformTypes
+    {
+        WAVEFORM_TYPE_STEREO, // 0
+        WAVEFORM_TYPE_LEFT,
+        WAVEFORM_TYPE_RIGHT
+    }
+
+    public enum enumWmaEncodeModes
+    {
+        WMA_ENCODE_VBR_QUALITY, // 0
+        WMA_ENCODE_CBR,
+        WMA_ENCODE_PROFILE
+    }
+
+    public enum enumZipEncryptionTypes
+    {
+        ZIP_ENCRYPTION_NONE, // 0
+        ZIP_ENCRYPTION_TRAD_PKWARE,
+        ZIP_ENCRYPTION_AES_128,
+        ZIP_ENCRYPTION_AES_192,
+        ZIP_ENCRYPTION_AES_256
     }
 }

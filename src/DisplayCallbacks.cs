@@ -6,43 +6,6 @@ using System.Runtime.InteropServices;
 
 namespace AudioSoundRecorderApi
 {
-    public struct ADJ_LOGFONT
-    {
-        public Int32 lfHeight;
-        public Int32 lfWidth;
-        public Int32 lfEscapement;
-        public Int32 lfOrientation;
-        public Int32 lfWeight;
-        public byte lfItalic;
-        public byte lfUnderline;
-        public byte lfStrikeOut;
-        public byte lfCharSet;
-        public byte lfOutPrecision;
-        public byte lfClipPrecision;
-        public byte lfQuality;
-        public byte lfPitchAndFamily;
-    }
-
-    /// <summary>
-    /// Waveform analyzer Curve Designer display settings
-    /// </summary>
-    public struct CURVE_DESIGNER_SETTINGS
-    {
-        [MarshalAs(UnmanagedType.Bool)]
-        public bool bAppearance3d;
-        [MarshalAs(UnmanagedType.Bool)]
-        public bool bFadeIn; //Fade out or faide in
-        public System.Drawing.Color colorCurveLine;
-        public System.Drawing.Color colorBackground;
-        public System.Drawing.Color colorHandles;
-        public System.Drawing.Color colorHandlesBorder;
-        public System.Drawing.Color colorHandleLines;
-        public System.Drawing.Color colorBorder;
-        public Int16 nCurveLineWidth; //2 to 10
-        [MarshalAs(UnmanagedType.Bool)]
-        public bool bHandleLinesVisible;
-    }
-
     /// <summary>
     /// Callback to call for waveform analyzer X PositionChanged (value on X). Attention, this function is not called within the 
     /// main thread and so if you want to modify some window components you have here to call Invoke. 

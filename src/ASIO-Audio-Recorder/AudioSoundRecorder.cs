@@ -1,6 +1,0 @@
-using System.Runtime;
-
-namespace AudioSoundRecorderApi
-{
-    internal delegate void CallbackSetLastError(int nLastError);
-}
