@@ -405,99 +405,99 @@ namespace AudioSoundRecorderApi {
         }
 
         internal void SendRecordingParameters() {
-            JalteBex.RECORDING_DESC RecParams = new JalteBex.RECORDING_DESC();
+            JalteBex.RECORDING_DESC tRecParams = new JalteBex.RECORDING_DESC();
 
-            RecParams.nEncodeFormatForCdRipping = (short)EncodeFormats.m_nForCdRipping;
-            RecParams.nEncodeFormatForRecording = (short)EncodeFormats.m_nForRecording;
+            tRecParams.nEncodeFormatForCdRipping = (short)EncodeFormats.m_nForCdRipping;
+            tRecParams.nEncodeFormatForRecording = (short)EncodeFormats.m_nForRecording;
 
-            RecParams.nEncodeWmaMode = (short)EncodeFormats.WMA.m_nEncodeMode;
-            RecParams.nEncodeWmaVBRQuality = EncodeFormats.WMA.m_nQuality;
-            RecParams.nEncodeWmaCBR = EncodeFormats.WMA.m_nCBR;
+            tRecParams.nEncodeWmaMode = (short)EncodeFormats.WMA.m_nEncodeMode;
+            tRecParams.nEncodeWmaVBRQuality = EncodeFormats.WMA.m_nQuality;
+            tRecParams.nEncodeWmaCBR = EncodeFormats.WMA.m_nCBR;
 
-            RecParams.nEncodeOggMode = (short)EncodeFormats.OGG.m_nEncodeMode;
-            RecParams.fEncodeOggQuality = EncodeFormats.OGG.m_fQuality;
-            RecParams.nEncodeOggBitrate = EncodeFormats.OGG.m_nBitrate;
-            RecParams.nEncodeOggResampleFreq = EncodeFormats.OGG.m_nResampleFrequency;
-            if (true == EncodeFormats.OGG.m_bDownmix) RecParams.bEncodeOggDownmix = 1;
-            else RecParams.bEncodeOggDownmix = 0;
+            tRecParams.nEncodeOggMode = (short)EncodeFormats.OGG.m_nEncodeMode;
+            tRecParams.fEncodeOggQuality = EncodeFormats.OGG.m_fQuality;
+            tRecParams.nEncodeOggBitrate = EncodeFormats.OGG.m_nBitrate;
+            tRecParams.nEncodeOggResampleFreq = EncodeFormats.OGG.m_nResampleFrequency;
+            if (true == EncodeFormats.OGG.m_bDownmix) tRecParams.bEncodeOggDownmix = 1;
+            else tRecParams.bEncodeOggDownmix = 0;
 
-            RecParams.nEncodeMp3Mode = (short)EncodeFormats.MP3.m_nEncodeMode;
-            RecParams.nEncodeMp3Presets = (short)EncodeFormats.MP3.m_nPreset;
-            RecParams.nEncodeMp3ABR = EncodeFormats.MP3.m_nABR;
-            RecParams.nEncodeMp3CBR = EncodeFormats.MP3.m_nCBR;
+            tRecParams.nEncodeMp3Mode = (short)EncodeFormats.MP3.m_nEncodeMode;
+            tRecParams.nEncodeMp3Presets = (short)EncodeFormats.MP3.m_nPreset;
+            tRecParams.nEncodeMp3ABR = EncodeFormats.MP3.m_nABR;
+            tRecParams.nEncodeMp3CBR = EncodeFormats.MP3.m_nCBR;
 
-            if (true == EncodeFormats.MP3.m_bDownmix) RecParams.bEncodeMp3Downmix = 1;
-            else RecParams.bEncodeMp3Downmix = 0;
+            if (true == EncodeFormats.MP3.m_bDownmix) tRecParams.bEncodeMp3Downmix = 1;
+            else tRecParams.bEncodeMp3Downmix = 0;
 
-            if (true == m_bCddbAddTagOnCdRipping) RecParams.bCddbAddTagOnCdRipping = 1;
-            else RecParams.bCddbAddTagOnCdRipping = 0;
+            if (true == m_bCddbAddTagOnCdRipping) tRecParams.bCddbAddTagOnCdRipping = 1;
+            else tRecParams.bCddbAddTagOnCdRipping = 0;
 
-            RecParams.strEncodeOggCustomString = EncodeFormats.OGG.m_strCustomString;
-            RecParams.strEncodeMp3CustomString = EncodeFormats.MP3.m_strCustomString;
+            tRecParams.strEncodeOggCustomString = EncodeFormats.OGG.m_strCustomString;
+            tRecParams.strEncodeMp3CustomString = EncodeFormats.MP3.m_strCustomString;
 
-            RecParams.nEncodeWmaProfile = EncodeFormats.WMA.m_nProfile;
+            tRecParams.nEncodeWmaProfile = EncodeFormats.WMA.m_nProfile;
 
 
-            DJ.SetRecordingParameters(m_nRecorderIndex, RecParams);
+            DJ.SetRecordingParameters(m_nRecorderIndex, tRecParams);
 
-            JalteBex.RECORDING_AAC_DESC RecParams2 = new JalteBex.RECORDING_AAC_DESC();
+            JalteBex.RECORDING_AAC_DESC tRecParamsAac = new JalteBex.RECORDING_AAC_DESC();
 
-            RecParams2.nEncodeAacMode = (short)EncodeFormats.AAC.m_nEncodeMode;
-            RecParams2.fEncodeAacQuality = EncodeFormats.AAC.m_fQuality;
+            tRecParamsAac.nEncodeAacMode = (short)EncodeFormats.AAC.m_nEncodeMode;
+            tRecParamsAac.fEncodeAacQuality = EncodeFormats.AAC.m_fQuality;
 
-            if (true == EncodeFormats.AAC.m_bWrapInMP4) RecParams2.bEncodeAacWrapMp4 = 1;
-            else RecParams2.bEncodeAacWrapMp4 = 0;
+            if (true == EncodeFormats.AAC.m_bWrapInMP4) tRecParamsAac.bEncodeAacWrapMp4 = 1;
+            else tRecParamsAac.bEncodeAacWrapMp4 = 0;
 
-            RecParams2.strEncodeAacCustomString = EncodeFormats.AAC.m_strCustomString;
+            tRecParamsAac.strEncodeAacCustomString = EncodeFormats.AAC.m_strCustomString;
 
-            DJ.SetRecordingParametersAac(m_nRecorderIndex, RecParams2);
+            DJ.SetRecordingParametersAac(m_nRecorderIndex, tRecParamsAac);
 
-            JalteBex.RECORDING_MP2_DESC RecParams3 = new JalteBex.RECORDING_MP2_DESC();
+            JalteBex.RECORDING_MP2_DESC tRecParamsMp2 = new JalteBex.RECORDING_MP2_DESC();
 
-            RecParams3.nEncodeMp2Mode = (short)EncodeFormats.MP2.m_nEncodeMode;
-            RecParams3.nEncodeMp2CBR = EncodeFormats.MP2.m_nCBR;
+            tRecParamsMp2.nEncodeMp2Mode = (short)EncodeFormats.MP2.m_nEncodeMode;
+            tRecParamsMp2.nEncodeMp2CBR = EncodeFormats.MP2.m_nCBR;
 
-            if (true == EncodeFormats.MP2.m_bDownmix) RecParams3.bEncodeMp2Downmix = 1;
-            else RecParams3.bEncodeMp2Downmix = 0;
+            if (true == EncodeFormats.MP2.m_bDownmix) tRecParamsMp2.bEncodeMp2Downmix = 1;
+            else tRecParamsMp2.bEncodeMp2Downmix = 0;
 
-            RecParams3.strEncodeMp2CustomString = EncodeFormats.MP2.m_strCustomString;
+            tRecParamsMp2.strEncodeMp2CustomString = EncodeFormats.MP2.m_strCustomString;
 
-            DJ.SetRecordingParametersMp2(m_nRecorderIndex, RecParams3);
+            DJ.SetRecordingParametersMp2(m_nRecorderIndex, tRecParamsMp2);
 
-            JalteBex.RECORDING_OPUS_DESC RecParams4 = new JalteBex.RECORDING_OPUS_DESC();
+            JalteBex.RECORDING_OPUS_DESC tRecParamsOpus = new JalteBex.RECORDING_OPUS_DESC();
 
-            RecParams4.nEncodeOpusMode = (short)EncodeFormats.OPUS.m_nEncodeMode;
-            RecParams4.nEncodeOpusBitrate = EncodeFormats.OPUS.m_nBitrate;
-            RecParams4.nEncodeOpusDownmixMode = (short)EncodeFormats.OPUS.m_nDownmixMode;
-            RecParams4.strEncodeOpusCustomString = EncodeFormats.OPUS.m_strCustomString;
+            tRecParamsOpus.nEncodeOpusMode = (short)EncodeFormats.OPUS.m_nEncodeMode;
+            tRecParamsOpus.nEncodeOpusBitrate = EncodeFormats.OPUS.m_nBitrate;
+            tRecParamsOpus.nEncodeOpusDownmixMode = (short)EncodeFormats.OPUS.m_nDownmixMode;
+            tRecParamsOpus.strEncodeOpusCustomString = EncodeFormats.OPUS.m_strCustomString;
 
-            DJ.SetRecordingParametersOpus(m_nRecorderIndex, RecParams4);
+            DJ.SetRecordingParametersOpus(m_nRecorderIndex, tRecParamsOpus);
 
-            JalteBex.RECORDING_AACP_DESC RecParams5 = new JalteBex.RECORDING_AACP_DESC();
+            JalteBex.RECORDING_AACP_DESC tRecParamsAacPlus = new JalteBex.RECORDING_AACP_DESC();
 
-            RecParams5.nEncodeMode = (short)EncodeFormats.AACPlus.m_nEncodeMode;
-            RecParams5.nEncodeBitrate = EncodeFormats.AACPlus.m_nEncodeCBR;
-            RecParams5.strEncodeCustomString = EncodeFormats.AACPlus.m_strCustomString;
+            tRecParamsAacPlus.nEncodeMode = (short)EncodeFormats.AACPlus.m_nEncodeMode;
+            tRecParamsAacPlus.nEncodeBitrate = EncodeFormats.AACPlus.m_nEncodeCBR;
+            tRecParamsAacPlus.strEncodeCustomString = EncodeFormats.AACPlus.m_strCustomString;
 
-            DJ.SetRecordingParametersAacPlus(m_nRecorderIndex, RecParams5);
+            DJ.SetRecordingParametersAacPlus(m_nRecorderIndex, tRecParamsAacPlus);
 
-            JalteBex.ENCODING_MODES_DESC RecParams6 = new JalteBex.ENCODING_MODES_DESC();
+            JalteBex.ENCODING_MODES_DESC tEncodingModes = new JalteBex.ENCODING_MODES_DESC();
 
-            RecParams6.nWavMode = (short)EncodeFormats.WAV.m_nEncodeMode;
-            RecParams6.nW64Mode = (short)EncodeFormats.W64.m_nEncodeMode;
-            RecParams6.nAIFFMode = (short)EncodeFormats.AIFF.m_nEncodeMode;
-            RecParams6.nAUMode = (short)EncodeFormats.AU.m_nEncodeMode;
-            RecParams6.nPAFMode = (short)EncodeFormats.PAF.m_nEncodeMode;
-            RecParams6.nSVXMode = (short)EncodeFormats.SVX.m_nEncodeMode;
-            RecParams6.nNISTMode = (short)EncodeFormats.NIST.m_nEncodeMode;
-            RecParams6.nVOCMode = (short)EncodeFormats.VOC.m_nEncodeMode;
-            RecParams6.nIRCAMMode = (short)EncodeFormats.IRCAM.m_nEncodeMode;
-            RecParams6.nPVFMode = (short)EncodeFormats.PVF.m_nEncodeMode;
-            RecParams6.nCAFMode = (short)EncodeFormats.CAF.m_nEncodeMode;
-            RecParams6.nRAWMode = (short)EncodeFormats.RAW.m_nEncodeMode;
-            RecParams6.nFLACMode = (short)EncodeFormats.FLAC.m_nEncodeMode;
+            tEncodingModes.nWavMode = (short)EncodeFormats.WAV.m_nEncodeMode;
+            tEncodingModes.nW64Mode = (short)EncodeFormats.W64.m_nEncodeMode;
+            tEncodingModes.nAIFFMode = (short)EncodeFormats.AIFF.m_nEncodeMode;
+            tEncodingModes.nAUMode = (short)EncodeFormats.AU.m_nEncodeMode;
+            tEncodingModes.nPAFMode = (short)EncodeFormats.PAF.m_nEncodeMode;
+            tEncodingModes.nSVXMode = (short)EncodeFormats.SVX.m_nEncodeMode;
+            tEncodingModes.nNISTMode = (short)EncodeFormats.NIST.m_nEncodeMode;
+            tEncodingModes.nVOCMode = (short)EncodeFormats.VOC.m_nEncodeMode;
+            tEncodingModes.nIRCAMMode = (short)EncodeFormats.IRCAM.m_nEncodeMode;
+            tEncodingModes.nPVFMode = (short)EncodeFormats.PVF.m_nEncodeMode;
+            tEncodingModes.nCAFMode = (short)EncodeFormats.CAF.m_nEncodeMode;
+            tEncodingModes.nRAWMode = (short)EncodeFormats.RAW.m_nEncodeMode;
+            tEncodingModes.nFLACMode = (short)EncodeFormats.FLAC.m_nEncodeMode;
 
-            DJ.SetMiscEncodingModes((short)(m_nRecorderIndex + 1000), RecParams6);
+            DJ.SetMiscEncodingModes((short)(m_nRecorderIndex + 1000), tEncodingModes);
 
             short nBigEndian = 0;
             if (true == EncodeFormats.RAW.m_bUseBigEndian) nBigEndian = 1;
@@ -564,14 +564,14 @@ namespace AudioSoundRecorderApi {
         private CallbackSetLastError addrCallbackSetLastError = new CallbackSetLastError(SetLastErrorCallback);
 
         public void AboutBox() {
-            AboutBoxForm myForm = new AboutBoxForm();
-            myForm.ShowDialog();
+            AboutBoxForm formAbout = new AboutBoxForm();
+            formAbout.ShowDialog();
         }
 
         public enumErrorCodes InitRecordingSystem() {
             m_errorLast = enumErrorCodes.ERR_NOERROR;
 
-            Int16 nTemp;
+            Int16 nStreamIndex;
 
             if (true == m_bInitialized) {
                 m_errorLast = enumErrorCodes.ERR_ALREADY_INITIALIZED;
@@ -585,12 +585,12 @@ namespace AudioSoundRecorderApi {
             // initializes a recorder object
             DJ.WaveformAnalyzerEnableSettings2();
 
-            nTemp = DJ.AddRecorder(m_hCtrlHandle, -1);
-            if (nTemp < 0) {
-                m_errorLast = (enumErrorCodes)nTemp;
+            nStreamIndex = DJ.AddRecorder(m_hCtrlHandle, -1);
+            if (nStreamIndex < 0) {
+                m_errorLast = (enumErrorCodes)nStreamIndex;
                 return m_errorLast;
             }
-            m_nRecorderIndex = nTemp; // audio stream index for a recorder object
+            m_nRecorderIndex = nStreamIndex; // audio stream index for a recorder object
 
             // we don't want other threads in the engine
             DJ.RecorderDisableSecondaryThreads(m_nRecorderIndex, true);
@@ -638,13 +638,13 @@ namespace AudioSoundRecorderApi {
 
 
             // initializes an audio stream object acting as player
-            nTemp = DJ.AddPlayerForRecorder(m_hCtrlHandle, m_nRecorderIndex);
-            if (nTemp < 0) {
-                m_errorLast = (enumErrorCodes)nTemp;
+            nStreamIndex = DJ.AddPlayerForRecorder(m_hCtrlHandle, m_nRecorderIndex);
+            if (nStreamIndex < 0) {
+                m_errorLast = (enumErrorCodes)nStreamIndex;
                 DJ.RemoveRecorder(m_nRecorderIndex);
                 return m_errorLast;
             }
-            m_nPlayerIndex = nTemp; // audio stream index for a player object
+            m_nPlayerIndex = nStreamIndex; // audio stream index for a player object
 
             // links to the first standard audio stream
             DJ.LinkRecorderToPlayer(m_nRecorderIndex, m_nPlayerIndex);
@@ -2400,15 +2400,15 @@ namespace AudioSoundRecorderApi {
             g_strCommonDialogOpenFilename = dlg.SafeFileName;
 
             // extracts the other items
-            int nPosBK = g_strCommonDialogOpenFullPathname.LastIndexOf(Path.DirectorySeparatorChar);
-            int nPosPt = g_strCommonDialogOpenFullPathname.LastIndexOf(".");
+            int nPosLastSeparator = g_strCommonDialogOpenFullPathname.LastIndexOf(Path.DirectorySeparatorChar);
+            int nPosLastDot = g_strCommonDialogOpenFullPathname.LastIndexOf(".");
 
-            g_strCommonDialogOpenPath = g_strCommonDialogOpenFullPathname.Substring(0, nPosBK);
-            if (nPosPt > nPosBK) {
-                g_strCommonDialogOpenFilenameNoExt = g_strCommonDialogOpenFullPathname.Substring(nPosBK + 1, (nPosPt - 1 - nPosBK));
-                g_strCommonDialogOpenExt = g_strCommonDialogOpenFullPathname.Substring(nPosPt + 1);
+            g_strCommonDialogOpenPath = g_strCommonDialogOpenFullPathname.Substring(0, nPosLastSeparator);
+            if (nPosLastDot > nPosLastSeparator) {
+                g_strCommonDialogOpenFilenameNoExt = g_strCommonDialogOpenFullPathname.Substring(nPosLastSeparator + 1, (nPosLastDot - 1 - nPosLastSeparator));
+                g_strCommonDialogOpenExt = g_strCommonDialogOpenFullPathname.Substring(nPosLastDot + 1);
             } else {
-                g_strCommonDialogOpenFilenameNoExt = g_strCommonDialogOpenFullPathname.Substring(nPosBK + 1);
+                g_strCommonDialogOpenFilenameNoExt = g_strCommonDialogOpenFullPathname.Substring(nPosLastSeparator + 1);
                 g_strCommonDialogOpenExt = "";
             }
 
@@ -2468,16 +2468,16 @@ namespace AudioSoundRecorderApi {
             g_strCommonDialogSaveFilename = fileInfo.Name;
 
             // extracts the other items
-            int nPosBK = g_strCommonDialogSaveFullPathname.LastIndexOf(Path.DirectorySeparatorChar);
-            g_strCommonDialogSavePath = g_strCommonDialogSaveFullPathname.Substring(0, nPosBK);
+            int nPosLastSeparator = g_strCommonDialogSaveFullPathname.LastIndexOf(Path.DirectorySeparatorChar);
+            g_strCommonDialogSavePath = g_strCommonDialogSaveFullPathname.Substring(0, nPosLastSeparator);
 
-            int nPosPt = g_strCommonDialogSaveFullPathname.LastIndexOf(".");
-            if (nPosPt > nPosBK) {
-                g_strCommonDialogSaveFilenameNoExt = g_strCommonDialogSaveFullPathname.Substring(nPosBK + 1, (nPosPt - 1 - nPosBK));
-                g_strCommonDialogSaveExt = g_strCommonDialogSaveFullPathname.Substring(nPosPt + 1);
+            int nPosLastDot = g_strCommonDialogSaveFullPathname.LastIndexOf(".");
+            if (nPosLastDot > nPosLastSeparator) {
+                g_strCommonDialogSaveFilenameNoExt = g_strCommonDialogSaveFullPathname.Substring(nPosLastSeparator + 1, (nPosLastDot - 1 - nPosLastSeparator));
+                g_strCommonDialogSaveExt = g_strCommonDialogSaveFullPathname.Substring(nPosLastDot + 1);
             } else {
                 int nLen = g_strCommonDialogSaveFullPathname.Length;
-                g_strCommonDialogSaveFilenameNoExt = g_strCommonDialogSaveFullPathname.Substring(nPosBK + 1, (nLen - 1 - nPosBK));
+                g_strCommonDialogSaveFilenameNoExt = g_strCommonDialogSaveFullPathname.Substring(nPosLastSeparator + 1, (nLen - 1 - nPosLastSeparator));
                 g_strCommonDialogSaveExt = "";
             }
             nFilterIndex = dlg.FilterIndex;
