@@ -2382,7 +2382,7 @@ namespace AudioSoundRecorderApi {
             string strInitDir = strInitialDirectory;
             string strDialogFilter = strFilter;
 
-            if (strInitDir.Equals("")) strInitDir = g_strCommonDialogOpenPath;
+            if (strInitDir.Equals("")) strInitDir = m_strCommonDialogOpenPath;
 
             // removes the last | which is not necessary here
             int nPos = strDialogFilter.LastIndexOf("|");
@@ -2396,47 +2396,47 @@ namespace AudioSoundRecorderApi {
             if (res == DialogResult.Cancel)
                 return strRet;
 
-            g_strCommonDialogOpenFullPathname = dlg.FileName;
-            g_strCommonDialogOpenFilename = dlg.SafeFileName;
+            m_strCommonDialogOpenFullPathname = dlg.FileName;
+            m_strCommonDialogOpenFilename = dlg.SafeFileName;
 
             // extracts the other items
-            int nPosLastSeparator = g_strCommonDialogOpenFullPathname.LastIndexOf(Path.DirectorySeparatorChar);
-            int nPosLastDot = g_strCommonDialogOpenFullPathname.LastIndexOf(".");
+            int nPosLastSeparator = m_strCommonDialogOpenFullPathname.LastIndexOf(Path.DirectorySeparatorChar);
+            int nPosLastDot = m_strCommonDialogOpenFullPathname.LastIndexOf(".");
 
-            g_strCommonDialogOpenPath = g_strCommonDialogOpenFullPathname.Substring(0, nPosLastSeparator);
+            m_strCommonDialogOpenPath = m_strCommonDialogOpenFullPathname.Substring(0, nPosLastSeparator);
             if (nPosLastDot > nPosLastSeparator) {
-                g_strCommonDialogOpenFilenameNoExt = g_strCommonDialogOpenFullPathname.Substring(nPosLastSeparator + 1, (nPosLastDot - 1 - nPosLastSeparator));
-                g_strCommonDialogOpenExt = g_strCommonDialogOpenFullPathname.Substring(nPosLastDot + 1);
+                m_strCommonDialogOpenFilenameNoExt = m_strCommonDialogOpenFullPathname.Substring(nPosLastSeparator + 1, (nPosLastDot - 1 - nPosLastSeparator));
+                m_strCommonDialogOpenExt = m_strCommonDialogOpenFullPathname.Substring(nPosLastDot + 1);
             } else {
-                g_strCommonDialogOpenFilenameNoExt = g_strCommonDialogOpenFullPathname.Substring(nPosLastSeparator + 1);
-                g_strCommonDialogOpenExt = "";
+                m_strCommonDialogOpenFilenameNoExt = m_strCommonDialogOpenFullPathname.Substring(nPosLastSeparator + 1);
+                m_strCommonDialogOpenExt = "";
             }
 
             nFilterIndex = dlg.FilterIndex;
-            g_strCommonDialogOpenFilterIndex = nFilterIndex.ToString();
-            return g_strCommonDialogOpenFullPathname;
+            m_strCommonDialogOpenFilterIndex = nFilterIndex.ToString();
+            return m_strCommonDialogOpenFullPathname;
         }
 
         public string CommonDialogGetInfoFromLastOpen(enumCommonDialogInfo nInfo) {
             string strRet = "";
             switch (nInfo) {
                 case enumCommonDialogInfo.COMMON_DLG_FULLPATHNAME:
-                    strRet = g_strCommonDialogOpenFullPathname;
+                    strRet = m_strCommonDialogOpenFullPathname;
                     break;
                 case enumCommonDialogInfo.COMMON_DLG_PATH:
-                    strRet = g_strCommonDialogOpenPath;
+                    strRet = m_strCommonDialogOpenPath;
                     break;
                 case enumCommonDialogInfo.COMMON_DLG_FILENAME:
-                    strRet = g_strCommonDialogOpenFilename;
+                    strRet = m_strCommonDialogOpenFilename;
                     break;
                 case enumCommonDialogInfo.COMMON_DLG_FILENAME_NOEXT:
-                    strRet = g_strCommonDialogOpenFilenameNoExt;
+                    strRet = m_strCommonDialogOpenFilenameNoExt;
                     break;
                 case enumCommonDialogInfo.COMMON_DLG_EXT:
-                    strRet = g_strCommonDialogOpenExt;
+                    strRet = m_strCommonDialogOpenExt;
                     break;
                 case enumCommonDialogInfo.COMMON_DLG_FILTER_INDEX:
-                    strRet = g_strCommonDialogOpenFilterIndex;
+                    strRet = m_strCommonDialogOpenFilterIndex;
                     break;
 
             }
@@ -2449,7 +2449,7 @@ namespace AudioSoundRecorderApi {
             string strInitDir = strInitialDirectory;
             string strDialogFilter = strFilter;
 
-            if (strInitDir.Equals("")) strInitDir = g_strCommonDialogSavePath;
+            if (strInitDir.Equals("")) strInitDir = m_strCommonDialogSavePath;
 
             // removes the last | which is not necessary here
             int nPos = strDialogFilter.LastIndexOf("|");
@@ -2463,49 +2463,49 @@ namespace AudioSoundRecorderApi {
             if (res == DialogResult.Cancel)
                 return strRet;
 
-            g_strCommonDialogSaveFullPathname = dlg.FileName;
+            m_strCommonDialogSaveFullPathname = dlg.FileName;
             FileInfo fileInfo = new FileInfo(dlg.FileName);
-            g_strCommonDialogSaveFilename = fileInfo.Name;
+            m_strCommonDialogSaveFilename = fileInfo.Name;
 
             // extracts the other items
-            int nPosLastSeparator = g_strCommonDialogSaveFullPathname.LastIndexOf(Path.DirectorySeparatorChar);
-            g_strCommonDialogSavePath = g_strCommonDialogSaveFullPathname.Substring(0, nPosLastSeparator);
+            int nPosLastSeparator = m_strCommonDialogSaveFullPathname.LastIndexOf(Path.DirectorySeparatorChar);
+            m_strCommonDialogSavePath = m_strCommonDialogSaveFullPathname.Substring(0, nPosLastSeparator);
 
-            int nPosLastDot = g_strCommonDialogSaveFullPathname.LastIndexOf(".");
+            int nPosLastDot = m_strCommonDialogSaveFullPathname.LastIndexOf(".");
             if (nPosLastDot > nPosLastSeparator) {
-                g_strCommonDialogSaveFilenameNoExt = g_strCommonDialogSaveFullPathname.Substring(nPosLastSeparator + 1, (nPosLastDot - 1 - nPosLastSeparator));
-                g_strCommonDialogSaveExt = g_strCommonDialogSaveFullPathname.Substring(nPosLastDot + 1);
+                m_strCommonDialogSaveFilenameNoExt = m_strCommonDialogSaveFullPathname.Substring(nPosLastSeparator + 1, (nPosLastDot - 1 - nPosLastSeparator));
+                m_strCommonDialogSaveExt = m_strCommonDialogSaveFullPathname.Substring(nPosLastDot + 1);
             } else {
-                int nLen = g_strCommonDialogSaveFullPathname.Length;
-                g_strCommonDialogSaveFilenameNoExt = g_strCommonDialogSaveFullPathname.Substring(nPosLastSeparator + 1, (nLen - 1 - nPosLastSeparator));
-                g_strCommonDialogSaveExt = "";
+                int nLen = m_strCommonDialogSaveFullPathname.Length;
+                m_strCommonDialogSaveFilenameNoExt = m_strCommonDialogSaveFullPathname.Substring(nPosLastSeparator + 1, (nLen - 1 - nPosLastSeparator));
+                m_strCommonDialogSaveExt = "";
             }
             nFilterIndex = dlg.FilterIndex;
-            g_strCommonDialogSaveFilterIndex = nFilterIndex.ToString();
+            m_strCommonDialogSaveFilterIndex = nFilterIndex.ToString();
 
-            return g_strCommonDialogSaveFullPathname;
+            return m_strCommonDialogSaveFullPathname;
         }
 
         public string CommonDialogGetInfoFromLastSave(enumCommonDialogInfo nInfo) {
             string strRet = "";
             switch (nInfo) {
                 case enumCommonDialogInfo.COMMON_DLG_FULLPATHNAME:
-                    strRet = g_strCommonDialogSaveFullPathname;
+                    strRet = m_strCommonDialogSaveFullPathname;
                     break;
                 case enumCommonDialogInfo.COMMON_DLG_PATH:
-                    strRet = g_strCommonDialogSavePath;
+                    strRet = m_strCommonDialogSavePath;
                     break;
                 case enumCommonDialogInfo.COMMON_DLG_FILENAME:
-                    strRet = g_strCommonDialogSaveFilename;
+                    strRet = m_strCommonDialogSaveFilename;
                     break;
                 case enumCommonDialogInfo.COMMON_DLG_FILENAME_NOEXT:
-                    strRet = g_strCommonDialogSaveFilenameNoExt;
+                    strRet = m_strCommonDialogSaveFilenameNoExt;
                     break;
                 case enumCommonDialogInfo.COMMON_DLG_EXT:
-                    strRet = g_strCommonDialogSaveExt;
+                    strRet = m_strCommonDialogSaveExt;
                     break;
                 case enumCommonDialogInfo.COMMON_DLG_FILTER_INDEX:
-                    strRet = g_strCommonDialogSaveFilterIndex;
+                    strRet = m_strCommonDialogSaveFilterIndex;
                     break;
 
             }
@@ -2514,19 +2514,19 @@ namespace AudioSoundRecorderApi {
 
         #region private methods
 
-        private string g_strCommonDialogOpenFullPathname;
-        private string g_strCommonDialogOpenPath;
-        private string g_strCommonDialogOpenFilename;
-        private string g_strCommonDialogOpenFilenameNoExt;
-        private string g_strCommonDialogOpenExt;
-        private string g_strCommonDialogOpenFilterIndex;
+        private string m_strCommonDialogOpenFullPathname;
+        private string m_strCommonDialogOpenPath;
+        private string m_strCommonDialogOpenFilename;
+        private string m_strCommonDialogOpenFilenameNoExt;
+        private string m_strCommonDialogOpenExt;
+        private string m_strCommonDialogOpenFilterIndex;
 
-        private string g_strCommonDialogSaveFullPathname;
-        private string g_strCommonDialogSavePath;
-        private string g_strCommonDialogSaveFilename;
-        private string g_strCommonDialogSaveFilenameNoExt;
-        private string g_strCommonDialogSaveExt;
-        private string g_strCommonDialogSaveFilterIndex;
+        private string m_strCommonDialogSaveFullPathname;
+        private string m_strCommonDialogSavePath;
+        private string m_strCommonDialogSaveFilename;
+        private string m_strCommonDialogSaveFilenameNoExt;
+        private string m_strCommonDialogSaveExt;
+        private string m_strCommonDialogSaveFilterIndex;
 
         #endregion
 
