@@ -537,14 +537,12 @@ namespace AudioSoundRecorderApi {
             if (true == bForSave) {
                 if (!File.Exists(strPathname)) {
                     // to create the file
-                    FileStream pf = File.Create(strPathname);
-                    pf.Close();
+                    File.Create(strPathname).Close();
                 }
             }
             System.Text.StringBuilder sbShortPath = new System.Text.StringBuilder(255);
             GetShortPathName(strPathname, sbShortPath, sbShortPath.Capacity);
-            strPathname = sbShortPath.ToString();
-            return strPathname;
+            return sbShortPath.ToString();
         }
 
         internal enumErrorCodes GetSpectrumTable(short[] tableValues, int nTableLength) {
@@ -1133,7 +1131,7 @@ namespace AudioSoundRecorderApi {
             if (EncodeFormats.m_nResampleMode == enumResampleModes.RESAMPLE_MODE_NATIVE_FORMAT) m_errorLast = (enumErrorCodes)DJ.RecorderStartFromClipboard(m_nRecorderIndex, EncodeFormats.m_nResampleNativeFormat, strOutputPath);
             else m_errorLast = (enumErrorCodes)DJ.RecorderStartParamFromClipboard(m_nRecorderIndex, EncodeFormats.m_nResampleCustomFrequency, EncodeFormats.m_nResampleCustomChannels, -1, strOutputPath);
 
-            return (enumErrorCodes)m_errorLast;
+            return m_errorLast;
         }
 
         public enumErrorCodes StartFromURL(string strOutputPath, string strURL) {
@@ -1673,7 +1671,7 @@ namespace AudioSoundRecorderApi {
             if (EncodeFormats.m_nResampleMode == enumResampleModes.RESAMPLE_MODE_NATIVE_FORMAT) m_errorLast = (enumErrorCodes)DJ.RecorderStartFromClipboardW(m_nRecorderIndex, EncodeFormats.m_nResampleNativeFormat, strOutputPath);
             else m_errorLast = (enumErrorCodes)DJ.RecorderStartParamFromClipboardW(m_nRecorderIndex, EncodeFormats.m_nResampleCustomFrequency, EncodeFormats.m_nResampleCustomChannels, -1, strOutputPath);
 
-            return (enumErrorCodes)m_errorLast;
+            return m_errorLast;
         }
 
         public enumErrorCodes StartSplitFromWasapiCaptureDevice(int nCaptureDevice, string strOutputPathLeft, string strOutputPathRight) {
@@ -1688,7 +1686,7 @@ namespace AudioSoundRecorderApi {
             DJ.CloseSound(m_nPlayerIndex);
 
             // format is unknown because depends on the user device selection
-            m_errorLast = (enumErrorCodes)DJ.RecorderStartParamFromWasapiDevice(m_nRecorderIndex, (int)EncodeFormats.m_nResampleCustomFrequency, EncodeFormats.m_nResampleCustomChannels, -1, (Int16)enumWasapiDeviceTypes.WASAPI_TYPE_CAPTURE_DEVICE, (Int16)nCaptureDevice, strOutputPath);
+            m_errorLast = (enumErrorCodes)DJ.RecorderStartParamFromWasapiDevice(m_nRecorderIndex, EncodeFormats.m_nResampleCustomFrequency, EncodeFormats.m_nResampleCustomChannels, -1, (Int16)enumWasapiDeviceTypes.WASAPI_TYPE_CAPTURE_DEVICE, (Int16)nCaptureDevice, strOutputPath);
 
             return m_errorLast;
         }
@@ -1705,7 +1703,7 @@ namespace AudioSoundRecorderApi {
             DJ.CloseSound(m_nPlayerIndex);
 
             // format is unknown because depends on the user device selection
-            m_errorLast = (enumErrorCodes)DJ.RecorderStartParamFromWasapiDevice(m_nRecorderIndex, (int)EncodeFormats.m_nResampleCustomFrequency, EncodeFormats.m_nResampleCustomChannels, -1, (Int16)enumWasapiDeviceTypes.WASAPI_TYPE_CAPTURE_DEVICE_LOOPBACK, (Int16)nLoopbackDevice, strOutputPath);
+            m_errorLast = (enumErrorCodes)DJ.RecorderStartParamFromWasapiDevice(m_nRecorderIndex, EncodeFormats.m_nResampleCustomFrequency, EncodeFormats.m_nResampleCustomChannels, -1, (Int16)enumWasapiDeviceTypes.WASAPI_TYPE_CAPTURE_DEVICE_LOOPBACK, (Int16)nLoopbackDevice, strOutputPath);
 
             return m_errorLast;
         }
@@ -1715,7 +1713,7 @@ namespace AudioSoundRecorderApi {
         #region PositionMarker
 
         public enumErrorCodes PositionMarkerAdd(int nUniqueId, string strDescription) {
-            m_errorLast = (enumErrorCodes)(int)DJ.PositionMarkerAdd(m_nRecorderIndex, nUniqueId, strDescription);
+            m_errorLast = (enumErrorCodes)DJ.PositionMarkerAdd(m_nRecorderIndex, nUniqueId, strDescription);
             return m_errorLast;
         }
 
@@ -1807,7 +1805,7 @@ namespace AudioSoundRecorderApi {
             DJ.CloseSound(m_nPlayerIndex);
 
             m_errorLast = (enumErrorCodes)DJ.ExtractAudioFromVideoFileParamW((Int16)(m_nRecorderIndex + 1000),
-                                           (int)EncodeFormats.m_nResampleCustomFrequency,
+                                           EncodeFormats.m_nResampleCustomFrequency,
                                            EncodeFormats.m_nResampleCustomChannels, -1,
                                            strOutputPath, strInputPath);
 
@@ -1815,7 +1813,7 @@ namespace AudioSoundRecorderApi {
         }
 
         public enumErrorCodes ExtractAudioAbort() {
-            m_errorLast = (enumErrorCodes)(int)DJ.VideoAudioTrackExtractAbort((Int16)(m_nRecorderIndex + 1000));
+            m_errorLast = (enumErrorCodes)DJ.VideoAudioTrackExtractAbort((Int16)(m_nRecorderIndex + 1000));
             return m_errorLast;
         }
 
@@ -1855,7 +1853,7 @@ namespace AudioSoundRecorderApi {
             DJ.CloseSound(m_nPlayerIndex);
 
             // format is unknown because depends on the user device selection
-            m_errorLast = (enumErrorCodes)DJ.RecorderStartParamFromWasapiDevice(m_nRecorderIndex, (int)EncodeFormats.m_nResampleCustomFrequency, EncodeFormats.m_nResampleCustomChannels, -1, (Int16)enumWasapiDeviceTypes.WASAPI_TYPE_CAPTURE_DEVICE, (Int16)nCaptureDevice, strOutputPath);
+            m_errorLast = (enumErrorCodes)DJ.RecorderStartParamFromWasapiDevice(m_nRecorderIndex, EncodeFormats.m_nResampleCustomFrequency, EncodeFormats.m_nResampleCustomChannels, -1, (Int16)enumWasapiDeviceTypes.WASAPI_TYPE_CAPTURE_DEVICE, (Int16)nCaptureDevice, strOutputPath);
 
             return m_errorLast;
         }
@@ -1867,7 +1865,7 @@ namespace AudioSoundRecorderApi {
             DJ.CloseSound(m_nPlayerIndex);
 
             // format is unknown because depends on the user device selection
-            m_errorLast = (enumErrorCodes)DJ.RecorderStartParamFromWasapiDevice(m_nRecorderIndex, (int)EncodeFormats.m_nResampleCustomFrequency, EncodeFormats.m_nResampleCustomChannels, -1, (Int16)enumWasapiDeviceTypes.WASAPI_TYPE_CAPTURE_DEVICE_LOOPBACK, (Int16)nLoopbackDevice, strOutputPath);
+            m_errorLast = (enumErrorCodes)DJ.RecorderStartParamFromWasapiDevice(m_nRecorderIndex, EncodeFormats.m_nResampleCustomFrequency, EncodeFormats.m_nResampleCustomChannels, -1, (Int16)enumWasapiDeviceTypes.WASAPI_TYPE_CAPTURE_DEVICE_LOOPBACK, (Int16)nLoopbackDevice, strOutputPath);
 
             return m_errorLast;
         }
@@ -2378,7 +2376,6 @@ namespace AudioSoundRecorderApi {
 
         public string CommonDialogShowOpen(string strDialogTitle, string strInitialDirectory, string strFilter, ref Int32 nFilterIndex) {
             string strRet = "";
-            string strTitle = strDialogTitle;
             string strInitDir = strInitialDirectory;
             string strDialogFilter = strFilter;
 
@@ -2389,7 +2386,7 @@ namespace AudioSoundRecorderApi {
             if (nPos >= 0 && nPos == strDialogFilter.Length - 1) strDialogFilter = strDialogFilter.Substring(0, (strDialogFilter.Length - 1));
 
             OpenFileDialog dlg = new OpenFileDialog();
-            dlg.Title = strTitle;
+            dlg.Title = strDialogTitle;
             dlg.Filter = strDialogFilter;
             dlg.InitialDirectory = strInitDir;
             DialogResult res = dlg.ShowDialog();
@@ -2445,7 +2442,6 @@ namespace AudioSoundRecorderApi {
 
         public string CommonDialogShowSave(string strDialogTitle, string strInitialDirectory, string strFilter, ref Int32 nFilterIndex) {
             string strRet = "";
-            string strTitle = strDialogTitle;
             string strInitDir = strInitialDirectory;
             string strDialogFilter = strFilter;
 
@@ -2456,7 +2452,7 @@ namespace AudioSoundRecorderApi {
             if (nPos >= 0 && nPos == strDialogFilter.Length - 1) strDialogFilter = strDialogFilter.Substring(0, (strDialogFilter.Length - 1));
 
             SaveFileDialog dlg = new SaveFileDialog();
-            dlg.Title = strTitle;
+            dlg.Title = strDialogTitle;
             dlg.Filter = strDialogFilter;
             dlg.InitialDirectory = strInitDir;
             DialogResult res = dlg.ShowDialog();
@@ -2534,7 +2530,7 @@ namespace AudioSoundRecorderApi {
             float fFrequency1, float fFrequency2, float fGain, float fTransitionTime) {
 
             m_errorLast = (enumErrorCodes)DJ.FilterApplyRecorder(m_nRecorderIndex, (Int16)nFilterName, (Int16)nFilterType, 
-                fFrequency1, fFrequency2, (float)fGain/100.0F, fTransitionTime);
+                fFrequency1, fFrequency2, fGain/100.0F, fTransitionTime);
 
             return m_errorLast;
         }
@@ -2546,7 +2542,7 @@ namespace AudioSoundRecorderApi {
 
         public enumErrorCodes FilterParametersSet(float fFrequency1, float fFrequency2, float fGain, float fTransitionTime) {
             m_errorLast = (enumErrorCodes)DJ.FilterSetParametersRecorder(m_nRecorderIndex, 
-                fFrequency1, fFrequency2, (float)fGain/100.0F, fTransitionTime);
+                fFrequency1, fFrequency2, fGain/100.0F, fTransitionTime);
 
             return m_errorLast;
         }
@@ -2587,7 +2583,7 @@ namespace AudioSoundRecorderApi {
 
             // NB: specific zip functions work with every audio format
 
-            m_errorLast = (enumErrorCodes)DJ.RecorderStartParamFromZipW(m_nRecorderIndex, (int)EncodeFormats.m_nResampleCustomFrequency, EncodeFormats.m_nResampleCustomChannels, -1, strOutputPath, strZipPathname, strPassword, strEntryName);
+            m_errorLast = (enumErrorCodes)DJ.RecorderStartParamFromZipW(m_nRecorderIndex, EncodeFormats.m_nResampleCustomFrequency, EncodeFormats.m_nResampleCustomChannels, -1, strOutputPath, strZipPathname, strPassword, strEntryName);
 
             return m_errorLast;
         }
@@ -2606,7 +2602,7 @@ namespace AudioSoundRecorderApi {
 
             // NB: specific zip functions work with every audio format
 
-            m_errorLast = (enumErrorCodes)DJ.RecorderStartParamFromZipW(m_nRecorderIndex, (int)EncodeFormats.m_nResampleCustomFrequency, EncodeFormats.m_nResampleCustomChannels, -1, strOutputPath, strZipPathname, strPassword, strEntryName);
+            m_errorLast = (enumErrorCodes)DJ.RecorderStartParamFromZipW(m_nRecorderIndex, EncodeFormats.m_nResampleCustomFrequency, EncodeFormats.m_nResampleCustomChannels, -1, strOutputPath, strZipPathname, strPassword, strEntryName);
 
             return m_errorLast;
         }
@@ -2661,7 +2657,7 @@ namespace AudioSoundRecorderApi {
         }
 
         public enumErrorCodes EqualizerBandCountGet(ref Int32 nCount) {
-            Int16 nRetCode = (Int16)DJ.RecorderEqualizerBandGetCount(m_nRecorderIndex);
+            Int16 nRetCode = DJ.RecorderEqualizerBandGetCount(m_nRecorderIndex);
             if (0 <= nRetCode) {
                 nCount = nRetCode;
                 m_errorLast = enumErrorCodes.ERR_NOERROR;
