@@ -55,7 +55,7 @@ namespace AudioSoundRecorderApi
         /// </returns>
         public enumErrorCodes Create(IntPtr hWndParent, int nLeft, int nTop, int nWidth, int nHeight, System.Drawing.Color colorParentBackColor)
         {
-            int colorr = m_recorder.ColorToInt(colorParentBackColor);
+            int nColorParentBack = m_recorder.ColorToInt(colorParentBackColor);
 
             m_recorder.m_errorLast =
             (enumErrorCodes)m_recorder.DJ.WaveformAnalyzerCreateDotNet(
@@ -65,7 +65,7 @@ namespace AudioSoundRecorderApi
                                                         nTop,
                                                         nWidth,
                                                         nHeight,
-                                                        colorr);
+                                                        nColorParentBack);
 
             return m_recorder.m_errorLast;
         } // Create
@@ -579,7 +579,7 @@ namespace AudioSoundRecorderApi
                                                    enumGraphicFormats nFormat, int nFormatParameter)
         {
             strPathname = m_recorder.CheckUnicodePathname(strPathname, true);
-            enumErrorCodes n = (enumErrorCodes)m_recorder.DJ.CreateSoundWaveformOnSizedBitmap2(
+            enumErrorCodes nResult = (enumErrorCodes)m_recorder.DJ.CreateSoundWaveformOnSizedBitmap2(
                                                             (short)(m_recorder.m_nRecorderIndex + 1000),
                                                             nStartPos,
                                                             nEndPos,
@@ -590,10 +590,10 @@ namespace AudioSoundRecorderApi
                                                             (short)nFormat,
                                                             nFormatParameter);
 
-            if (n == enumErrorCodes.ERR_NOERROR)
+            if (nResult == enumErrorCodes.ERR_NOERROR)
                 m_recorder.m_errorLast = enumErrorCodes.ERR_NOERROR;
             else
-                m_recorder.m_errorLast = (enumErrorCodes)n;
+                m_recorder.m_errorLast = (enumErrorCodes)nResult;
 
             return m_recorder.m_errorLast;
         } // BitmapViewSaveToFile
@@ -730,18 +730,18 @@ namespace AudioSoundRecorderApi
         /// <returns></returns>
         public int BitmapViewGetWidth(int nStartPos, int nEndPos)
         {
-            int r = m_recorder.DJ.GetSoundWaveformPeaksNumForRange(
+            int nResult = m_recorder.DJ.GetSoundWaveformPeaksNumForRange(
                                                     (short)(m_recorder.m_nRecorderIndex + 1000),
                                                     nStartPos,
                                                     nEndPos);
 
-            if (r >= 0)
+            if (nResult >= 0)
             {
                 m_recorder.m_errorLast = enumErrorCodes.ERR_NOERROR;
-                return r;
+                return nResult;
             }
 
-            m_recorder.m_errorLast = (enumErrorCodes)r;
+            m_recorder.m_errorLast = (enumErrorCodes)nResult;
             return (int)m_recorder.m_errorLast;
         } // BitmapViewGetWidth
 
@@ -758,32 +758,32 @@ namespace AudioSoundRecorderApi
         public short GraphicItemVerticalLineAdd(string strFriendlyName, string strDescription, int nPositionInMs, WANALYZER_VERTICAL_LINE settings)
         {
             // Vertical Line Settings 
-            JalteBex.WANALYZER_VERTICAL_LINE_DLL i;
+            JalteBex.WANALYZER_VERTICAL_LINE_DLL settingsDll;
 
             // Initializes members
-            i = new JalteBex.WANALYZER_VERTICAL_LINE_DLL();
+            settingsDll = new JalteBex.WANALYZER_VERTICAL_LINE_DLL();
 
             m_recorder.m_errorLast = enumErrorCodes.ERR_NOERROR;
 
             // Fills the settings structure with the properties
-            i.color = m_recorder.ColorToInt(settings.color);
-            i.nDashStyle = (int)(settings.nDashStyle);
-            i.nWidth = settings.nWidth;
-            i.nTranspFactor = settings.nTranspFactor;
-            i.nHighCap = (int)(settings.nHighCap);
-            i.nLowCap = (int)(settings.nLowCap);
-            i.nDashCap = (int)(settings.nDashCap);
+            settingsDll.color = m_recorder.ColorToInt(settings.color);
+            settingsDll.nDashStyle = (int)(settings.nDashStyle);
+            settingsDll.nWidth = settings.nWidth;
+            settingsDll.nTranspFactor = settings.nTranspFactor;
+            settingsDll.nHighCap = (int)(settings.nHighCap);
+            settingsDll.nLowCap = (int)(settings.nLowCap);
+            settingsDll.nDashCap = (int)(settings.nDashCap);
 
-            short r = m_recorder.DJ.WaveformAnalyzerGraphicItemVerticalLineAddEx(
+            short nUniqueID = m_recorder.DJ.WaveformAnalyzerGraphicItemVerticalLineAddEx(
                                                     (short)(m_recorder.m_nRecorderIndex + 1000),
                                                     strFriendlyName,
                                                     strDescription,
                                                     nPositionInMs,
-                                                    ref i);
-            if (r == 0)
+                                                    ref settingsDll);
+            if (nUniqueID == 0)
                 m_recorder.m_errorLast = (enumErrorCodes)m_recorder.DJ.GetLastError();
 
-            return r;
+            return nUniqueID;
         } // GraphicItemVerticalLineAdd
 
         /// <summary>
@@ -799,16 +799,16 @@ namespace AudioSoundRecorderApi
         [EditorBrowsable(EditorBrowsableState.Never)]
         public short GraphicItemVerticalLineAdd(string strFriendlyName, string strDescription, int nPositionInMs, ref JalteBex.WANALYZER_VERTICAL_LINE_DLL settings)
         {
-            short r = m_recorder.DJ.WaveformAnalyzerGraphicItemVerticalLineAddEx(
+            short nUniqueID = m_recorder.DJ.WaveformAnalyzerGraphicItemVerticalLineAddEx(
                                                     (short)(m_recorder.m_nRecorderIndex + 1000),
                                                     strFriendlyName,
                                                     strDescription,
                                                     nPositionInMs,
                                                     ref settings);
-            if (r == 0)
+            if (nUniqueID == 0)
                 m_recorder.m_errorLast = (enumErrorCodes)m_recorder.DJ.GetLastError();
 
-            return r;
+            return nUniqueID;
         } // GraphicItemVerticalLineAdd
 
         /// <summary>
@@ -820,25 +820,25 @@ namespace AudioSoundRecorderApi
         public enumErrorCodes GraphicItemVerticalLineParamsSet(short nUniqueID, WANALYZER_VERTICAL_LINE settings)
         {
             // Settings
-            JalteBex.WANALYZER_VERTICAL_LINE_DLL i;
+            JalteBex.WANALYZER_VERTICAL_LINE_DLL settingsDll;
 
             // Initializes members
-            i = new JalteBex.WANALYZER_VERTICAL_LINE_DLL();
+            settingsDll = new JalteBex.WANALYZER_VERTICAL_LINE_DLL();
 
             // Fills the settings structure with the properties
-            i.color = m_recorder.ColorToInt(settings.color);
-            i.nDashStyle = (int)(settings.nDashStyle);
-            i.nWidth = settings.nWidth;
-            i.nTranspFactor = settings.nTranspFactor;
-            i.nHighCap = (int)(settings.nHighCap);
-            i.nLowCap = (int)(settings.nLowCap);
-            i.nDashCap = (int)(settings.nDashCap);
+            settingsDll.color = m_recorder.ColorToInt(settings.color);
+            settingsDll.nDashStyle = (int)(settings.nDashStyle);
+            settingsDll.nWidth = settings.nWidth;
+            settingsDll.nTranspFactor = settings.nTranspFactor;
+            settingsDll.nHighCap = (int)(settings.nHighCap);
+            settingsDll.nLowCap = (int)(settings.nLowCap);
+            settingsDll.nDashCap = (int)(settings.nDashCap);
 
             m_recorder.m_errorLast =
             (enumErrorCodes)m_recorder.DJ.WaveformAnalyzerGraphicItemVerticalLineSetParamsEx(
                                                     (short)(m_recorder.m_nRecorderIndex + 1000),
                                                     nUniqueID,
-                                                    ref i);
+                                                    ref settingsDll);
 
             return m_recorder.m_errorLast;
         } // GraphicItemVerticalLineParamsSet
@@ -870,29 +870,29 @@ namespace AudioSoundRecorderApi
         public enumErrorCodes GraphicItemVerticalLineParamsGet(short nUniqueID, ref WANALYZER_VERTICAL_LINE settings)
         {
             // Settings
-            JalteBex.WANALYZER_VERTICAL_LINE_DLL i;
+            JalteBex.WANALYZER_VERTICAL_LINE_DLL settingsDll;
 
             // Initializes members
-            i = new JalteBex.WANALYZER_VERTICAL_LINE_DLL();
+            settingsDll = new JalteBex.WANALYZER_VERTICAL_LINE_DLL();
 
             m_recorder.m_errorLast =
             (enumErrorCodes)m_recorder.DJ.WaveformAnalyzerGraphicItemVerticalLineGetParamsEx(
                                                     (short)(m_recorder.m_nRecorderIndex + 1000),
                                                     nUniqueID,
-                                                    ref i);
+                                                    ref settingsDll);
 
             // Checks if an ERROR occurred
             if (m_recorder.m_errorLast != enumErrorCodes.ERR_NOERROR)
                 return m_recorder.m_errorLast;
 
             // Get the struct back from the DLL
-            m_recorder.IntToColor(i.color, ref settings.color);
-            settings.nDashStyle = (enumWaveformLineDashStyles)(i.nDashStyle);
-            settings.nWidth = i.nWidth;
-            settings.nTranspFactor = i.nTranspFactor;
-            settings.nHighCap = (enumLineCaps)(i.nHighCap);
-            settings.nLowCap = (enumLineCaps)(i.nLowCap);
-            settings.nDashCap = (enumLineDashCaps)(i.nDashCap);
+            m_recorder.IntToColor(settingsDll.color, ref settings.color);
+            settings.nDashStyle = (enumWaveformLineDashStyles)(settingsDll.nDashStyle);
+            settings.nWidth = settingsDll.nWidth;
+            settings.nTranspFactor = settingsDll.nTranspFactor;
+            settings.nHighCap = (enumLineCaps)(settingsDll.nHighCap);
+            settings.nLowCap = (enumLineCaps)(settingsDll.nLowCap);
+            settings.nDashCap = (enumLineDashCaps)(settingsDll.nDashCap);
 
             return m_recorder.m_errorLast;
         } // GraphicItemVerticalLineParamsGet
@@ -930,35 +930,35 @@ namespace AudioSoundRecorderApi
             int nStartPosInMs, int nEndPosInMs, WANALYZER_HORIZONTAL_LINE settings)
         {
             // Horizontal Line Settings 
-            JalteBex.WANALYZER_HORIZONTAL_LINE_DLL i;
+            JalteBex.WANALYZER_HORIZONTAL_LINE_DLL settingsDll;
 
             // Initializes members
-            i = new JalteBex.WANALYZER_HORIZONTAL_LINE_DLL();
+            settingsDll = new JalteBex.WANALYZER_HORIZONTAL_LINE_DLL();
 
             m_recorder.m_errorLast = enumErrorCodes.ERR_NOERROR;
 
             // Fills the settings structure with the properties
-            i.color = m_recorder.ColorToInt(settings.color);
-            i.nChannel = (int)(settings.nChannel);
-            i.nDashStyle = (int)(settings.nDashStyle);
-            i.nHeightInPix = settings.nHeightInPix;
-            i.nTranspFactor = settings.nTranspFactor;
-            i.nVertPosInPerc = settings.nVertPosInPerc;
-            i.nLeftCap = (int)(settings.nLeftCap);
-            i.nRightCap = (int)(settings.nRightCap);
-            i.nDashCap = (int)(settings.nDashCap);
+            settingsDll.color = m_recorder.ColorToInt(settings.color);
+            settingsDll.nChannel = (int)(settings.nChannel);
+            settingsDll.nDashStyle = (int)(settings.nDashStyle);
+            settingsDll.nHeightInPix = settings.nHeightInPix;
+            settingsDll.nTranspFactor = settings.nTranspFactor;
+            settingsDll.nVertPosInPerc = settings.nVertPosInPerc;
+            settingsDll.nLeftCap = (int)(settings.nLeftCap);
+            settingsDll.nRightCap = (int)(settings.nRightCap);
+            settingsDll.nDashCap = (int)(settings.nDashCap);
 
-            short r = m_recorder.DJ.WaveformAnalyzerGraphicItemHorizontalLineAddEx(
+            short nUniqueID = m_recorder.DJ.WaveformAnalyzerGraphicItemHorizontalLineAddEx(
                                                     (short)(m_recorder.m_nRecorderIndex + 1000),
                                                     strFriendlyName,
                                                     strDescription,
                                                     nStartPosInMs,
                                                     nEndPosInMs,
-                                                    ref i);
-            if (r == 0)
+                                                    ref settingsDll);
+            if (nUniqueID == 0)
                 m_recorder.m_errorLast = (enumErrorCodes)m_recorder.DJ.GetLastError();
 
-            return r;
+            return nUniqueID;
         } // GraphicItemHorizontalLineAdd
 
         /// <summary>
@@ -976,17 +976,17 @@ namespace AudioSoundRecorderApi
         public short GraphicItemHorizontalLineAdd(string strFriendlyName, string strDescription,
             int nStartPosInMs, int nEndPosInMs, ref JalteBex.WANALYZER_HORIZONTAL_LINE_DLL settings)
         {
-            short r = m_recorder.DJ.WaveformAnalyzerGraphicItemHorizontalLineAddEx(
+            short nUniqueID = m_recorder.DJ.WaveformAnalyzerGraphicItemHorizontalLineAddEx(
                                                     (short)(m_recorder.m_nRecorderIndex + 1000),
                                                     strFriendlyName,
                                                     strDescription,
                                                     nStartPosInMs,
                                                     nEndPosInMs,
                                                     ref settings);
-            if (r == 0)
+            if (nUniqueID == 0)
                 m_recorder.m_errorLast = (enumErrorCodes)m_recorder.DJ.GetLastError();
 
-            return r;
+            return nUniqueID;
         } // GraphicItemHorizontalLineAdd
 
         /// <summary>
@@ -998,27 +998,27 @@ namespace AudioSoundRecorderApi
         public enumErrorCodes GraphicItemHorizontalLineParamsSet(short nUniqueID, WANALYZER_HORIZONTAL_LINE settings)
         {
             // Settings
-            JalteBex.WANALYZER_HORIZONTAL_LINE_DLL i;
+            JalteBex.WANALYZER_HORIZONTAL_LINE_DLL settingsDll;
 
             // Initializes members
-            i = new JalteBex.WANALYZER_HORIZONTAL_LINE_DLL();
+            settingsDll = new JalteBex.WANALYZER_HORIZONTAL_LINE_DLL();
 
             // Fills the settings structure with the properties
-            i.color = m_recorder.ColorToInt(settings.color);
-            i.nChannel = (int)(settings.nChannel);
-            i.nDashStyle = (int)(settings.nDashStyle);
-            i.nHeightInPix = settings.nHeightInPix;
-            i.nTranspFactor = settings.nTranspFactor;
-            i.nVertPosInPerc = settings.nVertPosInPerc;
-            i.nLeftCap = (int)(settings.nLeftCap);
-            i.nRightCap = (int)(settings.nRightCap);
-            i.nDashCap = (int)(settings.nDashCap);
+            settingsDll.color = m_recorder.ColorToInt(settings.color);
+            settingsDll.nChannel = (int)(settings.nChannel);
+            settingsDll.nDashStyle = (int)(settings.nDashStyle);
+            settingsDll.nHeightInPix = settings.nHeightInPix;
+            settingsDll.nTranspFactor = settings.nTranspFactor;
+            settingsDll.nVertPosInPerc = settings.nVertPosInPerc;
+            settingsDll.nLeftCap = (int)(settings.nLeftCap);
+            settingsDll.nRightCap = (int)(settings.nRightCap);
+            settingsDll.nDashCap = (int)(settings.nDashCap);
 
             m_recorder.m_errorLast =
             (enumErrorCodes)m_recorder.DJ.WaveformAnalyzerGraphicItemHorizontalLineSetParamsEx(
                                                     (short)(m_recorder.m_nRecorderIndex + 1000),
                                                     nUniqueID,
-                                                    ref i);
+                                                    ref settingsDll);
             return m_recorder.m_errorLast;
         } // GraphicItemHorizontalLineParamsSet
 
@@ -1048,31 +1048,31 @@ namespace AudioSoundRecorderApi
         public enumErrorCodes GraphicItemHorizontalLineParamsGet(short nUniqueID, ref WANALYZER_HORIZONTAL_LINE settings)
         {
             // Settings
-            JalteBex.WANALYZER_HORIZONTAL_LINE_DLL i;
+            JalteBex.WANALYZER_HORIZONTAL_LINE_DLL settingsDll;
 
             // Initializes members
-            i = new JalteBex.WANALYZER_HORIZONTAL_LINE_DLL();
+            settingsDll = new JalteBex.WANALYZER_HORIZONTAL_LINE_DLL();
 
             m_recorder.m_errorLast =
             (enumErrorCodes)m_recorder.DJ.WaveformAnalyzerGraphicItemHorizontalLineGetParamsEx(
                                                     (short)(m_recorder.m_nRecorderIndex + 1000),
                                                     nUniqueID,
-                                                    ref i);
+                                                    ref settingsDll);
 
             // Checks if an ERROR occurred
             if (m_recorder.m_errorLast != enumErrorCodes.ERR_NOERROR)
                 return m_recorder.m_errorLast;
 
             // Get the struct back from the DLL
-            m_recorder.IntToColor(i.color, ref settings.color);
-            settings.nChannel = (enumHorizontalLineChannel)(i.nChannel);
-            settings.nDashStyle = (enumWaveformLineDashStyles)(i.nDashStyle);
-            settings.nHeightInPix = i.nHeightInPix;
-            settings.nTranspFactor = i.nTranspFactor;
-            settings.nVertPosInPerc = i.nVertPosInPerc;
-            settings.nLeftCap = (enumLineCaps)(i.nLeftCap);
-            settings.nRightCap = (enumLineCaps)(i.nRightCap);
-            settings.nDashCap = (enumLineDashCaps)(i.nDashCap);
+            m_recorder.IntToColor(settingsDll.color, ref settings.color);
+            settings.nChannel = (enumHorizontalLineChannel)(settingsDll.nChannel);
+            settings.nDashStyle = (enumWaveformLineDashStyles)(settingsDll.nDashStyle);
+            settings.nHeightInPix = settingsDll.nHeightInPix;
+            settings.nTranspFactor = settingsDll.nTranspFactor;
+            settings.nVertPosInPerc = settingsDll.nVertPosInPerc;
+            settings.nLeftCap = (enumLineCaps)(settingsDll.nLeftCap);
+            settings.nRightCap = (enumLineCaps)(settingsDll.nRightCap);
+            settings.nDashCap = (enumLineDashCaps)(settingsDll.nDashCap);
 
             return m_recorder.m_errorLast;
         } // GraphicItemHorizontalLineParamsGet
@@ -1110,29 +1110,29 @@ namespace AudioSoundRecorderApi
             int nStartPosInMs, int nEndPosInMs, WANALYZER_WAVE_RANGE settings)
         {
             // Wave Range Settings 
-            JalteBex.WANALYZER_WAVE_RANGE_DLL i;
+            JalteBex.WANALYZER_WAVE_RANGE_DLL settingsDll;
 
             // Initializes members
-            i = new JalteBex.WANALYZER_WAVE_RANGE_DLL();
+            settingsDll = new JalteBex.WANALYZER_WAVE_RANGE_DLL();
 
             m_recorder.m_errorLast = enumErrorCodes.ERR_NOERROR;
 
             // Fills the settings structure with the properties
-            i.colorBack = m_recorder.ColorToInt(settings.colorBack);
-            i.colorWaveLinePeak = m_recorder.ColorToInt(settings.colorWaveLinePeak);
-            i.colorWaveLineCenter = m_recorder.ColorToInt(settings.colorWaveLineCenter);
+            settingsDll.colorBack = m_recorder.ColorToInt(settings.colorBack);
+            settingsDll.colorWaveLinePeak = m_recorder.ColorToInt(settings.colorWaveLinePeak);
+            settingsDll.colorWaveLineCenter = m_recorder.ColorToInt(settings.colorWaveLineCenter);
 
-            short r = m_recorder.DJ.WaveformAnalyzerGraphicItemWaveRangeAddEx(
+            short nUniqueID = m_recorder.DJ.WaveformAnalyzerGraphicItemWaveRangeAddEx(
                                                     (short)(m_recorder.m_nRecorderIndex + 1000),
                                                     strFriendlyName,
                                                     strDescription,
                                                     nStartPosInMs,
                                                     nEndPosInMs,
-                                                    ref i);
-            if (r == 0)
+                                                    ref settingsDll);
+            if (nUniqueID == 0)
                 m_recorder.m_errorLast = (enumErrorCodes)m_recorder.DJ.GetLastError();
 
-            return r;
+            return nUniqueID;
         } // GraphicItemWaveRangeAdd
 
         /// <summary>
@@ -1150,17 +1150,17 @@ namespace AudioSoundRecorderApi
         public short GraphicItemWaveRangeAdd(string strFriendlyName, string strDescription,
             int nStartPosInMs, int nEndPosInMs, ref JalteBex.WANALYZER_WAVE_RANGE_DLL settings)
         {
-            short r = m_recorder.DJ.WaveformAnalyzerGraphicItemWaveRangeAddEx(
+            short nUniqueID = m_recorder.DJ.WaveformAnalyzerGraphicItemWaveRangeAddEx(
                                                     (short)(m_recorder.m_nRecorderIndex + 1000),
                                                     strFriendlyName,
                                                     strDescription,
                                                     nStartPosInMs,
                                                     nEndPosInMs,
                                                     ref settings);
-            if (r == 0)
+            if (nUniqueID == 0)
                 m_recorder.m_errorLast = (enumErrorCodes)m_recorder.DJ.GetLastError();
 
-            return r;
+            return nUniqueID;
         } // GraphicItemWaveRangeAdd
 
         /// <summary>
@@ -1172,21 +1172,21 @@ namespace AudioSoundRecorderApi
         public enumErrorCodes GraphicItemWaveRangeParamsSet(short nUniqueID, WANALYZER_WAVE_RANGE settings)
         {
             // Settings
-            JalteBex.WANALYZER_WAVE_RANGE_DLL i;
+            JalteBex.WANALYZER_WAVE_RANGE_DLL settingsDll;
 
             // Initializes members
-            i = new JalteBex.WANALYZER_WAVE_RANGE_DLL();
+            settingsDll = new JalteBex.WANALYZER_WAVE_RANGE_DLL();
 
             // Fills the settings structure with the properties
-            i.colorBack = m_recorder.ColorToInt(settings.colorBack);
-            i.colorWaveLinePeak = m_recorder.ColorToInt(settings.colorWaveLinePeak);
-            i.colorWaveLineCenter = m_recorder.ColorToInt(settings.colorWaveLineCenter);
+            settingsDll.colorBack = m_recorder.ColorToInt(settings.colorBack);
+            settingsDll.colorWaveLinePeak = m_recorder.ColorToInt(settings.colorWaveLinePeak);
+            settingsDll.colorWaveLineCenter = m_recorder.ColorToInt(settings.colorWaveLineCenter);
 
             m_recorder.m_errorLast =
             (enumErrorCodes)m_recorder.DJ.WaveformAnalyzerGraphicItemWaveRangeSetParamsEx(
                                                     (short)(m_recorder.m_nRecorderIndex + 1000),
                                                     nUniqueID,
-                                                    ref i);
+                                                    ref settingsDll);
             return m_recorder.m_errorLast;
         } // GraphicItemWaveRangeParamsSet
 
@@ -1216,25 +1216,25 @@ namespace AudioSoundRecorderApi
         public enumErrorCodes GraphicItemWaveRangeParamsGet(short nUniqueID, ref WANALYZER_WAVE_RANGE settings)
         {
             // Settings
-            JalteBex.WANALYZER_WAVE_RANGE_DLL i;
+            JalteBex.WANALYZER_WAVE_RANGE_DLL settingsDll;
 
             // Initializes members
-            i = new JalteBex.WANALYZER_WAVE_RANGE_DLL();
+            settingsDll = new JalteBex.WANALYZER_WAVE_RANGE_DLL();
 
             m_recorder.m_errorLast =
             (enumErrorCodes)m_recorder.DJ.WaveformAnalyzerGraphicItemWaveRangeGetParamsEx(
                                                     (short)(m_recorder.m_nRecorderIndex + 1000),
                                                     nUniqueID,
-                                                    ref i);
+                                                    ref settingsDll);
 
             // Checks if an ERROR occurred
             if (m_recorder.m_errorLast != enumErrorCodes.ERR_NOERROR)
                 return m_recorder.m_errorLast;
 
             // Get the struct back from the DLL
-            m_recorder.IntToColor(i.colorBack, ref settings.colorBack);
-            m_recorder.IntToColor(i.colorWaveLinePeak, ref settings.colorWaveLinePeak);
-            m_recorder.IntToColor(i.colorWaveLineCenter, ref settings.colorWaveLineCenter);
+            m_recorder.IntToColor(settingsDll.colorBack, ref settings.colorBack);
+            m_recorder.IntToColor(settingsDll.colorWaveLinePeak, ref settings.colorWaveLinePeak);
+            m_recorder.IntToColor(settingsDll.colorWaveLineCenter, ref settings.colorWaveLineCenter);
 
             return m_recorder.m_errorLast;
         } // GraphicItemWaveRangeParamsGet
@@ -1271,25 +1271,25 @@ namespace AudioSoundRecorderApi
             strPathname = m_recorder.CheckUnicodePathname(strPathname, false);
 
             // Settings
-            JalteBex.WANALYZER_BUDDY_PICTURE_DLL i;
+            JalteBex.WANALYZER_BUDDY_PICTURE_DLL settingsDll;
 
             // Initializes members
-            i = new JalteBex.WANALYZER_BUDDY_PICTURE_DLL();
+            settingsDll = new JalteBex.WANALYZER_BUDDY_PICTURE_DLL();
 
             // Fills the settings structure with the properties
-            i.colorTransp = m_recorder.ColorToInt(settings.colorTransp);
-            i.nTranspFactor = settings.nTranspFactor;
-            i.nAlignment = (int)(settings.nAlignment);
-            i.nResizeWidth = settings.nResizeWidth;
-            i.nResizeHeight = settings.nResizeHeight;
-            i.bKeepVisible = (settings.bKeepVisible ? (short)1 : (short)0);
+            settingsDll.colorTransp = m_recorder.ColorToInt(settings.colorTransp);
+            settingsDll.nTranspFactor = settings.nTranspFactor;
+            settingsDll.nAlignment = (int)(settings.nAlignment);
+            settingsDll.nResizeWidth = settings.nResizeWidth;
+            settingsDll.nResizeHeight = settings.nResizeHeight;
+            settingsDll.bKeepVisible = (settings.bKeepVisible ? (short)1 : (short)0);
 
             m_recorder.m_errorLast =
             (enumErrorCodes)m_recorder.DJ.WaveformAnalyzerGraphicItemBuddyPictureSet(
                                                     (short)(m_recorder.m_nRecorderIndex + 1000),
                                                     nUniqueID,
                                                     strPathname,
-                                                    ref i);
+                                                    ref settingsDll);
             return m_recorder.m_errorLast;
         } // GraphicItemBuddyPictureSetFromFile
 
@@ -1328,18 +1328,18 @@ namespace AudioSoundRecorderApi
         public enumErrorCodes GraphicItemBuddyPictureSetFromMemoryStream(short nUniqueID, MemoryStream ms, WANALYZER_BUDDY_PICTURE settings)
         {
             // Settings
-            JalteBex.WANALYZER_BUDDY_PICTURE_DLL i;
+            JalteBex.WANALYZER_BUDDY_PICTURE_DLL settingsDll;
 
             // Initializes members
-            i = new JalteBex.WANALYZER_BUDDY_PICTURE_DLL();
+            settingsDll = new JalteBex.WANALYZER_BUDDY_PICTURE_DLL();
 
             // Fills the settings structure with the properties
-            i.colorTransp = m_recorder.ColorToInt(settings.colorTransp);
-            i.nTranspFactor = settings.nTranspFactor;
-            i.nAlignment = (int)(settings.nAlignment);
-            i.nResizeWidth = settings.nResizeWidth;
-            i.nResizeHeight = settings.nResizeHeight;
-            i.bKeepVisible = (settings.bKeepVisible ? (short)1 : (short)0);
+            settingsDll.colorTransp = m_recorder.ColorToInt(settings.colorTransp);
+            settingsDll.nTranspFactor = settings.nTranspFactor;
+            settingsDll.nAlignment = (int)(settings.nAlignment);
+            settingsDll.nResizeWidth = settings.nResizeWidth;
+            settingsDll.nResizeHeight = settings.nResizeHeight;
+            settingsDll.bKeepVisible = (settings.bKeepVisible ? (short)1 : (short)0);
 
             // Converts managed MemoryStream to byte[]
             byte[] buf = ms.ToArray();
@@ -1351,7 +1351,7 @@ namespace AudioSoundRecorderApi
                                                     nUniqueID,
                                                     buf,
                                                     nBufLength,
-                                                    ref i);
+                                                    ref settingsDll);
 
             return m_recorder.m_errorLast;
         } // GraphicItemBuddyPictureSetFromMemoryStream
@@ -1368,25 +1368,25 @@ namespace AudioSoundRecorderApi
         public enumErrorCodes GraphicItemBuddyPictureSetFromHandle(short nUniqueID, IntPtr hBitmap, WANALYZER_BUDDY_PICTURE settings)
         {
             // Settings
-            JalteBex.WANALYZER_BUDDY_PICTURE_DLL i;
+            JalteBex.WANALYZER_BUDDY_PICTURE_DLL settingsDll;
 
             // Initializes members
-            i = new JalteBex.WANALYZER_BUDDY_PICTURE_DLL();
+            settingsDll = new JalteBex.WANALYZER_BUDDY_PICTURE_DLL();
 
             // Fills the settings structure with the properties
-            i.colorTransp = m_recorder.ColorToInt(settings.colorTransp);
-            i.nTranspFactor = settings.nTranspFactor;
-            i.nAlignment = (int)(settings.nAlignment);
-            i.nResizeWidth = settings.nResizeWidth;
-            i.nResizeHeight = settings.nResizeHeight;
-            i.bKeepVisible = (short)(settings.bKeepVisible ? 1 : 0);
+            settingsDll.colorTransp = m_recorder.ColorToInt(settings.colorTransp);
+            settingsDll.nTranspFactor = settings.nTranspFactor;
+            settingsDll.nAlignment = (int)(settings.nAlignment);
+            settingsDll.nResizeWidth = settings.nResizeWidth;
+            settingsDll.nResizeHeight = settings.nResizeHeight;
+            settingsDll.bKeepVisible = (short)(settings.bKeepVisible ? 1 : 0);
 
             m_recorder.m_errorLast =
             (enumErrorCodes)m_recorder.DJ.WaveformAnalyzerGraphicItemBuddyPictureSetFromHandle(
                                                     (short)(m_recorder.m_nRecorderIndex + 1000),
                                                     nUniqueID,
                                                     (System.IntPtr)hBitmap,
-                                                    ref i);
+                                                    ref settingsDll);
 
 
             enumErrorCodes r = m_recorder.m_errorLast;
@@ -1453,24 +1453,24 @@ namespace AudioSoundRecorderApi
         public enumErrorCodes GraphicItemBuddyPictureParamsSet(short nUniqueID, WANALYZER_BUDDY_PICTURE settings)
         {
             // Settings
-            JalteBex.WANALYZER_BUDDY_PICTURE_DLL i;
+            JalteBex.WANALYZER_BUDDY_PICTURE_DLL settingsDll;
 
             // Initializes members
-            i = new JalteBex.WANALYZER_BUDDY_PICTURE_DLL();
+            settingsDll = new JalteBex.WANALYZER_BUDDY_PICTURE_DLL();
 
             // Fills the settings structure with the properties
-            i.colorTransp = m_recorder.ColorToInt(settings.colorTransp);
-            i.nTranspFactor = settings.nTranspFactor;
-            i.nAlignment = (int)(settings.nAlignment);
-            i.nResizeWidth = settings.nResizeWidth;
-            i.nResizeHeight = settings.nResizeHeight;
-            i.bKeepVisible = (settings.bKeepVisible ? (short)1 : (short)0);
+            settingsDll.colorTransp = m_recorder.ColorToInt(settings.colorTransp);
+            settingsDll.nTranspFactor = settings.nTranspFactor;
+            settingsDll.nAlignment = (int)(settings.nAlignment);
+            settingsDll.nResizeWidth = settings.nResizeWidth;
+            settingsDll.nResizeHeight = settings.nResizeHeight;
+            settingsDll.bKeepVisible = (settings.bKeepVisible ? (short)1 : (short)0);
 
             m_recorder.m_errorLast =
             (enumErrorCodes)m_recorder.DJ.WaveformAnalyzerGraphicItemBuddyPictureSetParams(
                                                     (short)(m_recorder.m_nRecorderIndex + 1000),
                                                     nUniqueID,
-                                                    ref i);
+                                                    ref settingsDll);
             return m_recorder.m_errorLast;
         } // GraphicItemBuddyPictureParamsSet
 
@@ -1504,28 +1504,28 @@ namespace AudioSoundRecorderApi
         public enumErrorCodes GraphicItemBuddyPictureParamsGet(short nUniqueID, ref WANALYZER_BUDDY_PICTURE settings)
         {
             // Settings
-            JalteBex.WANALYZER_BUDDY_PICTURE_DLL i;
+            JalteBex.WANALYZER_BUDDY_PICTURE_DLL settingsDll;
 
             // Initializes members
-            i = new JalteBex.WANALYZER_BUDDY_PICTURE_DLL();
+            settingsDll = new JalteBex.WANALYZER_BUDDY_PICTURE_DLL();
 
             m_recorder.m_errorLast =
             (enumErrorCodes)m_recorder.DJ.WaveformAnalyzerGraphicItemBuddyPictureGetParams(
                                                     (short)(m_recorder.m_nRecorderIndex + 1000),
                                                     nUniqueID,
-                                                    ref i);
+                                                    ref settingsDll);
 
             // Checks if an ERROR occurred
             if (m_recorder.m_errorLast != enumErrorCodes.ERR_NOERROR)
                 return m_recorder.m_errorLast;
 
             // Get the struct back from the DLL
-            m_recorder.IntToColor(i.colorTransp, ref settings.colorTransp);
-            settings.nTranspFactor = i.nTranspFactor;
-            settings.nAlignment = (enumBuddyAlignment)(i.nAlignment);
-            settings.nResizeWidth = i.nResizeWidth;
-            settings.nResizeHeight = i.nResizeHeight;
-            settings.bKeepVisible = (i.bKeepVisible == 1);
+            m_recorder.IntToColor(settingsDll.colorTransp, ref settings.colorTransp);
+            settings.nTranspFactor = settingsDll.nTranspFactor;
+            settings.nAlignment = (enumBuddyAlignment)(settingsDll.nAlignment);
+            settings.nResizeWidth = settingsDll.nResizeWidth;
+            settings.nResizeHeight = settingsDll.nResizeHeight;
+            settings.bKeepVisible = (settingsDll.bKeepVisible == 1);
             return m_recorder.m_errorLast;
         } // GraphicItemBuddyPictureParamsGet
 
@@ -1561,18 +1561,18 @@ namespace AudioSoundRecorderApi
         public enumErrorCodes GraphicItemBuddyTextSet(short nUniqueID, string strText, WANALYZER_BUDDY_TEXT settings, ref System.Drawing.Font fontText)
         {
             // Settings
-            JalteBex.WANALYZER_BUDDY_TEXT_DLL i;
+            JalteBex.WANALYZER_BUDDY_TEXT_DLL settingsDll;
 
             // Initializes members
-            i = new JalteBex.WANALYZER_BUDDY_TEXT_DLL();
+            settingsDll = new JalteBex.WANALYZER_BUDDY_TEXT_DLL();
 
             // Fills the settings structure with the properties
-            i.colorText = m_recorder.ColorToInt(settings.colorText);
-            i.colorTextOutline = m_recorder.ColorToInt(settings.colorTextOutline);
-            i.nOutlineWidth = settings.nOutlineWidth;
-            i.nTranspFactor = settings.nTranspFactor;
-            i.nAlignment = (int)(settings.nAlignment);
-            i.bKeepVisible = (settings.bKeepVisible ? (short)1 : (short)0);
+            settingsDll.colorText = m_recorder.ColorToInt(settings.colorText);
+            settingsDll.colorTextOutline = m_recorder.ColorToInt(settings.colorTextOutline);
+            settingsDll.nOutlineWidth = settings.nOutlineWidth;
+            settingsDll.nTranspFactor = settings.nTranspFactor;
+            settingsDll.nAlignment = (int)(settings.nAlignment);
+            settingsDll.bKeepVisible = (settings.bKeepVisible ? (short)1 : (short)0);
 
             // Converts .Net Font structure to C++ match LOGFONT
             JalteBex.ADJ_LOGFONT_DLL font;
@@ -1606,7 +1606,7 @@ namespace AudioSoundRecorderApi
                                                     (short)(m_recorder.m_nRecorderIndex + 1000),
                                                     nUniqueID,
                                                     strText,
-                                                    ref i,
+                                                    ref settingsDll,
                                                     ref font,
                                                     strFontName);
 
@@ -1827,24 +1827,24 @@ namespace AudioSoundRecorderApi
         public enumErrorCodes GraphicItemBuddyTextParamsSet(short nUniqueID, WANALYZER_BUDDY_TEXT settings)
         {
             // Settings
-            JalteBex.WANALYZER_BUDDY_TEXT_DLL i;
+            JalteBex.WANALYZER_BUDDY_TEXT_DLL settingsDll;
 
             // Initializes members
-            i = new JalteBex.WANALYZER_BUDDY_TEXT_DLL();
+            settingsDll = new JalteBex.WANALYZER_BUDDY_TEXT_DLL();
 
             // Fills the settings structure with the properties
-            i.colorText = m_recorder.ColorToInt(settings.colorText);
-            i.colorTextOutline = m_recorder.ColorToInt(settings.colorTextOutline);
-            i.nOutlineWidth = settings.nOutlineWidth;
-            i.nTranspFactor = settings.nTranspFactor;
-            i.nAlignment = (int)(settings.nAlignment);
-            i.bKeepVisible = (settings.bKeepVisible ? (short)1 : (short)0);
+            settingsDll.colorText = m_recorder.ColorToInt(settings.colorText);
+            settingsDll.colorTextOutline = m_recorder.ColorToInt(settings.colorTextOutline);
+            settingsDll.nOutlineWidth = settings.nOutlineWidth;
+            settingsDll.nTranspFactor = settings.nTranspFactor;
+            settingsDll.nAlignment = (int)(settings.nAlignment);
+            settingsDll.bKeepVisible = (settings.bKeepVisible ? (short)1 : (short)0);
 
             m_recorder.m_errorLast =
             (enumErrorCodes)m_recorder.DJ.WaveformAnalyzerGraphicItemBuddyTextSetParams(
                                                     (short)(m_recorder.m_nRecorderIndex + 1000),
                                                     nUniqueID,
-                                                    ref i);
+                                                    ref settingsDll);
             return m_recorder.m_errorLast;
         } // GraphicItemBuddyTextParamsSet
 
@@ -1878,28 +1878,28 @@ namespace AudioSoundRecorderApi
         public enumErrorCodes GraphicItemBuddyTextParamsGet(short nUniqueID, ref WANALYZER_BUDDY_TEXT settings)
         {
             // Settings
-            JalteBex.WANALYZER_BUDDY_TEXT_DLL i;
+            JalteBex.WANALYZER_BUDDY_TEXT_DLL settingsDll;
 
             // Initializes members
-            i = new JalteBex.WANALYZER_BUDDY_TEXT_DLL();
+            settingsDll = new JalteBex.WANALYZER_BUDDY_TEXT_DLL();
 
             m_recorder.m_errorLast =
             (enumErrorCodes)m_recorder.DJ.WaveformAnalyzerGraphicItemBuddyTextGetParams(
                                                     (short)(m_recorder.m_nRecorderIndex + 1000),
                                                     nUniqueID,
-                                                    ref i);
+                                                    ref settingsDll);
 
             // Checks if an ERROR occurred
             if (m_recorder.m_errorLast != enumErrorCodes.ERR_NOERROR)
                 return m_recorder.m_errorLast;
 
             // Get the struct back from the DLL
-            m_recorder.IntToColor(i.colorText, ref settings.colorText);
-            m_recorder.IntToColor(i.colorTextOutline, ref settings.colorTextOutline);
-            settings.nOutlineWidth = i.nOutlineWidth;
-            settings.nTranspFactor = i.nTranspFactor;
-            settings.nAlignment = (enumBuddyAlignment)(i.nAlignment);
-            settings.bKeepVisible = (i.bKeepVisible == 1);
+            m_recorder.IntToColor(settingsDll.colorText, ref settings.colorText);
+            m_recorder.IntToColor(settingsDll.colorTextOutline, ref settings.colorTextOutline);
+            settings.nOutlineWidth = settingsDll.nOutlineWidth;
+            settings.nTranspFactor = settingsDll.nTranspFactor;
+            settings.nAlignment = (enumBuddyAlignment)(settingsDll.nAlignment);
+            settings.bKeepVisible = (settingsDll.bKeepVisible == 1);
             return m_recorder.m_errorLast;
         } // GraphicItemBuddyTextParamsGet
 
@@ -2016,12 +2016,12 @@ namespace AudioSoundRecorderApi
         {
             char[] pNewStr = new char[1024];
             int nMaxSize = 1024;
-            short r =
+            short nResult =
             m_recorder.DJ.WaveformAnalyzerGraphicItemGetName(
                                                 (short)(m_recorder.m_nRecorderIndex + 1000),
                                                 nUniqueId, pNewStr, ref nMaxSize);
             // Checks if an ERROR occurred
-            if (r == 0)
+            if (nResult == 0)
             {
                 m_recorder.m_errorLast = enumErrorCodes.ERR_NOERROR;
                 string str;
@@ -2032,7 +2032,7 @@ namespace AudioSoundRecorderApi
                 return (string)str;
             }
 
-            m_recorder.m_errorLast = (enumErrorCodes)r;
+            m_recorder.m_errorLast = (enumErrorCodes)nResult;
 
             return (string)"";
         } // GraphicItemNameGet
@@ -2063,12 +2063,12 @@ namespace AudioSoundRecorderApi
         {
             char[] pNewStr = new char[1024];
             int nMaxSize = 1024;
-            short r =
+            short nResult =
             m_recorder.DJ.WaveformAnalyzerGraphicItemGetDescription(
                                                 (short)(m_recorder.m_nRecorderIndex + 1000),
                                                 nUniqueId, pNewStr, ref nMaxSize);
             // Checks if an ERROR occurred
-            if (r == 0)
+            if (nResult == 0)
             {
                 m_recorder.m_errorLast = enumErrorCodes.ERR_NOERROR;
 
@@ -2080,7 +2080,7 @@ namespace AudioSoundRecorderApi
                 return (string)str;
             }
 
-            m_recorder.m_errorLast = (enumErrorCodes)r;
+            m_recorder.m_errorLast = (enumErrorCodes)nResult;
 
             return (string)"";
         } // GraphicItemDescriptionGet
@@ -2312,42 +2312,42 @@ namespace AudioSoundRecorderApi
         public enumErrorCodes SettingsGeneralGet(ref WANALYZER_GENERAL_SETTINGS settings)
         {
             // Settings structure
-            JalteBex.WANALYZER_GENERAL_SETTINGS_DLL i;
+            JalteBex.WANALYZER_GENERAL_SETTINGS_DLL settingsDll;
 
             // Initializes members
-            i = new JalteBex.WANALYZER_GENERAL_SETTINGS_DLL();
+            settingsDll = new JalteBex.WANALYZER_GENERAL_SETTINGS_DLL();
 
             m_recorder.m_errorLast =
             (enumErrorCodes)m_recorder.DJ.WaveformAnalyzerGetGeneralSettings(
                                                 (short)(m_recorder.m_nRecorderIndex + 1000),
-                                                ref i);
+                                                ref settingsDll);
 
             // Checks if an ERROR occurred
             if (m_recorder.m_errorLast != enumErrorCodes.ERR_NOERROR)
                 return m_recorder.m_errorLast;
 
             // Get the struct back from the DLL
-            settings.bAppearance3d = (i.bAppearance3d == 1);
-            settings.nResolution = (enumAnalyzerResolutions)(i.nResolution);
-            settings.fHorizontalZoomFactor = i.fHorizontalZoomFactor;
-            settings.fVerticalZoomFactor = i.fVerticalZoomFactor;
-            settings.nPositionLineWidth = i.nPositionLineWidth;
-            settings.nPositionLineDashStyle = (enumWaveformLineDashStyles)(i.nPositionLineDashStyle);
-            m_recorder.IntToColor(i.colorPositionLine, ref settings.colorPositionLine);
-            settings.nPlaybackLineWidth = i.nPlaybackLineWidth;
-            settings.nPlaybackLineDashStyle = (enumWaveformLineDashStyles)(i.nPlaybackLineDashStyle);
-            settings.bPlaybackLineVisible = (i.bPlaybackLineVisible == 1);
-            m_recorder.IntToColor(i.colorPlaybackLine, ref settings.colorPlaybackLine);
-            settings.nPositionLineHighCap = (enumLineCaps)(i.nPositionLineHighCap);
-            settings.nPositionLineLowCap = (enumLineCaps)(i.nPositionLineLowCap);
-            settings.nPositionLineDashCap = (enumLineDashCaps)(i.nPositionLineDashCap);
-            settings.nPositionLineTranspFactor = i.nPositionLineTranspFactor;
-            settings.nPlaybackLineHighCap = (enumLineCaps)(i.nPlaybackLineHighCap);
-            settings.nPlaybackLineLowCap = (enumLineCaps)(i.nPlaybackLineLowCap);
-            settings.nPlaybackLineDashCap = (enumLineDashCaps)(i.nPlaybackLineDashCap);
-            settings.nPlaybackLineTranspFactor = i.nPlaybackLineTranspFactor;
-            settings.bVerticalLinesOnTimeRuler = (i.bVerticalLinesOnTimeRuler == 1);
-            settings.bAutoRefresh = (i.bAutoRefresh == 1);
+            settings.bAppearance3d = (settingsDll.bAppearance3d == 1);
+            settings.nResolution = (enumAnalyzerResolutions)(settingsDll.nResolution);
+            settings.fHorizontalZoomFactor = settingsDll.fHorizontalZoomFactor;
+            settings.fVerticalZoomFactor = settingsDll.fVerticalZoomFactor;
+            settings.nPositionLineWidth = settingsDll.nPositionLineWidth;
+            settings.nPositionLineDashStyle = (enumWaveformLineDashStyles)(settingsDll.nPositionLineDashStyle);
+            m_recorder.IntToColor(settingsDll.colorPositionLine, ref settings.colorPositionLine);
+            settings.nPlaybackLineWidth = settingsDll.nPlaybackLineWidth;
+            settings.nPlaybackLineDashStyle = (enumWaveformLineDashStyles)(settingsDll.nPlaybackLineDashStyle);
+            settings.bPlaybackLineVisible = (settingsDll.bPlaybackLineVisible == 1);
+            m_recorder.IntToColor(settingsDll.colorPlaybackLine, ref settings.colorPlaybackLine);
+            settings.nPositionLineHighCap = (enumLineCaps)(settingsDll.nPositionLineHighCap);
+            settings.nPositionLineLowCap = (enumLineCaps)(settingsDll.nPositionLineLowCap);
+            settings.nPositionLineDashCap = (enumLineDashCaps)(settingsDll.nPositionLineDashCap);
+            settings.nPositionLineTranspFactor = settingsDll.nPositionLineTranspFactor;
+            settings.nPlaybackLineHighCap = (enumLineCaps)(settingsDll.nPlaybackLineHighCap);
+            settings.nPlaybackLineLowCap = (enumLineCaps)(settingsDll.nPlaybackLineLowCap);
+            settings.nPlaybackLineDashCap = (enumLineDashCaps)(settingsDll.nPlaybackLineDashCap);
+            settings.nPlaybackLineTranspFactor = settingsDll.nPlaybackLineTranspFactor;
+            settings.bVerticalLinesOnTimeRuler = (settingsDll.bVerticalLinesOnTimeRuler == 1);
+            settings.bAutoRefresh = (settingsDll.bAutoRefresh == 1);
 
             return m_recorder.m_errorLast;
         } // Get Settings
@@ -2379,38 +2379,38 @@ namespace AudioSoundRecorderApi
         public enumErrorCodes SettingsGeneralSet(WANALYZER_GENERAL_SETTINGS settings)
         {
             // Settings structure
-            JalteBex.WANALYZER_GENERAL_SETTINGS_DLL i;
+            JalteBex.WANALYZER_GENERAL_SETTINGS_DLL settingsDll;
 
             // Initializes members
-            i = new JalteBex.WANALYZER_GENERAL_SETTINGS_DLL();
+            settingsDll = new JalteBex.WANALYZER_GENERAL_SETTINGS_DLL();
 
             // Fills the settings structure with the properties
-            i.bAppearance3d = (settings.bAppearance3d ? (short)1 : (short)0);
-            i.nResolution = (int)(settings.nResolution);
-            i.fHorizontalZoomFactor = settings.fHorizontalZoomFactor;
-            i.fVerticalZoomFactor = settings.fVerticalZoomFactor;
-            i.nPositionLineWidth = settings.nPositionLineWidth;
-            i.nPositionLineDashStyle = (int)(settings.nPositionLineDashStyle);
-            i.colorPositionLine = m_recorder.ColorToInt(settings.colorPositionLine);
-            i.bPlaybackLineVisible = (settings.bPlaybackLineVisible ? (short)1 : (short)0);
-            i.nPlaybackLineWidth = settings.nPlaybackLineWidth;
-            i.nPlaybackLineDashStyle = (int)(settings.nPlaybackLineDashStyle);
-            i.colorPlaybackLine = m_recorder.ColorToInt(settings.colorPlaybackLine);
-            i.nPositionLineHighCap = (int)(settings.nPositionLineHighCap);
-            i.nPositionLineLowCap = (int)(settings.nPositionLineLowCap);
-            i.nPositionLineDashCap = (int)(settings.nPositionLineDashCap);
-            i.nPositionLineTranspFactor = settings.nPositionLineTranspFactor;
-            i.nPlaybackLineHighCap = (int)(settings.nPlaybackLineHighCap);
-            i.nPlaybackLineLowCap = (int)(settings.nPlaybackLineLowCap);
-            i.nPlaybackLineDashCap = (int)(settings.nPlaybackLineDashCap);
-            i.nPlaybackLineTranspFactor = settings.nPlaybackLineTranspFactor;
-            i.bVerticalLinesOnTimeRuler = (settings.bVerticalLinesOnTimeRuler ? (short)1 : (short)0);
-            i.bAutoRefresh = (settings.bAutoRefresh ? (short)1 : (short)0);
+            settingsDll.bAppearance3d = (settings.bAppearance3d ? (short)1 : (short)0);
+            settingsDll.nResolution = (int)(settings.nResolution);
+            settingsDll.fHorizontalZoomFactor = settings.fHorizontalZoomFactor;
+            settingsDll.fVerticalZoomFactor = settings.fVerticalZoomFactor;
+            settingsDll.nPositionLineWidth = settings.nPositionLineWidth;
+            settingsDll.nPositionLineDashStyle = (int)(settings.nPositionLineDashStyle);
+            settingsDll.colorPositionLine = m_recorder.ColorToInt(settings.colorPositionLine);
+            settingsDll.bPlaybackLineVisible = (settings.bPlaybackLineVisible ? (short)1 : (short)0);
+            settingsDll.nPlaybackLineWidth = settings.nPlaybackLineWidth;
+            settingsDll.nPlaybackLineDashStyle = (int)(settings.nPlaybackLineDashStyle);
+            settingsDll.colorPlaybackLine = m_recorder.ColorToInt(settings.colorPlaybackLine);
+            settingsDll.nPositionLineHighCap = (int)(settings.nPositionLineHighCap);
+            settingsDll.nPositionLineLowCap = (int)(settings.nPositionLineLowCap);
+            settingsDll.nPositionLineDashCap = (int)(settings.nPositionLineDashCap);
+            settingsDll.nPositionLineTranspFactor = settings.nPositionLineTranspFactor;
+            settingsDll.nPlaybackLineHighCap = (int)(settings.nPlaybackLineHighCap);
+            settingsDll.nPlaybackLineLowCap = (int)(settings.nPlaybackLineLowCap);
+            settingsDll.nPlaybackLineDashCap = (int)(settings.nPlaybackLineDashCap);
+            settingsDll.nPlaybackLineTranspFactor = settings.nPlaybackLineTranspFactor;
+            settingsDll.bVerticalLinesOnTimeRuler = (settings.bVerticalLinesOnTimeRuler ? (short)1 : (short)0);
+            settingsDll.bAutoRefresh = (settings.bAutoRefresh ? (short)1 : (short)0);
 
             m_recorder.m_errorLast =
             (enumErrorCodes)m_recorder.DJ.WaveformAnalyzerSetGeneralSettings(
                                                 (short)(m_recorder.m_nRecorderIndex + 1000),
-                                                ref i);
+                                                ref settingsDll);
             return m_recorder.m_errorLast;
         } // Set Settings
 
@@ -2441,36 +2441,36 @@ namespace AudioSoundRecorderApi
         public enumErrorCodes SettingsScrollbarsGet(ref WANALYZER_SCROLLBARS_SETTINGS settings)
         {
             // Settings structure
-            JalteBex.WANALYZER_SCROLLBARS_SETTINGS_DLL i;
+            JalteBex.WANALYZER_SCROLLBARS_SETTINGS_DLL settingsDll;
 
             // Initializes members
-            i = new JalteBex.WANALYZER_SCROLLBARS_SETTINGS_DLL();
+            settingsDll = new JalteBex.WANALYZER_SCROLLBARS_SETTINGS_DLL();
 
             m_recorder.m_errorLast =
             (enumErrorCodes)m_recorder.DJ.WaveformAnalyzerGetScrollbarsSettings(
                                                     (short)(m_recorder.m_nRecorderIndex + 1000),
-                                                    ref i);
+                                                    ref settingsDll);
 
             // Checks if an ERROR occurred
             if (m_recorder.m_errorLast != enumErrorCodes.ERR_NOERROR)
                 return m_recorder.m_errorLast;
 
             // Get the struct back from the DLL
-            settings.nHeightInPixels = i.nHeightInPixels;
-            settings.nType = (enumWaveScrollbarType)(i.nType);
-            settings.nGraphicItemsMask = (enumGraphicItemMaskValues)(i.nGraphicItemsMask);
-            settings.bVisibleTop = (i.bVisibleTop == 1);
-            settings.bVisibleBottom = (i.bVisibleBottom == 1);
-            m_recorder.IntToColor(i.colorBackground, ref settings.colorBackground);
-            m_recorder.IntToColor(i.colorThumb, ref settings.colorThumb);
-            m_recorder.IntToColor(i.colorVisibleRange, ref settings.colorVisibleRange);
-            settings.nVisibleRangeType = (enumScrollbarWaveVisibleRangeType)(i.nVisibleRangeType);
-            settings.nVisibleRangeTranspGlassFactor = i.nVisibleRangeTranspGlassFactor;
-            settings.nVisibleRangeLinesWidth = i.nVisibleRangeLinesWidth;
-            settings.bEnabledDuringPlayback = (i.bEnabledDuringPlayback == 1);
-            settings.nTransparentGlassType = (enumTranspGlassType)(i.nTransparentGlassType);
-            settings.nTransparentGlassPos3D = i.nTransparentGlassPos3D;
-            settings.bTransparentGlassInvert3D = (i.bTransparentGlassInvert3D == 1);
+            settings.nHeightInPixels = settingsDll.nHeightInPixels;
+            settings.nType = (enumWaveScrollbarType)(settingsDll.nType);
+            settings.nGraphicItemsMask = (enumGraphicItemMaskValues)(settingsDll.nGraphicItemsMask);
+            settings.bVisibleTop = (settingsDll.bVisibleTop == 1);
+            settings.bVisibleBottom = (settingsDll.bVisibleBottom == 1);
+            m_recorder.IntToColor(settingsDll.colorBackground, ref settings.colorBackground);
+            m_recorder.IntToColor(settingsDll.colorThumb, ref settings.colorThumb);
+            m_recorder.IntToColor(settingsDll.colorVisibleRange, ref settings.colorVisibleRange);
+            settings.nVisibleRangeType = (enumScrollbarWaveVisibleRangeType)(settingsDll.nVisibleRangeType);
+            settings.nVisibleRangeTranspGlassFactor = settingsDll.nVisibleRangeTranspGlassFactor;
+            settings.nVisibleRangeLinesWidth = settingsDll.nVisibleRangeLinesWidth;
+            settings.bEnabledDuringPlayback = (settingsDll.bEnabledDuringPlayback == 1);
+            settings.nTransparentGlassType = (enumTranspGlassType)(settingsDll.nTransparentGlassType);
+            settings.nTransparentGlassPos3D = settingsDll.nTransparentGlassPos3D;
+            settings.bTransparentGlassInvert3D = (settingsDll.bTransparentGlassInvert3D == 1);
 
             return m_recorder.m_errorLast;
         } // SettingsScrollbarsGet
@@ -2502,32 +2502,32 @@ namespace AudioSoundRecorderApi
         public enumErrorCodes SettingsScrollbarsSet(WANALYZER_SCROLLBARS_SETTINGS settings)
         {
             // Settings structure
-            JalteBex.WANALYZER_SCROLLBARS_SETTINGS_DLL i;
+            JalteBex.WANALYZER_SCROLLBARS_SETTINGS_DLL settingsDll;
 
             // Initializes members
-            i = new JalteBex.WANALYZER_SCROLLBARS_SETTINGS_DLL();
+            settingsDll = new JalteBex.WANALYZER_SCROLLBARS_SETTINGS_DLL();
 
             // Fills the settings structure with the properties
-            i.nHeightInPixels = settings.nHeightInPixels;
-            i.nType = (int)(settings.nType);
-            i.nGraphicItemsMask = (int)(settings.nGraphicItemsMask);
-            i.bVisibleTop = (settings.bVisibleTop ? (short)1 : (short)0);
-            i.bVisibleBottom = (settings.bVisibleBottom ? (short)1 : (short)0);
-            i.colorBackground = m_recorder.ColorToInt(settings.colorBackground);
-            i.colorThumb = m_recorder.ColorToInt(settings.colorThumb);
-            i.colorVisibleRange = m_recorder.ColorToInt(settings.colorVisibleRange);
-            i.nVisibleRangeType = (int)(settings.nVisibleRangeType);
-            i.nVisibleRangeTranspGlassFactor = settings.nVisibleRangeTranspGlassFactor;
-            i.nVisibleRangeLinesWidth = settings.nVisibleRangeLinesWidth;
-            i.bEnabledDuringPlayback = (settings.bEnabledDuringPlayback ? (short)1 : (short)0);
-            i.nTransparentGlassType = (int)(settings.nTransparentGlassType);
-            i.nTransparentGlassPos3D = settings.nTransparentGlassPos3D;
-            i.bTransparentGlassInvert3D = (settings.bTransparentGlassInvert3D ? (short)1 : (short)0);
+            settingsDll.nHeightInPixels = settings.nHeightInPixels;
+            settingsDll.nType = (int)(settings.nType);
+            settingsDll.nGraphicItemsMask = (int)(settings.nGraphicItemsMask);
+            settingsDll.bVisibleTop = (settings.bVisibleTop ? (short)1 : (short)0);
+            settingsDll.bVisibleBottom = (settings.bVisibleBottom ? (short)1 : (short)0);
+            settingsDll.colorBackground = m_recorder.ColorToInt(settings.colorBackground);
+            settingsDll.colorThumb = m_recorder.ColorToInt(settings.colorThumb);
+            settingsDll.colorVisibleRange = m_recorder.ColorToInt(settings.colorVisibleRange);
+            settingsDll.nVisibleRangeType = (int)(settings.nVisibleRangeType);
+            settingsDll.nVisibleRangeTranspGlassFactor = settings.nVisibleRangeTranspGlassFactor;
+            settingsDll.nVisibleRangeLinesWidth = settings.nVisibleRangeLinesWidth;
+            settingsDll.bEnabledDuringPlayback = (settings.bEnabledDuringPlayback ? (short)1 : (short)0);
+            settingsDll.nTransparentGlassType = (int)(settings.nTransparentGlassType);
+            settingsDll.nTransparentGlassPos3D = settings.nTransparentGlassPos3D;
+            settingsDll.bTransparentGlassInvert3D = (settings.bTransparentGlassInvert3D ? (short)1 : (short)0);
 
             m_recorder.m_errorLast =
             (enumErrorCodes)m_recorder.DJ.WaveformAnalyzerSetScrollbarsSettings(
                                                 (short)(m_recorder.m_nRecorderIndex + 1000),
-                                                ref i);
+                                                ref settingsDll);
             return m_recorder.m_errorLast;
         } // SettingsScrollbarsSet
 
@@ -2562,47 +2562,47 @@ namespace AudioSoundRecorderApi
             JalteBex.ADJ_LOGFONT_DLL font;
 
             // Gets buffer for the fonte name
-            int fontNameBufferSize = 256;
-            char[] fontNameBuffer = new char[fontNameBufferSize];
+            int nFontNameMaxSize = 256;
+            char[] pFontName = new char[nFontNameMaxSize];
 
             // Okay now setting the fields
             font = new ADJ_LOGFONT_DLL();
 
             // Settings structure
-            JalteBex.WANALYZER_RULERS_SETTINGS_DLL i;
+            JalteBex.WANALYZER_RULERS_SETTINGS_DLL settingsDll;
 
             // Initializes members
-            i = new JalteBex.WANALYZER_RULERS_SETTINGS_DLL();
+            settingsDll = new JalteBex.WANALYZER_RULERS_SETTINGS_DLL();
 
             m_recorder.m_errorLast =
             (enumErrorCodes)m_recorder.DJ.WaveformAnalyzerGetRulersSettings(
                                                 (short)(m_recorder.m_nRecorderIndex + 1000),
-                                                ref i,
+                                                ref settingsDll,
                                                 ref font,
-                                                fontNameBuffer,
-                                                ref fontNameBufferSize);
+                                                pFontName,
+                                                ref nFontNameMaxSize);
 
             // Checks if an ERROR occurred
             if (m_recorder.m_errorLast != enumErrorCodes.ERR_NOERROR)
                 return m_recorder.m_errorLast;
 
             // Get the struct back from the DLL
-            settings.nAmplitudeScale = (enumVolumeScales)(i.nAmplitudeScale);
-            settings.bVisibleLeft = (i.bVisibleLeft == 1);
-            settings.bTicksLeft = (i.bTicksLeft == 1);
-            settings.bVisibleRight = (i.bVisibleRight == 1);
-            settings.bTicksRight = (i.bTicksRight == 1);
-            settings.bVisibleTop = (i.bVisibleTop == 1);
-            settings.bTicksTop = (i.bTicksTop == 1);
-            settings.bVisibleBottom = (i.bVisibleBottom == 1);
-            settings.bTicksBottom = (i.bTicksBottom == 1);
-            m_recorder.IntToColor(i.colorBackground, ref settings.colorBackground);
-            m_recorder.IntToColor(i.colorTicks, ref settings.colorTicks);
-            m_recorder.IntToColor(i.colorText, ref settings.colorText);
-            settings.nTopRulerHeightInPix = i.nTopRulerHeightInPix;
-            settings.nBottomRulerHeightInPix = i.nBottomRulerHeightInPix;
-            settings.nVertRulerWidthInPix = i.nVertRulerWidthInPix;
-            settings.fTimeTicksFrequencyInPix = i.fTimeTicksFrequencyInPix;
+            settings.nAmplitudeScale = (enumVolumeScales)(settingsDll.nAmplitudeScale);
+            settings.bVisibleLeft = (settingsDll.bVisibleLeft == 1);
+            settings.bTicksLeft = (settingsDll.bTicksLeft == 1);
+            settings.bVisibleRight = (settingsDll.bVisibleRight == 1);
+            settings.bTicksRight = (settingsDll.bTicksRight == 1);
+            settings.bVisibleTop = (settingsDll.bVisibleTop == 1);
+            settings.bTicksTop = (settingsDll.bTicksTop == 1);
+            settings.bVisibleBottom = (settingsDll.bVisibleBottom == 1);
+            settings.bTicksBottom = (settingsDll.bTicksBottom == 1);
+            m_recorder.IntToColor(settingsDll.colorBackground, ref settings.colorBackground);
+            m_recorder.IntToColor(settingsDll.colorTicks, ref settings.colorTicks);
+            m_recorder.IntToColor(settingsDll.colorText, ref settings.colorText);
+            settings.nTopRulerHeightInPix = settingsDll.nTopRulerHeightInPix;
+            settings.nBottomRulerHeightInPix = settingsDll.nBottomRulerHeightInPix;
+            settings.nVertRulerWidthInPix = settingsDll.nVertRulerWidthInPix;
+            settings.fTimeTicksFrequencyInPix = settingsDll.fTimeTicksFrequencyInPix;
 
             // Copies the structure
             LOGFONT lf = new LOGFONT();
@@ -2619,7 +2619,7 @@ namespace AudioSoundRecorderApi
             lf.lfClipPrecision = font.lfClipPrecision;
             lf.lfQuality = font.lfQuality;
             lf.lfPitchAndFamily = font.lfPitchAndFamily;
-            lf.lfFaceName = new string(fontNameBuffer);
+            lf.lfFaceName = new string(pFontName);
             lf.lfFaceName = lf.lfFaceName.Trim();
             fontText = System.Drawing.Font.FromLogFont(lf);
 
@@ -2638,8 +2638,8 @@ namespace AudioSoundRecorderApi
         public enumErrorCodes SettingsRulersGet(ref JalteBex.WANALYZER_RULERS_SETTINGS_DLL settings, ref int hFontText)
         {
             // Gets buffer for the fonte name
-            int fontNameBufferSize = 256;
-            char[] fontNameBuffer = new char[fontNameBufferSize];
+            int nFontNameMaxSize = 256;
+            char[] pFontName = new char[nFontNameMaxSize];
 
             // Font structure
             JalteBex.ADJ_LOGFONT_DLL font;
@@ -2652,8 +2652,8 @@ namespace AudioSoundRecorderApi
                                                 (short)(m_recorder.m_nRecorderIndex + 1000),
                                                 ref settings,
                                                 ref font,
-                                                fontNameBuffer,
-                                                ref fontNameBufferSize);
+                                                pFontName,
+                                                ref nFontNameMaxSize);
 
             // Checks if an ERROR occurred
             if (m_recorder.m_errorLast != enumErrorCodes.ERR_NOERROR)
@@ -2674,7 +2674,7 @@ namespace AudioSoundRecorderApi
             lf.lfClipPrecision = font.lfClipPrecision;
             lf.lfQuality = font.lfQuality;
             lf.lfPitchAndFamily = font.lfPitchAndFamily;
-            lf.lfFaceName = new string(fontNameBuffer);
+            lf.lfFaceName = new string(pFontName);
             lf.lfFaceName = lf.lfFaceName.Trim();
             hFontText = (int)WaveformAnalyzer.CreateFontIndirect(lf);
 
@@ -2692,28 +2692,28 @@ namespace AudioSoundRecorderApi
         public enumErrorCodes SettingsRulersSet(WANALYZER_RULERS_SETTINGS settings, System.Drawing.Font fontText)
         {
             // Settings structure
-            JalteBex.WANALYZER_RULERS_SETTINGS_DLL i;
+            JalteBex.WANALYZER_RULERS_SETTINGS_DLL settingsDll;
 
             // Initializes members
-            i = new JalteBex.WANALYZER_RULERS_SETTINGS_DLL();
+            settingsDll = new JalteBex.WANALYZER_RULERS_SETTINGS_DLL();
 
             // Fills the settings structure with the properties
-            i.nAmplitudeScale = (int)(settings.nAmplitudeScale);
-            i.bVisibleLeft = (settings.bVisibleLeft ? (short)1 : (short)0);
-            i.bTicksLeft = (settings.bTicksLeft ? (short)1 : (short)0);
-            i.bVisibleRight = (settings.bVisibleRight ? (short)1 : (short)0);
-            i.bTicksRight = (settings.bTicksRight ? (short)1 : (short)0);
-            i.bVisibleTop = (settings.bVisibleTop ? (short)1 : (short)0);
-            i.bTicksTop = (settings.bTicksTop ? (short)1 : (short)0);
-            i.bVisibleBottom = (settings.bVisibleBottom ? (short)1 : (short)0);
-            i.bTicksBottom = (settings.bTicksBottom ? (short)1 : (short)0);
-            i.colorBackground = m_recorder.ColorToInt(settings.colorBackground);
-            i.colorTicks = m_recorder.ColorToInt(settings.colorTicks);
-            i.colorText = m_recorder.ColorToInt(settings.colorText);
-            i.nTopRulerHeightInPix = settings.nTopRulerHeightInPix;
-            i.nBottomRulerHeightInPix = settings.nBottomRulerHeightInPix;
-            i.nVertRulerWidthInPix = settings.nVertRulerWidthInPix;
-            i.fTimeTicksFrequencyInPix = settings.fTimeTicksFrequencyInPix;
+            settingsDll.nAmplitudeScale = (int)(settings.nAmplitudeScale);
+            settingsDll.bVisibleLeft = (settings.bVisibleLeft ? (short)1 : (short)0);
+            settingsDll.bTicksLeft = (settings.bTicksLeft ? (short)1 : (short)0);
+            settingsDll.bVisibleRight = (settings.bVisibleRight ? (short)1 : (short)0);
+            settingsDll.bTicksRight = (settings.bTicksRight ? (short)1 : (short)0);
+            settingsDll.bVisibleTop = (settings.bVisibleTop ? (short)1 : (short)0);
+            settingsDll.bTicksTop = (settings.bTicksTop ? (short)1 : (short)0);
+            settingsDll.bVisibleBottom = (settings.bVisibleBottom ? (short)1 : (short)0);
+            settingsDll.bTicksBottom = (settings.bTicksBottom ? (short)1 : (short)0);
+            settingsDll.colorBackground = m_recorder.ColorToInt(settings.colorBackground);
+            settingsDll.colorTicks = m_recorder.ColorToInt(settings.colorTicks);
+            settingsDll.colorText = m_recorder.ColorToInt(settings.colorText);
+            settingsDll.nTopRulerHeightInPix = settings.nTopRulerHeightInPix;
+            settingsDll.nBottomRulerHeightInPix = settings.nBottomRulerHeightInPix;
+            settingsDll.nVertRulerWidthInPix = settings.nVertRulerWidthInPix;
+            settingsDll.fTimeTicksFrequencyInPix = settings.fTimeTicksFrequencyInPix;
 
             // Gets font
             int hFontText = (int)fontText.ToHfont();
@@ -2721,7 +2721,7 @@ namespace AudioSoundRecorderApi
             m_recorder.m_errorLast =
             (enumErrorCodes)m_recorder.DJ.WaveformAnalyzerSetRulersSettings(
                                                 (short)(m_recorder.m_nRecorderIndex + 1000),
-                                                ref i,
+                                                ref settingsDll,
                                                 hFontText);
             return m_recorder.m_errorLast;
         } // SettingsRulersSet
@@ -2755,39 +2755,39 @@ namespace AudioSoundRecorderApi
         public enumErrorCodes SettingsWaveGet(ref WANALYZER_WAVEFORM_SETTINGS settings)
         {
             // Settings structure
-            JalteBex.WANALYZER_WAVEFORM_SETTINGS_DLL i;
+            JalteBex.WANALYZER_WAVEFORM_SETTINGS_DLL settingsDll;
 
             // Initializes members
-            i = new JalteBex.WANALYZER_WAVEFORM_SETTINGS_DLL();
+            settingsDll = new JalteBex.WANALYZER_WAVEFORM_SETTINGS_DLL();
 
             m_recorder.m_errorLast =
             (enumErrorCodes)m_recorder.DJ.WaveformAnalyzerGetWaveSettings(
                                                 (short)(m_recorder.m_nRecorderIndex + 1000),
-                                                ref i);
+                                                ref settingsDll);
 
             // Checks if an ERROR occurred
             if (m_recorder.m_errorLast != enumErrorCodes.ERR_NOERROR)
                 return m_recorder.m_errorLast;
 
             // Get the struct back from the DLL
-            settings.nStereoVisualizationMode = (enumWaveformStereoModes)(i.nStereoVisualizationMode);
-            m_recorder.IntToColor(i.colorWaveLinePeak, ref settings.colorWaveLinePeak);
-            m_recorder.IntToColor(i.colorWaveLineCenter, ref settings.colorWaveLineCenter);
-            settings.nWaveLineIntensityFactor = i.nWaveLineIntensityFactor;
-            m_recorder.IntToColor(i.colorWaveBackground, ref settings.colorWaveBackground);
-            settings.bUseHalfColorsForPeaks = (i.bUseHalfColorsForPeaks == 1);
-            settings.nSelectionMode = (enumWaveformSelectionMode)(i.nSelectionMode);
-            m_recorder.IntToColor(i.colorWaveLineSelPeak, ref settings.colorWaveLineSelPeak);
-            m_recorder.IntToColor(i.colorWaveLineSelCenter, ref settings.colorWaveLineSelCenter);
-            m_recorder.IntToColor(i.colorWaveSelBackground, ref settings.colorWaveSelBackground);
-            m_recorder.IntToColor(i.colorTransparentGlass, ref settings.colorTransparentGlass);
-            settings.nTransparentGlassFactor = i.nTransparentGlassFactor;
-            m_recorder.IntToColor(i.colorVolumeLevelLine, ref settings.colorVolumeLevelLine);
-            m_recorder.IntToColor(i.colorTimeLine, ref settings.colorTimeLine);
-            settings.nTransparentGlassType = (enumTranspGlassType)(i.nTransparentGlassType);
-            settings.nTransparentGlassPos3D = i.nTransparentGlassPos3D;
-            settings.bTransparentGlassInvert3D = (i.bTransparentGlassInvert3D == 1);
-            settings.bDrawLinesOverWave = (i.bDrawLinesOverWave == 1);
+            settings.nStereoVisualizationMode = (enumWaveformStereoModes)(settingsDll.nStereoVisualizationMode);
+            m_recorder.IntToColor(settingsDll.colorWaveLinePeak, ref settings.colorWaveLinePeak);
+            m_recorder.IntToColor(settingsDll.colorWaveLineCenter, ref settings.colorWaveLineCenter);
+            settings.nWaveLineIntensityFactor = settingsDll.nWaveLineIntensityFactor;
+            m_recorder.IntToColor(settingsDll.colorWaveBackground, ref settings.colorWaveBackground);
+            settings.bUseHalfColorsForPeaks = (settingsDll.bUseHalfColorsForPeaks == 1);
+            settings.nSelectionMode = (enumWaveformSelectionMode)(settingsDll.nSelectionMode);
+            m_recorder.IntToColor(settingsDll.colorWaveLineSelPeak, ref settings.colorWaveLineSelPeak);
+            m_recorder.IntToColor(settingsDll.colorWaveLineSelCenter, ref settings.colorWaveLineSelCenter);
+            m_recorder.IntToColor(settingsDll.colorWaveSelBackground, ref settings.colorWaveSelBackground);
+            m_recorder.IntToColor(settingsDll.colorTransparentGlass, ref settings.colorTransparentGlass);
+            settings.nTransparentGlassFactor = settingsDll.nTransparentGlassFactor;
+            m_recorder.IntToColor(settingsDll.colorVolumeLevelLine, ref settings.colorVolumeLevelLine);
+            m_recorder.IntToColor(settingsDll.colorTimeLine, ref settings.colorTimeLine);
+            settings.nTransparentGlassType = (enumTranspGlassType)(settingsDll.nTransparentGlassType);
+            settings.nTransparentGlassPos3D = settingsDll.nTransparentGlassPos3D;
+            settings.bTransparentGlassInvert3D = (settingsDll.bTransparentGlassInvert3D == 1);
+            settings.bDrawLinesOverWave = (settingsDll.bDrawLinesOverWave == 1);
 
             return m_recorder.m_errorLast;
         } // SettingsWaveGet
@@ -2819,35 +2819,35 @@ namespace AudioSoundRecorderApi
         public enumErrorCodes SettingsWaveSet(WANALYZER_WAVEFORM_SETTINGS settings)
         {
             // Settings structure
-            JalteBex.WANALYZER_WAVEFORM_SETTINGS_DLL i;
+            JalteBex.WANALYZER_WAVEFORM_SETTINGS_DLL settingsDll;
 
             // Initializes members
-            i = new JalteBex.WANALYZER_WAVEFORM_SETTINGS_DLL();
+            settingsDll = new JalteBex.WANALYZER_WAVEFORM_SETTINGS_DLL();
 
             // Fills the settings structure with the properties
-            i.nStereoVisualizationMode = (int)(settings.nStereoVisualizationMode);
-            i.colorWaveLinePeak = m_recorder.ColorToInt(settings.colorWaveLinePeak);
-            i.colorWaveLineCenter = m_recorder.ColorToInt(settings.colorWaveLineCenter);
-            i.nWaveLineIntensityFactor = settings.nWaveLineIntensityFactor;
-            i.colorWaveBackground = m_recorder.ColorToInt(settings.colorWaveBackground);
-            i.bUseHalfColorsForPeaks = (settings.bUseHalfColorsForPeaks ? (short)1 : (short)0);
-            i.nSelectionMode = (short)(int)(settings.nSelectionMode);
-            i.colorWaveLineSelPeak = m_recorder.ColorToInt(settings.colorWaveLineSelPeak);
-            i.colorWaveLineSelCenter = m_recorder.ColorToInt(settings.colorWaveLineSelCenter);
-            i.colorWaveSelBackground = m_recorder.ColorToInt(settings.colorWaveSelBackground);
-            i.colorTransparentGlass = m_recorder.ColorToInt(settings.colorTransparentGlass);
-            i.nTransparentGlassFactor = settings.nTransparentGlassFactor;
-            i.colorVolumeLevelLine = m_recorder.ColorToInt(settings.colorVolumeLevelLine);
-            i.colorTimeLine = m_recorder.ColorToInt(settings.colorTimeLine);
-            i.nTransparentGlassType = (int)(settings.nTransparentGlassType);
-            i.nTransparentGlassPos3D = settings.nTransparentGlassPos3D;
-            i.bTransparentGlassInvert3D = (settings.bTransparentGlassInvert3D ? (short)1 : (short)0);
-            i.bDrawLinesOverWave = (settings.bDrawLinesOverWave ? (short)1 : (short)0);
+            settingsDll.nStereoVisualizationMode = (int)(settings.nStereoVisualizationMode);
+            settingsDll.colorWaveLinePeak = m_recorder.ColorToInt(settings.colorWaveLinePeak);
+            settingsDll.colorWaveLineCenter = m_recorder.ColorToInt(settings.colorWaveLineCenter);
+            settingsDll.nWaveLineIntensityFactor = settings.nWaveLineIntensityFactor;
+            settingsDll.colorWaveBackground = m_recorder.ColorToInt(settings.colorWaveBackground);
+            settingsDll.bUseHalfColorsForPeaks = (settings.bUseHalfColorsForPeaks ? (short)1 : (short)0);
+            settingsDll.nSelectionMode = (short)(int)(settings.nSelectionMode);
+            settingsDll.colorWaveLineSelPeak = m_recorder.ColorToInt(settings.colorWaveLineSelPeak);
+            settingsDll.colorWaveLineSelCenter = m_recorder.ColorToInt(settings.colorWaveLineSelCenter);
+            settingsDll.colorWaveSelBackground = m_recorder.ColorToInt(settings.colorWaveSelBackground);
+            settingsDll.colorTransparentGlass = m_recorder.ColorToInt(settings.colorTransparentGlass);
+            settingsDll.nTransparentGlassFactor = settings.nTransparentGlassFactor;
+            settingsDll.colorVolumeLevelLine = m_recorder.ColorToInt(settings.colorVolumeLevelLine);
+            settingsDll.colorTimeLine = m_recorder.ColorToInt(settings.colorTimeLine);
+            settingsDll.nTransparentGlassType = (int)(settings.nTransparentGlassType);
+            settingsDll.nTransparentGlassPos3D = settings.nTransparentGlassPos3D;
+            settingsDll.bTransparentGlassInvert3D = (settings.bTransparentGlassInvert3D ? (short)1 : (short)0);
+            settingsDll.bDrawLinesOverWave = (settings.bDrawLinesOverWave ? (short)1 : (short)0);
 
             m_recorder.m_errorLast =
             (enumErrorCodes)m_recorder.DJ.WaveformAnalyzerSetWaveSettings(
                                                 (short)(m_recorder.m_nRecorderIndex + 1000),
-                                                ref i);
+                                                ref settingsDll);
             return m_recorder.m_errorLast;
         } // SettingsWaveSet
 
@@ -3221,16 +3221,16 @@ namespace AudioSoundRecorderApi
         /// </returns>
         public enumErrorCodes SnapshotViewGetWidthForWaveform(int nStartPos, int nEndPos, ref int nWidth)
         {
-            int r = m_recorder.DJ.GetSoundWaveformPeaksNumForRange(
+            int nResult = m_recorder.DJ.GetSoundWaveformPeaksNumForRange(
                                         (short)(m_recorder.m_nRecorderIndex + 1000),
                                         nStartPos, nEndPos);
-            if (r >= 0)
+            if (nResult >= 0)
             {
                 m_recorder.m_errorLast = enumErrorCodes.ERR_NOERROR;
-                nWidth = r;
+                nWidth = nResult;
             }
             else
-                m_recorder.m_errorLast = (enumErrorCodes)r;
+                m_recorder.m_errorLast = (enumErrorCodes)nResult;
 
             return m_recorder.m_errorLast;
         } // SnapshotViewGetWidthForWaveform
