@@ -593,7 +593,7 @@ namespace AudioSoundRecorderApi
             if (nResult == enumErrorCodes.ERR_NOERROR)
                 m_recorder.m_errorLast = enumErrorCodes.ERR_NOERROR;
             else
-                m_recorder.m_errorLast = (enumErrorCodes)nResult;
+                m_recorder.m_errorLast = nResult;
 
             return m_recorder.m_errorLast;
         } // BitmapViewSaveToFile
@@ -625,7 +625,7 @@ namespace AudioSoundRecorderApi
                                                             "");
 
             return m_recorder.m_errorLast != enumErrorCodes.ERR_NOERROR ? (IntPtr)0 :
-                    (IntPtr)m_recorder.DJ.GetSoundWaveformBitmap(
+                    m_recorder.DJ.GetSoundWaveformBitmap(
                                                     (short)(m_recorder.m_nRecorderIndex + 1000));
         } // BitmapViewSaveToMemory
 
@@ -1385,13 +1385,10 @@ namespace AudioSoundRecorderApi
             (enumErrorCodes)m_recorder.DJ.WaveformAnalyzerGraphicItemBuddyPictureSetFromHandle(
                                                     (short)(m_recorder.m_nRecorderIndex + 1000),
                                                     nUniqueID,
-                                                    (System.IntPtr)hBitmap,
+                                                    hBitmap,
                                                     ref settingsDll);
 
-
-            enumErrorCodes r = m_recorder.m_errorLast;
-
-            return r;
+            return m_recorder.m_errorLast;
         } // GraphicItemBuddyPictureSetFromHandle
 
         /// <summary>
@@ -1410,12 +1407,10 @@ namespace AudioSoundRecorderApi
             (enumErrorCodes)m_recorder.DJ.WaveformAnalyzerGraphicItemBuddyPictureSetFromHandle(
                                                     (short)(m_recorder.m_nRecorderIndex + 1000),
                                                     nUniqueID,
-                                                    (System.IntPtr)hBitmap,
+                                                    hBitmap,
                                                     ref settings);
 
-            enumErrorCodes r = m_recorder.m_errorLast;
-
-            return r;
+            return m_recorder.m_errorLast;
         } // GraphicItemBuddyPictureSetFromHandle
 
         /// <summary>
@@ -1437,9 +1432,7 @@ namespace AudioSoundRecorderApi
                                                     ref _hBitmap);
             hBitmap = (System.IntPtr)_hBitmap;
 
-            enumErrorCodes r = m_recorder.m_errorLast;
-
-            return r;
+            return m_recorder.m_errorLast;
         } // GraphicItemBuddyPictureGet
 
         /// <summary>
@@ -1678,9 +1671,7 @@ namespace AudioSoundRecorderApi
                                                         "");
             }
 
-            enumErrorCodes r = m_recorder.m_errorLast;
-
-            return r;
+            return m_recorder.m_errorLast;
         } // GraphicItemBuddyTextSet
 
         /// <summary>
@@ -2029,12 +2020,12 @@ namespace AudioSoundRecorderApi
                 str = new string(pNewStr, 0, nMaxSize);
                 str = str.TrimEnd('\0').Trim();
 
-                return (string)str;
+                return str;
             }
 
             m_recorder.m_errorLast = (enumErrorCodes)nResult;
 
-            return (string)"";
+            return "";
         } // GraphicItemNameGet
 
         /// <summary>
@@ -2077,12 +2068,12 @@ namespace AudioSoundRecorderApi
                 str = new string(pNewStr, 0, nMaxSize);
                 str = str.TrimEnd('\0').Trim();
 
-                return (string)str;
+                return str;
             }
 
             m_recorder.m_errorLast = (enumErrorCodes)nResult;
 
-            return (string)"";
+            return "";
         } // GraphicItemDescriptionGet
 
         /// <summary>
@@ -2831,7 +2822,7 @@ namespace AudioSoundRecorderApi
             settingsDll.nWaveLineIntensityFactor = settings.nWaveLineIntensityFactor;
             settingsDll.colorWaveBackground = m_recorder.ColorToInt(settings.colorWaveBackground);
             settingsDll.bUseHalfColorsForPeaks = (settings.bUseHalfColorsForPeaks ? (short)1 : (short)0);
-            settingsDll.nSelectionMode = (short)(int)(settings.nSelectionMode);
+            settingsDll.nSelectionMode = (short)(settings.nSelectionMode);
             settingsDll.colorWaveLineSelPeak = m_recorder.ColorToInt(settings.colorWaveLineSelPeak);
             settingsDll.colorWaveLineSelCenter = m_recorder.ColorToInt(settings.colorWaveLineSelCenter);
             settingsDll.colorWaveSelBackground = m_recorder.ColorToInt(settings.colorWaveSelBackground);
@@ -3144,7 +3135,7 @@ namespace AudioSoundRecorderApi
                                                 (short)nChannel,
                                                 "", 0, 0);
             return m_recorder.m_errorLast != enumErrorCodes.ERR_NOERROR ? (IntPtr)0 :
-                    (IntPtr)m_recorder.DJ.GetSoundWaveformBitmap(
+                    m_recorder.DJ.GetSoundWaveformBitmap(
                                                 (short)(m_recorder.m_nRecorderIndex + 1000));
         } // SnapshotViewSaveToMemory
 
