@@ -405,7 +405,7 @@ namespace JalteBex
 		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djSetFolderForTempFiles(string strPath);
 		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djSetInputDeviceChannelDefault(Int16 nInputDevice, Int16 nInputChannel);
 		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djSetInputDeviceChannelLevel(Int16 nInputDevice, Int16 nInputChannel, Int16 nVolume);
-		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djSetMiscEncodingModes(Int16 nRecorder, [In, Out] ENCODING_MODES_DESC nValue);
+		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djSetMiscEncodingModes(Int16 nRecorder, [In, Out] ENCODING_MODES_DESC desc);
 		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djSetPlayerVolume(Int16 nRecorder, float fValue, Int16 nScaleType);
 		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djSetRawEndianness(Int16 nRecorder, Int16 nBigEndian);
 		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djSetRecorderDiscardSilence(Int16 nRecorder, bool bDiscardSilence);
@@ -413,11 +413,11 @@ namespace JalteBex
 		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djSetRecorderSilenceMinLength(Int16 nRecorder, Int32 nSilenceMinLength);
 		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djSetRecorderSilenceThreshold(Int16 nRecorder, Int16 nSilenceThreshold);
 		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djSetRecordingMode(Int16 nRecorder, Int16 nMode);
-		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djSetRecordingParameters(Int16 nRecorder, [In, Out] RECORDING_DESC nValue);
-		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djSetRecordingParametersAac(Int16 nRecorder, [In, Out] RECORDING_AAC_DESC nValue);
-		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djSetRecordingParametersAacPlus(Int16 nRecorder, [In, Out] RECORDING_AACP_DESC nValue);
-		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djSetRecordingParametersMp2(Int16 nRecorder, [In, Out] RECORDING_MP2_DESC nValue);
-		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djSetRecordingParametersOpus(Int16 nRecorder, [In, Out] RECORDING_OPUS_DESC nValue);
+		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djSetRecordingParameters(Int16 nRecorder, [In, Out] RECORDING_DESC desc);
+		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djSetRecordingParametersAac(Int16 nRecorder, [In, Out] RECORDING_AAC_DESC desc);
+		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djSetRecordingParametersAacPlus(Int16 nRecorder, [In, Out] RECORDING_AACP_DESC desc);
+		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djSetRecordingParametersMp2(Int16 nRecorder, [In, Out] RECORDING_MP2_DESC desc);
+		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djSetRecordingParametersOpus(Int16 nRecorder, [In, Out] RECORDING_OPUS_DESC desc);
 		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djSetRecordingRange(Int16 nRecorder, Int32 nStartPosition, Int32 nEndPosition);
 		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djSetRewindOnEOF(Int16 nRecorder, bool bRewind);
 		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djSetSpectrumNumberOfBands(Int16 nRecorder, Int16 nBands);
@@ -428,13 +428,13 @@ namespace JalteBex
 		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djSoundWaveformPeaksLoadFromMemory(Int16 nRecorder, [In, Out] byte[] pBuffer, Int32 nBufferLength);
 		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djSoundWaveformPeaksLoadFromMemory(Int16 nRecorder, IntPtr pBuffer, Int32 nBufferLength);
 		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djSoundWaveformPeaksSave(Int16 nRecorder, string strPathname);
-		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djSpectrumEnhGetGeneralSettings(Int16 nRecorder, ref SPECTR_ENH_GENERAL_SETTINGS_DLL nValue);
-		[DllImport("AdjRenvatecEng64.dll", CharSet = CharSet.Unicode)] internal static extern Int16 djSpectrumEnhGetRulersSettings(Int16 nRecorder, ref SPECTR_ENH_RULERS_SETTINGS_DLL nValue, ref ADJ_LOGFONT_DLL fnt, [In, Out] char[] cLogFontName, ref Int32 nTmpLength);
-		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djSpectrumEnhGetWaveSettings(Int16 nRecorder, ref SPECTR_ENH_WAVE_SETTINGS_DLL nValue);
+		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djSpectrumEnhGetGeneralSettings(Int16 nRecorder, ref SPECTR_ENH_GENERAL_SETTINGS_DLL settings);
+		[DllImport("AdjRenvatecEng64.dll", CharSet = CharSet.Unicode)] internal static extern Int16 djSpectrumEnhGetRulersSettings(Int16 nRecorder, ref SPECTR_ENH_RULERS_SETTINGS_DLL settings, ref ADJ_LOGFONT_DLL fnt, [In, Out] char[] cLogFontName, ref Int32 nTmpLength);
+		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djSpectrumEnhGetWaveSettings(Int16 nRecorder, ref SPECTR_ENH_WAVE_SETTINGS_DLL settings);
 		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djSpectrumEnhMove(Int16 nRecorder, Int32 nLeft, Int32 nTop, Int32 nWidth, Int32 nHeight);
-		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djSpectrumEnhSetGeneralSettings(Int16 nRecorder, ref SPECTR_ENH_GENERAL_SETTINGS_DLL nValue);
-		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djSpectrumEnhSetRulersSettings(Int16 nRecorder, ref SPECTR_ENH_RULERS_SETTINGS_DLL nValue, Int32 hFontText);
-		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djSpectrumEnhSetWaveSettings(Int16 nRecorder, ref SPECTR_ENH_WAVE_SETTINGS_DLL nValue);
+		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djSpectrumEnhSetGeneralSettings(Int16 nRecorder, ref SPECTR_ENH_GENERAL_SETTINGS_DLL settings);
+		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djSpectrumEnhSetRulersSettings(Int16 nRecorder, ref SPECTR_ENH_RULERS_SETTINGS_DLL settings, Int32 hFontText);
+		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djSpectrumEnhSetWaveSettings(Int16 nRecorder, ref SPECTR_ENH_WAVE_SETTINGS_DLL settings);
 		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djSpectrumUseLogarithmicGet(Int16 nRecorder, ref bool bUseLogarithmic);
 		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djSpectrumUseLogarithmicSet(Int16 nRecorder, bool value);
 		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djSplitWavRecordingEnable(Int16 nRecorder, bool bEnable, Int32 nChunkDurationInMs, string strChunkOutputPath, string strChunkFilenamePrefix);
@@ -476,28 +476,28 @@ namespace JalteBex
 		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djWaveformAnalyzerFreeMemory(Int16 nRecorder);
 		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djWaveformAnalyzerGetDisplayRange(Int16 nRecorder, ref Int32 nBeginPosInMs, ref Int32 nEndPosInMs);
 		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djWaveformAnalyzerGetDisplayWidth(Int16 nRecorder, ref Int32 nWidthInMs, ref Int32 nWidthInPixels);
-		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djWaveformAnalyzerGetGeneralSettings(Int16 nRecorder, ref WANALYZER_GENERAL_SETTINGS_DLL nValue);
+		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djWaveformAnalyzerGetGeneralSettings(Int16 nRecorder, ref WANALYZER_GENERAL_SETTINGS_DLL settings);
 		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djWaveformAnalyzerGetRectangle(Int16 nRecorder, Int16 nIdRectangle, Int16 nIdSecondary, ref Int32 nLeft, ref Int32 nTop, ref Int32 nWidth, ref Int32 nHeight);
-		[DllImport("AdjRenvatecEng64.dll", CharSet = CharSet.Unicode)] internal static extern Int16 djWaveformAnalyzerGetRulersSettings(Int16 nRecorder, ref WANALYZER_RULERS_SETTINGS_DLL nValue, ref ADJ_LOGFONT_DLL font, [In, Out] char[] fontNameBuffer, ref Int32 fontNameBufferSize);
-		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djWaveformAnalyzerGetScrollbarsSettings(Int16 nRecorder, ref WANALYZER_SCROLLBARS_SETTINGS_DLL nValue);
+		[DllImport("AdjRenvatecEng64.dll", CharSet = CharSet.Unicode)] internal static extern Int16 djWaveformAnalyzerGetRulersSettings(Int16 nRecorder, ref WANALYZER_RULERS_SETTINGS_DLL settings, ref ADJ_LOGFONT_DLL font, [In, Out] char[] fontNameBuffer, ref Int32 fontNameBufferSize);
+		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djWaveformAnalyzerGetScrollbarsSettings(Int16 nRecorder, ref WANALYZER_SCROLLBARS_SETTINGS_DLL settings);
 		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djWaveformAnalyzerGetSelection(Int16 nRecorder, ref bool bSelectionAvailable, ref Int32 nBeginPosInMs, ref Int32 nEndPosInMs);
-		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djWaveformAnalyzerGetWaveSettings(Int16 nRecorder, ref WANALYZER_WAVEFORM_SETTINGS_DLL nValue);
+		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djWaveformAnalyzerGetWaveSettings(Int16 nRecorder, ref WANALYZER_WAVEFORM_SETTINGS_DLL settings);
 		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djWaveformAnalyzerGraphicItemBuddyPictureGet(Int16 nRecorder, Int16 nUniqueID, ref Int32 nValue);
-		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djWaveformAnalyzerGraphicItemBuddyPictureGetParams(Int16 nRecorder, Int16 nUniqueID, ref WANALYZER_BUDDY_PICTURE_DLL nValue);
-		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djWaveformAnalyzerGraphicItemBuddyPictureSet(Int16 nRecorder, Int16 nUniqueID, string strPathname, ref WANALYZER_BUDDY_PICTURE_DLL nValue);
-		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djWaveformAnalyzerGraphicItemBuddyPictureSetFromHandle(Int16 nRecorder, Int16 nUniqueID, IntPtr hBitmap, ref WANALYZER_BUDDY_PICTURE_DLL nValue);
-		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djWaveformAnalyzerGraphicItemBuddyPictureSetFromMemory(Int16 nRecorder, Int16 nUniqueID, [In, Out] byte[] buf, Int32 nBufLength, ref WANALYZER_BUDDY_PICTURE_DLL nValue);
-		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djWaveformAnalyzerGraphicItemBuddyPictureSetParams(Int16 nRecorder, Int16 nUniqueID, ref WANALYZER_BUDDY_PICTURE_DLL nValue);
+		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djWaveformAnalyzerGraphicItemBuddyPictureGetParams(Int16 nRecorder, Int16 nUniqueID, ref WANALYZER_BUDDY_PICTURE_DLL settings);
+		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djWaveformAnalyzerGraphicItemBuddyPictureSet(Int16 nRecorder, Int16 nUniqueID, string strPathname, ref WANALYZER_BUDDY_PICTURE_DLL settings);
+		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djWaveformAnalyzerGraphicItemBuddyPictureSetFromHandle(Int16 nRecorder, Int16 nUniqueID, IntPtr hBitmap, ref WANALYZER_BUDDY_PICTURE_DLL settings);
+		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djWaveformAnalyzerGraphicItemBuddyPictureSetFromMemory(Int16 nRecorder, Int16 nUniqueID, [In, Out] byte[] buf, Int32 nBufLength, ref WANALYZER_BUDDY_PICTURE_DLL settings);
+		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djWaveformAnalyzerGraphicItemBuddyPictureSetParams(Int16 nRecorder, Int16 nUniqueID, ref WANALYZER_BUDDY_PICTURE_DLL settings);
 		[DllImport("AdjRenvatecEng64.dll", CharSet = CharSet.Unicode)] internal static extern Int16 djWaveformAnalyzerGraphicItemBuddyTextGet(Int16 nRecorder, Int16 nUniqueID, [In, Out] char[] pText, ref Int32 nTextMaxSize, ref ADJ_LOGFONT_DLL font, [In, Out] char[] pFontName, ref Int32 nFontNameMaxSize);
-		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djWaveformAnalyzerGraphicItemBuddyTextGetParams(Int16 nRecorder, Int16 nUniqueID, ref WANALYZER_BUDDY_TEXT_DLL nValue);
-		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djWaveformAnalyzerGraphicItemBuddyTextSet(Int16 nRecorder, Int16 nUniqueID, string strText, ref WANALYZER_BUDDY_TEXT_DLL nValue, ref ADJ_LOGFONT_DLL font, string strFontName);
-		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djWaveformAnalyzerGraphicItemBuddyTextSetParams(Int16 nRecorder, Int16 nUniqueID, ref WANALYZER_BUDDY_TEXT_DLL nValue);
+		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djWaveformAnalyzerGraphicItemBuddyTextGetParams(Int16 nRecorder, Int16 nUniqueID, ref WANALYZER_BUDDY_TEXT_DLL settings);
+		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djWaveformAnalyzerGraphicItemBuddyTextSet(Int16 nRecorder, Int16 nUniqueID, string strText, ref WANALYZER_BUDDY_TEXT_DLL settings, ref ADJ_LOGFONT_DLL font, string strFontName);
+		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djWaveformAnalyzerGraphicItemBuddyTextSetParams(Int16 nRecorder, Int16 nUniqueID, ref WANALYZER_BUDDY_TEXT_DLL settings);
 		[DllImport("AdjRenvatecEng64.dll", CharSet = CharSet.Unicode)] internal static extern Int16 djWaveformAnalyzerGraphicItemGetDescription(Int16 nRecorder, Int16 nUniqueId, [In, Out] char[] pNewStr, ref Int32 nMaxSize);
 		[DllImport("AdjRenvatecEng64.dll", CharSet = CharSet.Unicode)] internal static extern Int16 djWaveformAnalyzerGraphicItemGetName(Int16 nRecorder, Int16 nUniqueId, [In, Out] char[] pNewStr, ref Int32 nMaxSize);
 		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djWaveformAnalyzerGraphicItemGetType(Int16 nRecorder, Int16 nUniqueID, ref Int16 nValue);
-		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djWaveformAnalyzerGraphicItemHorizontalLineAddEx(Int16 nRecorder, string strFriendlyName, string strDescription, Int32 nStartPosInMs, Int32 nEndPosInMs, ref WANALYZER_HORIZONTAL_LINE_DLL nValue);
-		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djWaveformAnalyzerGraphicItemHorizontalLineGetParamsEx(Int16 nRecorder, Int16 nUniqueID, ref WANALYZER_HORIZONTAL_LINE_DLL nValue);
-		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djWaveformAnalyzerGraphicItemHorizontalLineSetParamsEx(Int16 nRecorder, Int16 nUniqueID, ref WANALYZER_HORIZONTAL_LINE_DLL nValue);
+		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djWaveformAnalyzerGraphicItemHorizontalLineAddEx(Int16 nRecorder, string strFriendlyName, string strDescription, Int32 nStartPosInMs, Int32 nEndPosInMs, ref WANALYZER_HORIZONTAL_LINE_DLL settings);
+		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djWaveformAnalyzerGraphicItemHorizontalLineGetParamsEx(Int16 nRecorder, Int16 nUniqueID, ref WANALYZER_HORIZONTAL_LINE_DLL settings);
+		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djWaveformAnalyzerGraphicItemHorizontalLineSetParamsEx(Int16 nRecorder, Int16 nUniqueID, ref WANALYZER_HORIZONTAL_LINE_DLL settings);
 		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djWaveformAnalyzerGraphicItemPositionGet(Int16 nRecorder, Int16 nUniqueID, ref Int32 nStartPosInMs, ref Int32 nEndPosInMs);
 		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djWaveformAnalyzerGraphicItemPositionSet(Int16 nRecorder, Int16 nUniqueID, Int32 nStartPosInMs, Int32 nEndPosInMs);
 		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djWaveformAnalyzerGraphicItemRemove(Int16 nRecorder, Int16 nUniqueID);
@@ -507,12 +507,12 @@ namespace JalteBex
 		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djWaveformAnalyzerGraphicItemUniqueIdGet(Int16 nRecorder, Int16 nType, Int16 nIndex, ref Int16 nUniqueId);
 		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djWaveformAnalyzerGraphicItemVertPositionGet(Int16 nRecorder, Int16 nUniqueID, ref Int32 nPosInPerc);
 		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djWaveformAnalyzerGraphicItemVertPositionSet(Int16 nRecorder, Int16 nUniqueID, Int32 nPosInPerc);
-		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djWaveformAnalyzerGraphicItemVerticalLineAddEx(Int16 nRecorder, string strFriendlyName, string strDescription, Int32 nPositionInMs, ref WANALYZER_VERTICAL_LINE_DLL nValue);
-		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djWaveformAnalyzerGraphicItemVerticalLineGetParamsEx(Int16 nRecorder, Int16 nUniqueID, ref WANALYZER_VERTICAL_LINE_DLL nValue);
-		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djWaveformAnalyzerGraphicItemVerticalLineSetParamsEx(Int16 nRecorder, Int16 nUniqueID, ref WANALYZER_VERTICAL_LINE_DLL nValue);
-		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djWaveformAnalyzerGraphicItemWaveRangeAddEx(Int16 nRecorder, string strFriendlyName, string strDescription, Int32 nStartPosInMs, Int32 nEndPosInMs, ref WANALYZER_WAVE_RANGE_DLL nValue);
-		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djWaveformAnalyzerGraphicItemWaveRangeGetParamsEx(Int16 nRecorder, Int16 nUniqueID, ref WANALYZER_WAVE_RANGE_DLL nValue);
-		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djWaveformAnalyzerGraphicItemWaveRangeSetParamsEx(Int16 nRecorder, Int16 nUniqueID, ref WANALYZER_WAVE_RANGE_DLL nValue);
+		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djWaveformAnalyzerGraphicItemVerticalLineAddEx(Int16 nRecorder, string strFriendlyName, string strDescription, Int32 nPositionInMs, ref WANALYZER_VERTICAL_LINE_DLL settings);
+		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djWaveformAnalyzerGraphicItemVerticalLineGetParamsEx(Int16 nRecorder, Int16 nUniqueID, ref WANALYZER_VERTICAL_LINE_DLL settings);
+		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djWaveformAnalyzerGraphicItemVerticalLineSetParamsEx(Int16 nRecorder, Int16 nUniqueID, ref WANALYZER_VERTICAL_LINE_DLL settings);
+		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djWaveformAnalyzerGraphicItemWaveRangeAddEx(Int16 nRecorder, string strFriendlyName, string strDescription, Int32 nStartPosInMs, Int32 nEndPosInMs, ref WANALYZER_WAVE_RANGE_DLL settings);
+		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djWaveformAnalyzerGraphicItemWaveRangeGetParamsEx(Int16 nRecorder, Int16 nUniqueID, ref WANALYZER_WAVE_RANGE_DLL settings);
+		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djWaveformAnalyzerGraphicItemWaveRangeSetParamsEx(Int16 nRecorder, Int16 nUniqueID, ref WANALYZER_WAVE_RANGE_DLL settings);
 		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djWaveformAnalyzerGraphicItemsCountGet(Int16 nRecorder, Int16 nType, ref Int16 nCount);
 		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djWaveformAnalyzerGraphicItemsLoad(Int16 nRecorder, string strPathname);
 		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djWaveformAnalyzerGraphicItemsLoadFromBuffer(Int16 nRecorder, [In, Out] byte[] buf, Int32 nBufLength);
@@ -533,14 +533,14 @@ namespace JalteBex
 		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djWaveformAnalyzerSetCursors(Int16 nRecorder, Int16 nCursorMode, IntPtr hCursorResize, IntPtr hCursorPan);
 		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djWaveformAnalyzerSetDisplayRange(Int16 nRecorder, Int32 nBeginPosInMs, Int32 nEndPosInMs);
 		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djWaveformAnalyzerSetEmptySettings(Int16 nRecorder, Int32 nDurationMs, Int16 nChannels);
-		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djWaveformAnalyzerSetGeneralSettings(Int16 nRecorder, ref WANALYZER_GENERAL_SETTINGS_DLL nValue);
+		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djWaveformAnalyzerSetGeneralSettings(Int16 nRecorder, ref WANALYZER_GENERAL_SETTINGS_DLL settings);
 		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djWaveformAnalyzerSetPlaybackLineWidth(Int16 nRecorder, Int16 nWidthInPixels);
 		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djWaveformAnalyzerSetPositionLineWidth(Int16 nRecorder, Int16 nWidthInPixels);
-		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djWaveformAnalyzerSetRulersSettings(Int16 nRecorder, ref WANALYZER_RULERS_SETTINGS_DLL nValue, Int32 hFontText);
-		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djWaveformAnalyzerSetScrollbarsSettings(Int16 nRecorder, ref WANALYZER_SCROLLBARS_SETTINGS_DLL nValue);
+		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djWaveformAnalyzerSetRulersSettings(Int16 nRecorder, ref WANALYZER_RULERS_SETTINGS_DLL settings, Int32 hFontText);
+		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djWaveformAnalyzerSetScrollbarsSettings(Int16 nRecorder, ref WANALYZER_SCROLLBARS_SETTINGS_DLL settings);
 		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djWaveformAnalyzerSetSelection(Int16 nRecorder, bool bSelectionAvailable, Int32 nBeginPosInMs, Int32 nEndPosInMs);
 		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djWaveformAnalyzerSetVerticalZoomFactor(Int16 nRecorder, Int16 nZoomPercentage);
-		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djWaveformAnalyzerSetWaveSettings(Int16 nRecorder, ref WANALYZER_WAVEFORM_SETTINGS_DLL nValue);
+		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djWaveformAnalyzerSetWaveSettings(Int16 nRecorder, ref WANALYZER_WAVEFORM_SETTINGS_DLL settings);
 		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djWaveformAnalyzerShow(Int16 nRecorder, bool bShow);
 		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djWaveformAnalyzerSnapshotWindowSaveToFile(Int16 nRecorder, string strPathname, Int16 nFormat, Int32 nFormatParameter);
 		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djWaveformAnalyzerViewModeGet(Int16 nRecorder, ref Int16 nValue);
@@ -2562,9 +2562,9 @@ namespace JalteBex
 			return djSetInputDeviceChannelLevel(nInputDevice, nInputChannel, nVolume);
 		}
 
-		public Int16 SetMiscEncodingModes(Int16 nRecorder, ENCODING_MODES_DESC nValue)
+		public Int16 SetMiscEncodingModes(Int16 nRecorder, ENCODING_MODES_DESC desc)
 		{
-			return djSetMiscEncodingModes(nRecorder, nValue);
+			return djSetMiscEncodingModes(nRecorder, desc);
 		}
 
 		public Int16 SetPlayerVolume(Int16 nRecorder, float fValue, Int16 nScaleType)
@@ -2602,29 +2602,29 @@ namespace JalteBex
 			return djSetRecordingMode(nRecorder, nMode);
 		}
 
-		public Int16 SetRecordingParameters(Int16 nRecorder, RECORDING_DESC nValue)
+		public Int16 SetRecordingParameters(Int16 nRecorder, RECORDING_DESC desc)
 		{
-			return djSetRecordingParameters(nRecorder, nValue);
+			return djSetRecordingParameters(nRecorder, desc);
 		}
 
-		public Int16 SetRecordingParametersAac(Int16 nRecorder, RECORDING_AAC_DESC nValue)
+		public Int16 SetRecordingParametersAac(Int16 nRecorder, RECORDING_AAC_DESC desc)
 		{
-			return djSetRecordingParametersAac(nRecorder, nValue);
+			return djSetRecordingParametersAac(nRecorder, desc);
 		}
 
-		public Int16 SetRecordingParametersAacPlus(Int16 nRecorder, RECORDING_AACP_DESC nValue)
+		public Int16 SetRecordingParametersAacPlus(Int16 nRecorder, RECORDING_AACP_DESC desc)
 		{
-			return djSetRecordingParametersAacPlus(nRecorder, nValue);
+			return djSetRecordingParametersAacPlus(nRecorder, desc);
 		}
 
-		public Int16 SetRecordingParametersMp2(Int16 nRecorder, RECORDING_MP2_DESC nValue)
+		public Int16 SetRecordingParametersMp2(Int16 nRecorder, RECORDING_MP2_DESC desc)
 		{
-			return djSetRecordingParametersMp2(nRecorder, nValue);
+			return djSetRecordingParametersMp2(nRecorder, desc);
 		}
 
-		public Int16 SetRecordingParametersOpus(Int16 nRecorder, RECORDING_OPUS_DESC nValue)
+		public Int16 SetRecordingParametersOpus(Int16 nRecorder, RECORDING_OPUS_DESC desc)
 		{
-			return djSetRecordingParametersOpus(nRecorder, nValue);
+			return djSetRecordingParametersOpus(nRecorder, desc);
 		}
 
 		public Int16 SetRecordingRange(Int16 nRecorder, Int32 nStartPosition, Int32 nEndPosition)
@@ -2677,19 +2677,19 @@ namespace JalteBex
 			return djSoundWaveformPeaksSave(nRecorder, strPathname);
 		}
 
-		public Int16 SpectrumEnhGetGeneralSettings(Int16 nRecorder, ref SPECTR_ENH_GENERAL_SETTINGS_DLL nValue)
+		public Int16 SpectrumEnhGetGeneralSettings(Int16 nRecorder, ref SPECTR_ENH_GENERAL_SETTINGS_DLL settings)
 		{
-			return djSpectrumEnhGetGeneralSettings(nRecorder, ref nValue);
+			return djSpectrumEnhGetGeneralSettings(nRecorder, ref settings);
 		}
 
-		public Int16 SpectrumEnhGetRulersSettings(Int16 nRecorder, ref SPECTR_ENH_RULERS_SETTINGS_DLL nValue, ref ADJ_LOGFONT_DLL fnt, char[] cLogFontName, ref Int32 nTmpLength)
+		public Int16 SpectrumEnhGetRulersSettings(Int16 nRecorder, ref SPECTR_ENH_RULERS_SETTINGS_DLL settings, ref ADJ_LOGFONT_DLL fnt, char[] cLogFontName, ref Int32 nTmpLength)
 		{
-			return djSpectrumEnhGetRulersSettings(nRecorder, ref nValue, ref fnt, cLogFontName, ref nTmpLength);
+			return djSpectrumEnhGetRulersSettings(nRecorder, ref settings, ref fnt, cLogFontName, ref nTmpLength);
 		}
 
-		public Int16 SpectrumEnhGetWaveSettings(Int16 nRecorder, ref SPECTR_ENH_WAVE_SETTINGS_DLL nValue)
+		public Int16 SpectrumEnhGetWaveSettings(Int16 nRecorder, ref SPECTR_ENH_WAVE_SETTINGS_DLL settings)
 		{
-			return djSpectrumEnhGetWaveSettings(nRecorder, ref nValue);
+			return djSpectrumEnhGetWaveSettings(nRecorder, ref settings);
 		}
 
 		public Int16 SpectrumEnhMove(Int16 nRecorder, Int32 nLeft, Int32 nTop, Int32 nWidth, Int32 nHeight)
@@ -2697,19 +2697,19 @@ namespace JalteBex
 			return djSpectrumEnhMove(nRecorder, nLeft, nTop, nWidth, nHeight);
 		}
 
-		public Int16 SpectrumEnhSetGeneralSettings(Int16 nRecorder, ref SPECTR_ENH_GENERAL_SETTINGS_DLL nValue)
+		public Int16 SpectrumEnhSetGeneralSettings(Int16 nRecorder, ref SPECTR_ENH_GENERAL_SETTINGS_DLL settings)
 		{
-			return djSpectrumEnhSetGeneralSettings(nRecorder, ref nValue);
+			return djSpectrumEnhSetGeneralSettings(nRecorder, ref settings);
 		}
 
-		public Int16 SpectrumEnhSetRulersSettings(Int16 nRecorder, ref SPECTR_ENH_RULERS_SETTINGS_DLL nValue, Int32 hFontText)
+		public Int16 SpectrumEnhSetRulersSettings(Int16 nRecorder, ref SPECTR_ENH_RULERS_SETTINGS_DLL settings, Int32 hFontText)
 		{
-			return djSpectrumEnhSetRulersSettings(nRecorder, ref nValue, hFontText);
+			return djSpectrumEnhSetRulersSettings(nRecorder, ref settings, hFontText);
 		}
 
-		public Int16 SpectrumEnhSetWaveSettings(Int16 nRecorder, ref SPECTR_ENH_WAVE_SETTINGS_DLL nValue)
+		public Int16 SpectrumEnhSetWaveSettings(Int16 nRecorder, ref SPECTR_ENH_WAVE_SETTINGS_DLL settings)
 		{
-			return djSpectrumEnhSetWaveSettings(nRecorder, ref nValue);
+			return djSpectrumEnhSetWaveSettings(nRecorder, ref settings);
 		}
 
 		public Int16 SpectrumUseLogarithmicGet(Int16 nRecorder, ref bool bUseLogarithmic)
@@ -2917,9 +2917,9 @@ namespace JalteBex
 			return djWaveformAnalyzerGetDisplayWidth(nRecorder, ref nWidthInMs, ref nWidthInPixels);
 		}
 
-		public Int16 WaveformAnalyzerGetGeneralSettings(Int16 nRecorder, ref WANALYZER_GENERAL_SETTINGS_DLL nValue)
+		public Int16 WaveformAnalyzerGetGeneralSettings(Int16 nRecorder, ref WANALYZER_GENERAL_SETTINGS_DLL settings)
 		{
-			return djWaveformAnalyzerGetGeneralSettings(nRecorder, ref nValue);
+			return djWaveformAnalyzerGetGeneralSettings(nRecorder, ref settings);
 		}
 
 		public Int16 WaveformAnalyzerGetRectangle(Int16 nRecorder, Int16 nIdRectangle, Int16 nIdSecondary, ref Int32 nLeft, ref Int32 nTop, ref Int32 nWidth, ref Int32 nHeight)
@@ -2927,14 +2927,14 @@ namespace JalteBex
 			return djWaveformAnalyzerGetRectangle(nRecorder, nIdRectangle, nIdSecondary, ref nLeft, ref nTop, ref nWidth, ref nHeight);
 		}
 
-		public Int16 WaveformAnalyzerGetRulersSettings(Int16 nRecorder, ref WANALYZER_RULERS_SETTINGS_DLL nValue, ref ADJ_LOGFONT_DLL font, char[] fontNameBuffer, ref Int32 fontNameBufferSize)
+		public Int16 WaveformAnalyzerGetRulersSettings(Int16 nRecorder, ref WANALYZER_RULERS_SETTINGS_DLL settings, ref ADJ_LOGFONT_DLL font, char[] fontNameBuffer, ref Int32 fontNameBufferSize)
 		{
-			return djWaveformAnalyzerGetRulersSettings(nRecorder, ref nValue, ref font, fontNameBuffer, ref fontNameBufferSize);
+			return djWaveformAnalyzerGetRulersSettings(nRecorder, ref settings, ref font, fontNameBuffer, ref fontNameBufferSize);
 		}
 
-		public Int16 WaveformAnalyzerGetScrollbarsSettings(Int16 nRecorder, ref WANALYZER_SCROLLBARS_SETTINGS_DLL nValue)
+		public Int16 WaveformAnalyzerGetScrollbarsSettings(Int16 nRecorder, ref WANALYZER_SCROLLBARS_SETTINGS_DLL settings)
 		{
-			return djWaveformAnalyzerGetScrollbarsSettings(nRecorder, ref nValue);
+			return djWaveformAnalyzerGetScrollbarsSettings(nRecorder, ref settings);
 		}
 
 		public Int16 WaveformAnalyzerGetSelection(Int16 nRecorder, ref bool bSelectionAvailable, ref Int32 nBeginPosInMs, ref Int32 nEndPosInMs)
@@ -2942,9 +2942,9 @@ namespace JalteBex
 			return djWaveformAnalyzerGetSelection(nRecorder, ref bSelectionAvailable, ref nBeginPosInMs, ref nEndPosInMs);
 		}
 
-		public Int16 WaveformAnalyzerGetWaveSettings(Int16 nRecorder, ref WANALYZER_WAVEFORM_SETTINGS_DLL nValue)
+		public Int16 WaveformAnalyzerGetWaveSettings(Int16 nRecorder, ref WANALYZER_WAVEFORM_SETTINGS_DLL settings)
 		{
-			return djWaveformAnalyzerGetWaveSettings(nRecorder, ref nValue);
+			return djWaveformAnalyzerGetWaveSettings(nRecorder, ref settings);
 		}
 
 		public Int16 WaveformAnalyzerGraphicItemBuddyPictureGet(Int16 nRecorder, Int16 nUniqueID, ref Int32 nValue)
@@ -2952,29 +2952,29 @@ namespace JalteBex
 			return djWaveformAnalyzerGraphicItemBuddyPictureGet(nRecorder, nUniqueID, ref nValue);
 		}
 
-		public Int16 WaveformAnalyzerGraphicItemBuddyPictureGetParams(Int16 nRecorder, Int16 nUniqueID, ref WANALYZER_BUDDY_PICTURE_DLL nValue)
+		public Int16 WaveformAnalyzerGraphicItemBuddyPictureGetParams(Int16 nRecorder, Int16 nUniqueID, ref WANALYZER_BUDDY_PICTURE_DLL settings)
 		{
-			return djWaveformAnalyzerGraphicItemBuddyPictureGetParams(nRecorder, nUniqueID, ref nValue);
+			return djWaveformAnalyzerGraphicItemBuddyPictureGetParams(nRecorder, nUniqueID, ref settings);
 		}
 
-		public Int16 WaveformAnalyzerGraphicItemBuddyPictureSet(Int16 nRecorder, Int16 nUniqueID, string strPathname, ref WANALYZER_BUDDY_PICTURE_DLL nValue)
+		public Int16 WaveformAnalyzerGraphicItemBuddyPictureSet(Int16 nRecorder, Int16 nUniqueID, string strPathname, ref WANALYZER_BUDDY_PICTURE_DLL settings)
 		{
-			return djWaveformAnalyzerGraphicItemBuddyPictureSet(nRecorder, nUniqueID, strPathname, ref nValue);
+			return djWaveformAnalyzerGraphicItemBuddyPictureSet(nRecorder, nUniqueID, strPathname, ref settings);
 		}
 
-		public Int16 WaveformAnalyzerGraphicItemBuddyPictureSetFromHandle(Int16 nRecorder, Int16 nUniqueID, IntPtr hBitmap, ref WANALYZER_BUDDY_PICTURE_DLL nValue)
+		public Int16 WaveformAnalyzerGraphicItemBuddyPictureSetFromHandle(Int16 nRecorder, Int16 nUniqueID, IntPtr hBitmap, ref WANALYZER_BUDDY_PICTURE_DLL settings)
 		{
-			return djWaveformAnalyzerGraphicItemBuddyPictureSetFromHandle(nRecorder, nUniqueID, hBitmap, ref nValue);
+			return djWaveformAnalyzerGraphicItemBuddyPictureSetFromHandle(nRecorder, nUniqueID, hBitmap, ref settings);
 		}
 
-		public Int16 WaveformAnalyzerGraphicItemBuddyPictureSetFromMemory(Int16 nRecorder, Int16 nUniqueID, byte[] buf, Int32 nBufLength, ref WANALYZER_BUDDY_PICTURE_DLL nValue)
+		public Int16 WaveformAnalyzerGraphicItemBuddyPictureSetFromMemory(Int16 nRecorder, Int16 nUniqueID, byte[] buf, Int32 nBufLength, ref WANALYZER_BUDDY_PICTURE_DLL settings)
 		{
-			return djWaveformAnalyzerGraphicItemBuddyPictureSetFromMemory(nRecorder, nUniqueID, buf, nBufLength, ref nValue);
+			return djWaveformAnalyzerGraphicItemBuddyPictureSetFromMemory(nRecorder, nUniqueID, buf, nBufLength, ref settings);
 		}
 
-		public Int16 WaveformAnalyzerGraphicItemBuddyPictureSetParams(Int16 nRecorder, Int16 nUniqueID, ref WANALYZER_BUDDY_PICTURE_DLL nValue)
+		public Int16 WaveformAnalyzerGraphicItemBuddyPictureSetParams(Int16 nRecorder, Int16 nUniqueID, ref WANALYZER_BUDDY_PICTURE_DLL settings)
 		{
-			return djWaveformAnalyzerGraphicItemBuddyPictureSetParams(nRecorder, nUniqueID, ref nValue);
+			return djWaveformAnalyzerGraphicItemBuddyPictureSetParams(nRecorder, nUniqueID, ref settings);
 		}
 
 		public Int16 WaveformAnalyzerGraphicItemBuddyTextGet(Int16 nRecorder, Int16 nUniqueID, char[] pText, ref Int32 nTextMaxSize, ref ADJ_LOGFONT_DLL font, char[] pFontName, ref Int32 nFontNameMaxSize)
@@ -2982,19 +2982,19 @@ namespace JalteBex
 			return djWaveformAnalyzerGraphicItemBuddyTextGet(nRecorder, nUniqueID, pText, ref nTextMaxSize, ref font, pFontName, ref nFontNameMaxSize);
 		}
 
-		public Int16 WaveformAnalyzerGraphicItemBuddyTextGetParams(Int16 nRecorder, Int16 nUniqueID, ref WANALYZER_BUDDY_TEXT_DLL nValue)
+		public Int16 WaveformAnalyzerGraphicItemBuddyTextGetParams(Int16 nRecorder, Int16 nUniqueID, ref WANALYZER_BUDDY_TEXT_DLL settings)
 		{
-			return djWaveformAnalyzerGraphicItemBuddyTextGetParams(nRecorder, nUniqueID, ref nValue);
+			return djWaveformAnalyzerGraphicItemBuddyTextGetParams(nRecorder, nUniqueID, ref settings);
 		}
 
-		public Int16 WaveformAnalyzerGraphicItemBuddyTextSet(Int16 nRecorder, Int16 nUniqueID, string strText, ref WANALYZER_BUDDY_TEXT_DLL nValue, ref ADJ_LOGFONT_DLL font, string strFontName)
+		public Int16 WaveformAnalyzerGraphicItemBuddyTextSet(Int16 nRecorder, Int16 nUniqueID, string strText, ref WANALYZER_BUDDY_TEXT_DLL settings, ref ADJ_LOGFONT_DLL font, string strFontName)
 		{
-			return djWaveformAnalyzerGraphicItemBuddyTextSet(nRecorder, nUniqueID, strText, ref nValue, ref font, strFontName);
+			return djWaveformAnalyzerGraphicItemBuddyTextSet(nRecorder, nUniqueID, strText, ref settings, ref font, strFontName);
 		}
 
-		public Int16 WaveformAnalyzerGraphicItemBuddyTextSetParams(Int16 nRecorder, Int16 nUniqueID, ref WANALYZER_BUDDY_TEXT_DLL nValue)
+		public Int16 WaveformAnalyzerGraphicItemBuddyTextSetParams(Int16 nRecorder, Int16 nUniqueID, ref WANALYZER_BUDDY_TEXT_DLL settings)
 		{
-			return djWaveformAnalyzerGraphicItemBuddyTextSetParams(nRecorder, nUniqueID, ref nValue);
+			return djWaveformAnalyzerGraphicItemBuddyTextSetParams(nRecorder, nUniqueID, ref settings);
 		}
 
 		public Int16 WaveformAnalyzerGraphicItemGetDescription(Int16 nRecorder, Int16 nUniqueId, char[] pNewStr, ref Int32 nMaxSize)
@@ -3012,19 +3012,19 @@ namespace JalteBex
 			return djWaveformAnalyzerGraphicItemGetType(nRecorder, nUniqueID, ref nValue);
 		}
 
-		public Int16 WaveformAnalyzerGraphicItemHorizontalLineAddEx(Int16 nRecorder, string strFriendlyName, string strDescription, Int32 nStartPosInMs, Int32 nEndPosInMs, ref WANALYZER_HORIZONTAL_LINE_DLL nValue)
+		public Int16 WaveformAnalyzerGraphicItemHorizontalLineAddEx(Int16 nRecorder, string strFriendlyName, string strDescription, Int32 nStartPosInMs, Int32 nEndPosInMs, ref WANALYZER_HORIZONTAL_LINE_DLL settings)
 		{
-			return djWaveformAnalyzerGraphicItemHorizontalLineAddEx(nRecorder, strFriendlyName, strDescription, nStartPosInMs, nEndPosInMs, ref nValue);
+			return djWaveformAnalyzerGraphicItemHorizontalLineAddEx(nRecorder, strFriendlyName, strDescription, nStartPosInMs, nEndPosInMs, ref settings);
 		}
 
-		public Int16 WaveformAnalyzerGraphicItemHorizontalLineGetParamsEx(Int16 nRecorder, Int16 nUniqueID, ref WANALYZER_HORIZONTAL_LINE_DLL nValue)
+		public Int16 WaveformAnalyzerGraphicItemHorizontalLineGetParamsEx(Int16 nRecorder, Int16 nUniqueID, ref WANALYZER_HORIZONTAL_LINE_DLL settings)
 		{
-			return djWaveformAnalyzerGraphicItemHorizontalLineGetParamsEx(nRecorder, nUniqueID, ref nValue);
+			return djWaveformAnalyzerGraphicItemHorizontalLineGetParamsEx(nRecorder, nUniqueID, ref settings);
 		}
 
-		public Int16 WaveformAnalyzerGraphicItemHorizontalLineSetParamsEx(Int16 nRecorder, Int16 nUniqueID, ref WANALYZER_HORIZONTAL_LINE_DLL nValue)
+		public Int16 WaveformAnalyzerGraphicItemHorizontalLineSetParamsEx(Int16 nRecorder, Int16 nUniqueID, ref WANALYZER_HORIZONTAL_LINE_DLL settings)
 		{
-			return djWaveformAnalyzerGraphicItemHorizontalLineSetParamsEx(nRecorder, nUniqueID, ref nValue);
+			return djWaveformAnalyzerGraphicItemHorizontalLineSetParamsEx(nRecorder, nUniqueID, ref settings);
 		}
 
 		public Int16 WaveformAnalyzerGraphicItemPositionGet(Int16 nRecorder, Int16 nUniqueID, ref Int32 nStartPosInMs, ref Int32 nEndPosInMs)
@@ -3072,34 +3072,34 @@ namespace JalteBex
 			return djWaveformAnalyzerGraphicItemVertPositionSet(nRecorder, nUniqueID, nPosInPerc);
 		}
 
-		public Int16 WaveformAnalyzerGraphicItemVerticalLineAddEx(Int16 nRecorder, string strFriendlyName, string strDescription, Int32 nPositionInMs, ref WANALYZER_VERTICAL_LINE_DLL nValue)
+		public Int16 WaveformAnalyzerGraphicItemVerticalLineAddEx(Int16 nRecorder, string strFriendlyName, string strDescription, Int32 nPositionInMs, ref WANALYZER_VERTICAL_LINE_DLL settings)
 		{
-			return djWaveformAnalyzerGraphicItemVerticalLineAddEx(nRecorder, strFriendlyName, strDescription, nPositionInMs, ref nValue);
+			return djWaveformAnalyzerGraphicItemVerticalLineAddEx(nRecorder, strFriendlyName, strDescription, nPositionInMs, ref settings);
 		}
 
-		public Int16 WaveformAnalyzerGraphicItemVerticalLineGetParamsEx(Int16 nRecorder, Int16 nUniqueID, ref WANALYZER_VERTICAL_LINE_DLL nValue)
+		public Int16 WaveformAnalyzerGraphicItemVerticalLineGetParamsEx(Int16 nRecorder, Int16 nUniqueID, ref WANALYZER_VERTICAL_LINE_DLL settings)
 		{
-			return djWaveformAnalyzerGraphicItemVerticalLineGetParamsEx(nRecorder, nUniqueID, ref nValue);
+			return djWaveformAnalyzerGraphicItemVerticalLineGetParamsEx(nRecorder, nUniqueID, ref settings);
 		}
 
-		public Int16 WaveformAnalyzerGraphicItemVerticalLineSetParamsEx(Int16 nRecorder, Int16 nUniqueID, ref WANALYZER_VERTICAL_LINE_DLL nValue)
+		public Int16 WaveformAnalyzerGraphicItemVerticalLineSetParamsEx(Int16 nRecorder, Int16 nUniqueID, ref WANALYZER_VERTICAL_LINE_DLL settings)
 		{
-			return djWaveformAnalyzerGraphicItemVerticalLineSetParamsEx(nRecorder, nUniqueID, ref nValue);
+			return djWaveformAnalyzerGraphicItemVerticalLineSetParamsEx(nRecorder, nUniqueID, ref settings);
 		}
 
-		public Int16 WaveformAnalyzerGraphicItemWaveRangeAddEx(Int16 nRecorder, string strFriendlyName, string strDescription, Int32 nStartPosInMs, Int32 nEndPosInMs, ref WANALYZER_WAVE_RANGE_DLL nValue)
+		public Int16 WaveformAnalyzerGraphicItemWaveRangeAddEx(Int16 nRecorder, string strFriendlyName, string strDescription, Int32 nStartPosInMs, Int32 nEndPosInMs, ref WANALYZER_WAVE_RANGE_DLL settings)
 		{
-			return djWaveformAnalyzerGraphicItemWaveRangeAddEx(nRecorder, strFriendlyName, strDescription, nStartPosInMs, nEndPosInMs, ref nValue);
+			return djWaveformAnalyzerGraphicItemWaveRangeAddEx(nRecorder, strFriendlyName, strDescription, nStartPosInMs, nEndPosInMs, ref settings);
 		}
 
-		public Int16 WaveformAnalyzerGraphicItemWaveRangeGetParamsEx(Int16 nRecorder, Int16 nUniqueID, ref WANALYZER_WAVE_RANGE_DLL nValue)
+		public Int16 WaveformAnalyzerGraphicItemWaveRangeGetParamsEx(Int16 nRecorder, Int16 nUniqueID, ref WANALYZER_WAVE_RANGE_DLL settings)
 		{
-			return djWaveformAnalyzerGraphicItemWaveRangeGetParamsEx(nRecorder, nUniqueID, ref nValue);
+			return djWaveformAnalyzerGraphicItemWaveRangeGetParamsEx(nRecorder, nUniqueID, ref settings);
 		}
 
-		public Int16 WaveformAnalyzerGraphicItemWaveRangeSetParamsEx(Int16 nRecorder, Int16 nUniqueID, ref WANALYZER_WAVE_RANGE_DLL nValue)
+		public Int16 WaveformAnalyzerGraphicItemWaveRangeSetParamsEx(Int16 nRecorder, Int16 nUniqueID, ref WANALYZER_WAVE_RANGE_DLL settings)
 		{
-			return djWaveformAnalyzerGraphicItemWaveRangeSetParamsEx(nRecorder, nUniqueID, ref nValue);
+			return djWaveformAnalyzerGraphicItemWaveRangeSetParamsEx(nRecorder, nUniqueID, ref settings);
 		}
 
 		public Int16 WaveformAnalyzerGraphicItemsCountGet(Int16 nRecorder, Int16 nType, ref Int16 nCount)
@@ -3202,9 +3202,9 @@ namespace JalteBex
 			return djWaveformAnalyzerSetEmptySettings(nRecorder, nDurationMs, nChannels);
 		}
 
-		public Int16 WaveformAnalyzerSetGeneralSettings(Int16 nRecorder, ref WANALYZER_GENERAL_SETTINGS_DLL nValue)
+		public Int16 WaveformAnalyzerSetGeneralSettings(Int16 nRecorder, ref WANALYZER_GENERAL_SETTINGS_DLL settings)
 		{
-			return djWaveformAnalyzerSetGeneralSettings(nRecorder, ref nValue);
+			return djWaveformAnalyzerSetGeneralSettings(nRecorder, ref settings);
 		}
 
 		public Int16 WaveformAnalyzerSetPlaybackLineWidth(Int16 nRecorder, Int16 nWidthInPixels)
@@ -3217,14 +3217,14 @@ namespace JalteBex
 			return djWaveformAnalyzerSetPositionLineWidth(nRecorder, nWidthInPixels);
 		}
 
-		public Int16 WaveformAnalyzerSetRulersSettings(Int16 nRecorder, ref WANALYZER_RULERS_SETTINGS_DLL nValue, Int32 hFontText)
+		public Int16 WaveformAnalyzerSetRulersSettings(Int16 nRecorder, ref WANALYZER_RULERS_SETTINGS_DLL settings, Int32 hFontText)
 		{
-			return djWaveformAnalyzerSetRulersSettings(nRecorder, ref nValue, hFontText);
+			return djWaveformAnalyzerSetRulersSettings(nRecorder, ref settings, hFontText);
 		}
 
-		public Int16 WaveformAnalyzerSetScrollbarsSettings(Int16 nRecorder, ref WANALYZER_SCROLLBARS_SETTINGS_DLL nValue)
+		public Int16 WaveformAnalyzerSetScrollbarsSettings(Int16 nRecorder, ref WANALYZER_SCROLLBARS_SETTINGS_DLL settings)
 		{
-			return djWaveformAnalyzerSetScrollbarsSettings(nRecorder, ref nValue);
+			return djWaveformAnalyzerSetScrollbarsSettings(nRecorder, ref settings);
 		}
 
 		public Int16 WaveformAnalyzerSetSelection(Int16 nRecorder, bool bSelectionAvailable, Int32 nBeginPosInMs, Int32 nEndPosInMs)
@@ -3237,9 +3237,9 @@ namespace JalteBex
 			return djWaveformAnalyzerSetVerticalZoomFactor(nRecorder, nZoomPercentage);
 		}
 
-		public Int16 WaveformAnalyzerSetWaveSettings(Int16 nRecorder, ref WANALYZER_WAVEFORM_SETTINGS_DLL nValue)
+		public Int16 WaveformAnalyzerSetWaveSettings(Int16 nRecorder, ref WANALYZER_WAVEFORM_SETTINGS_DLL settings)
 		{
-			return djWaveformAnalyzerSetWaveSettings(nRecorder, ref nValue);
+			return djWaveformAnalyzerSetWaveSettings(nRecorder, ref settings);
 		}
 
 		public Int16 WaveformAnalyzerShow(Int16 nRecorder, bool bShow)
