@@ -110,12 +110,12 @@ namespace JalteBex
 		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djCoreAudioDevicesVuMeterMasterPeakValueGet(Int16 nDataFlow, Int32 nDeviceIndex, ref float fPeakValue);
 		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djCreateFeedback(Int16 nRecorder, Int16 nType, IntPtr hWndTarget);
 		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djCreateFeedbackEx(Int16 nRecorder, Int16 nType, IntPtr hWndParent, Int32 nLeft, Int32 nTop, Int32 nWidth, Int32 nHeight);
-		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djCreateSoundWaveformOnSizedBitmap(Int16 nRecorder, Int32 nStartPos, Int32 nEndPos, Int32 nBitmapWidth, Int32 nBitmapHeight, Int16 nWaveformType, string strValue);
+		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djCreateSoundWaveformOnSizedBitmap(Int16 nRecorder, Int32 nStartPos, Int32 nEndPos, Int32 nBitmapWidth, Int32 nBitmapHeight, Int16 nWaveformType, string strPathname);
 		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djCreateSoundWaveformOnSizedBitmap2(Int16 nRecorder, Int32 nStartPos, Int32 nEndPos, Int32 nBitmapWidth, Int32 nBitmapHeight, Int16 nWaveformType, string strPathname, Int16 nFormat, Int32 nFormatParameter);
 		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djCreateWaveSnapshotViewOnSizedBitmap(Int16 nRecorder, Int16 nMode, Int32 nStartPos, Int32 nEndPos, Int32 nBitmapWidth, Int32 nBitmapHeight, Int16 nChannel, string strPathname, Int16 nFormat, Int32 nFormatParameter);
 		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djCustomDspEnable(Int16 nRecorder, Int32 nIdDsp, bool bEnable, Int32 nUserData, Int32 nPriority);
 		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djCustomDspExternalEditorGetInfo(Int16 nRecorder, Int32 nIdDsp, IntPtr pInfo);
-		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djCustomDspExternalEditorShow(Int16 nRecorder, Int32 nIdDsp, bool bShow, IntPtr hWndParent, Int32 leftPos, Int32 topPos);
+		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djCustomDspExternalEditorShow(Int16 nRecorder, Int32 nIdDsp, bool bShow, IntPtr hWndParent, Int32 nLeft, Int32 nTop);
 		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djCustomDspExternalGetParameters(Int16 nRecorder, Int32 nIdDsp, IntPtr pParameters);
 		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int32 djCustomDspExternalLoad(Int16 nRecorder, string strPathname);
 		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int32 djCustomDspExternalSendCommand(Int16 nRecorder, Int32 nIdDsp, IntPtr hWndParent, string strCommand);
@@ -126,28 +126,28 @@ namespace JalteBex
 		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djCustomDspInternalSetFunction(Int16 nRecorder, Int32 nIdDsp, IntPtr function);
 		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djCustomDspUseFloatSamples(Int16 nRecorder, bool bUseFloatSamples);
 		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djDotNetExit();
-		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djDownloaderCreate(IntPtr pValue, Int32 nTimeoutConnectionInMs, Int32 nTimeoutDataInMs);
-		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djDownloaderDestroy(IntPtr pValue);
-		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djDownloaderEnableParallelDownload(IntPtr pValue, bool bEnableParallelDownload);
-		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djDownloaderLastFileExceptionGet(IntPtr pValue);
-		[DllImport("AdjRenvatecEng64.dll", CharSet = CharSet.Unicode)] internal static extern Int16 djDownloaderSessionDataSizeGetDotNet(IntPtr pValue, string strURL, string strUsername, string strPassword, ref Int32 nDataSize, ref Int32 nSdkError, [In, Out] char[] strMsg, UInt32 nLength);
-		[DllImport("AdjRenvatecEng64.dll", CharSet = CharSet.Unicode)] internal static extern Int32 djDownloaderSessionPathnameGetDotNet(IntPtr pValue, Int32 nDllSessionUniqueId, [In, Out] char[] strPathname, UInt32 nLength);
-		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int32 djDownloaderSessionStartToFile(IntPtr pValue, string strURL, string strUsername, string strPassword, string strDestinationPath, bool bDisableCache);
-		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int32 djDownloaderSessionStartToMemory(IntPtr pValue, string strURL, string strUsername, string strPassword, IntPtr pointer, Int32 nBufferLength, bool bDisableCache);
-		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djDownloaderSessionStop(IntPtr pValue, Int32 nDllSessionUniqueId);
-		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djDownloaderSetTimeouts(IntPtr pValue, Int32 nTimeoutConnectionInMs, Int32 nTimeoutDataInMs);
+		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djDownloaderCreate(IntPtr hCtrlHandle, Int32 nTimeoutConnectionInMs, Int32 nTimeoutDataInMs);
+		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djDownloaderDestroy(IntPtr hCtrlHandle);
+		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djDownloaderEnableParallelDownload(IntPtr hCtrlHandle, bool bEnableParallelDownload);
+		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djDownloaderLastFileExceptionGet(IntPtr hCtrlHandle);
+		[DllImport("AdjRenvatecEng64.dll", CharSet = CharSet.Unicode)] internal static extern Int16 djDownloaderSessionDataSizeGetDotNet(IntPtr hCtrlHandle, string strURL, string strUsername, string strPassword, ref Int32 nDataSize, ref Int32 nSdkError, [In, Out] char[] strMsg, UInt32 nLength);
+		[DllImport("AdjRenvatecEng64.dll", CharSet = CharSet.Unicode)] internal static extern Int32 djDownloaderSessionPathnameGetDotNet(IntPtr hCtrlHandle, Int32 nDllSessionUniqueId, [In, Out] char[] strPathname, UInt32 nLength);
+		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int32 djDownloaderSessionStartToFile(IntPtr hCtrlHandle, string strURL, string strUsername, string strPassword, string strDestinationPath, bool bDisableCache);
+		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int32 djDownloaderSessionStartToMemory(IntPtr hCtrlHandle, string strURL, string strUsername, string strPassword, IntPtr pBuffer, Int32 nBufferLength, bool bDisableCache);
+		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djDownloaderSessionStop(IntPtr hCtrlHandle, Int32 nDllSessionUniqueId);
+		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djDownloaderSetTimeouts(IntPtr hCtrlHandle, Int32 nTimeoutConnectionInMs, Int32 nTimeoutDataInMs);
 		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djDrawWaveSnapshotViewOnHDC(Int16 nRecorder, Int16 nMode, Int32 hDC, Int32 nPosLeft, Int32 nPosTop, Int32 nWidth, Int32 nHeight, Int16 nChannel, bool bShowMaskedGraphicItems, Int32 nStartPos, Int32 nEndPos);
 		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djDrawWaveformOnHDC(Int16 nRecorder, Int32 hDC, Int32 nPosLeft, Int32 nPosTop, Int32 nWidth, Int32 nHeight, Int16 nWaveformStereoMode, bool bUseHalfColorsForPeaks, bool bShowMaskedGraphicItems, Int32 nStartPos, Int32 nEndPos);
 		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djEnableAutomaticGainController(Int16 nRecorder, bool bEnable);
 		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djEnableCdMonitor(bool bEnable);
 		[DllImport("AdjRenvatecEng64.dll")] internal static extern bool djEnableFloatingPointQuality(bool bEnable);
 		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djEnableInputDevice(Int16 nInputIndex, bool bEnable);
-		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djEnableInternalEncoders(bool bValue);
+		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djEnableInternalEncoders(bool bEnable);
 		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djEnableOutputDevice(Int16 nOutputIndex, bool bEnable);
 		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djEnumInputFormats();
 		[DllImport("AdjRenvatecEng64.dll", CharSet = CharSet.Unicode)] internal static extern Int16 djExtractAudioFromVideoFileParamW(Int16 nRecorder, Int32 nResampleCustomFrequency, Int16 nResampleCustomChannels, Int32 nValue, string strOutputPath, string strInputPath);
 		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djFilterApplyRecorder(Int16 nRecorder, Int16 nFilterName, Int16 nFilterType, float fFrequency1, float fFrequency2, float fValue, float fTransitionTime);
-		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djFilterGetParametersRecorder(Int16 nRecorder, ref Int32 nFilterNameTemp, ref Int32 nFilterTypeTemp, ref float fFrequency1, ref float fFrequency2, ref float fGain, ref float fTransitionTime);
+		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djFilterGetParametersRecorder(Int16 nRecorder, ref Int32 nFilterName, ref Int32 nFilterType, ref float fFrequency1, ref float fFrequency2, ref float fGain, ref float fTransitionTime);
 		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djFilterResetRecorder(Int16 nRecorder);
 		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djFilterSetParametersRecorder(Int16 nRecorder, float fFrequency1, float fFrequency2, float fValue, float fTransitionTime);
 		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djGetAutomaticGainControllerSettings(Int16 nRecorder, ref Int16 nAmplificationTargetLevel, ref Int16 nAmplificationQuietLevel, ref Int16 nAmplificationAdjustmentRate, ref Int16 nAmplificationGain);
@@ -169,8 +169,8 @@ namespace JalteBex
 		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djGetConfigWaveform(Int16 nRecorder, [In, Out] WAVEFORM_DISPLAY_DESC config);
 		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int32 djGetCurrentPos(Int16 nRecorder);
 		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djGetDirectSoundVersion(Int16 nRecorder);
-		[DllImport("AdjRenvatecEng64.dll", CharSet = CharSet.Unicode)] internal static extern Int32 djGetEncodeModeDescDotNet(Int32 nValue, Int16 nEncodeModeIndex, [In, Out] char[] pBuffer, Int32 nBufferLength);
-		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djGetEncodeModesCount(Int16 nValue);
+		[DllImport("AdjRenvatecEng64.dll", CharSet = CharSet.Unicode)] internal static extern Int32 djGetEncodeModeDescDotNet(Int32 nEncodingFormat, Int16 nEncodeModeIndex, [In, Out] char[] pBuffer, Int32 nBufferLength);
+		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djGetEncodeModesCount(Int16 nEncodingFormat);
 		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int32 djGetEncodingMp2Bitrate(Int16 nInputDevice, Int16 nFormatIndex, Int16 nBitrateIndex);
 		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int32 djGetEncodingMp2BitrateEx(Int32 nFrequency, Int16 nBitrateIndex);
 		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djGetEncodingMp2BitratesCount(Int16 nInputDevice, Int16 nFormatIndex);
@@ -194,7 +194,7 @@ namespace JalteBex
 		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int32 djGetEncodingWmaVBRQuality(Int16 nInputDevice, Int16 nFormatIndex, Int16 nQualityIndex);
 		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int32 djGetEncodingWmaVBRQualityEx(Int32 nFrequency, Int16 nChannels, Int16 nQualityIndex);
 		[DllImport("AdjRenvatecEng64.dll", CharSet = CharSet.Unicode)] internal static extern Int32 djGetFormattedTimeFloat(double fTimeInMs, [In, Out] char[] aDesc, Int32 nBufferLength, bool bShowHour, bool bShowMs, string strHourSeparator, string strMsSeparator, Int16 nNumberOfMsDigits);
-		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djGetInitInfo(Int32 nValue, string asrecnetapi);
+		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djGetInitInfo(Int32 nValue, string strInfo);
 		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djGetInputDeviceChannelDefault(Int16 nInputDevice);
 		[DllImport("AdjRenvatecEng64.dll", CharSet = CharSet.Unicode)] internal static extern UInt32 djGetInputDeviceChannelDescDotNet(Int16 nInputDevice, Int16 nInputChannel, [In, Out] char[] aDesc, Int32 nBufferLength);
 		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djGetInputDeviceChannelLevel(Int16 nInputDevice, Int16 nInputChannel);
@@ -223,16 +223,16 @@ namespace JalteBex
 		[DllImport("AdjRenvatecEng64.dll", CharSet = CharSet.Unicode)] internal static extern UInt32 djGetSupportedRecordFormatDescDotNet(Int16 nInputDevice, Int16 nFormatIndex, [In, Out] char[] pBuffer, Int32 nBufferLength);
 		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djGetSupportedRecordFormatsCount(Int16 nInputDevice);
 		[DllImport("AdjRenvatecEng64.dll")] internal static extern string djGetVersion();
-		[DllImport("AdjRenvatecEng64.dll")] internal static extern IntPtr djGraphicBarCreateDotNet(Int32 hWndParent, Int32 nValue, Int32 nLeft, Int32 nTop, Int32 nWidth, Int32 nHeight, Int32 nColorVB);
+		[DllImport("AdjRenvatecEng64.dll")] internal static extern IntPtr djGraphicBarCreateDotNet(Int32 hWndParent, Int32 nValue, Int32 nLeft, Int32 nTop, Int32 nWidth, Int32 nHeight, Int32 nParentBackColor);
 		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djGraphicBarDestroy(Int32 hWndGraphicBar);
 		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djGraphicBarGetRange(Int32 hWndGraphicBar, ref Int32 nMinValue, ref Int32 nMaxValue);
-		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djGraphicBarGetSettings(Int32 hWndGraphicBar, ref GRAPHIC_BAR_SETTINGS_DLL modif);
+		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djGraphicBarGetSettings(Int32 hWndGraphicBar, ref GRAPHIC_BAR_SETTINGS_DLL settings);
 		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djGraphicBarGetValue(Int32 hWndGraphicBar, ref Int32 nValue);
 		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djGraphicBarMove(Int32 hWndGraphicBar, Int32 nLeft, Int32 nTop, Int32 nWidth, Int32 nHeight);
 		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djGraphicBarRefresh(Int32 hWndGraphicBar);
 		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djGraphicBarSetFlatBorder(Int32 hWndGraphicBar, Int16 nWidth, Int32 nColor);
 		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djGraphicBarSetRange(Int32 hWndGraphicBar, Int32 nMinValue, Int32 nMaxValue);
-		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djGraphicBarSetSettings(Int32 hWndGraphicBar, ref GRAPHIC_BAR_SETTINGS_DLL modif);
+		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djGraphicBarSetSettings(Int32 hWndGraphicBar, ref GRAPHIC_BAR_SETTINGS_DLL settings);
 		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djGraphicBarSetValue(Int32 hWndGraphicBar, Int32 nValue);
 		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djGraphicBarShow(Int32 hWndGraphicBar, bool bShow);
 		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djGraphicBarsDestroyFromCtrl(IntPtr hCtrlHandle);
@@ -266,7 +266,7 @@ namespace JalteBex
 		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djRecordedSoundAddToZip(Int16 nRecorder, string strEntryName, bool bAddExtraPath);
 		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djRecordedSoundCopyRangeToClipboard(Int16 nRecorder, Int32 nStartPosition, Int32 nEndPosition);
 		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djRecordedSoundDirectionEnable(Int16 nRecorder, bool bEnable);
-		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djRecordedSoundDirectionGet(Int16 nRecorder, ref Int32 nTemp);
+		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djRecordedSoundDirectionGet(Int16 nRecorder, ref Int32 nDirection);
 		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djRecordedSoundDirectionIsEnabled(Int16 nRecorder, ref bool bEnabled);
 		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djRecordedSoundDirectionSet(Int16 nRecorder, Int16 nDirection);
 		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djRecordedSoundFreeMemory(Int16 nRecorder);
@@ -294,7 +294,7 @@ namespace JalteBex
 		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djRecordedSoundStop(Int16 nRecorder);
 		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djRecorderCancelExportToFile(Int16 nRecorder);
 		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djRecorderChangeInput(Int16 nRecorder, Int16 nInputDevice);
-		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djRecorderDisableSecondaryThreads(Int16 nRecorder, bool bValue);
+		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djRecorderDisableSecondaryThreads(Int16 nRecorder, bool bDisable);
 		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djRecorderDotNetInit(string pstrCustomDspPlugin);
 		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djRecorderEnableSoundPreloadForPlayback(Int16 nRecorder, bool bEnable);
 		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djRecorderEncryptCurrentSession(Int16 nRecorder, string strOutputPath, string strEncryptionKey, bool bFreeContents);
@@ -368,7 +368,7 @@ namespace JalteBex
 		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djRecorderStartParamFromQueue(Int16 nRecorder, Int32 nResampleCustomFrequency, Int16 nResampleCustomChannels, string strOutputPath, Int16 nEncodeMode, bool bIsBigEndian, Int32 nFrequency, Int32 nChannels);
 		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djRecorderStartParamFromURL(Int16 nRecorder, Int32 nResampleCustomFrequency, Int16 nResampleCustomChannels, Int32 nValue, string strOutputPath, string strURL);
 		[DllImport("AdjRenvatecEng64.dll", CharSet = CharSet.Unicode)] internal static extern Int16 djRecorderStartParamFromURLW(Int16 nRecorder, Int32 nResampleCustomFrequency, Int16 nResampleCustomChannels, Int32 nValue, string strOutputPath, string strURL);
-		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djRecorderStartParamFromWasapiDevice(Int16 nRecorder, Int32 nResampleCustomFrequency, Int16 nResampleCustomChannels, Int32 nValue, Int16 nValue2, Int16 nCaptureDevice, string strOutputPath);
+		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djRecorderStartParamFromWasapiDevice(Int16 nRecorder, Int32 nResampleCustomFrequency, Int16 nResampleCustomChannels, Int32 nValue, Int16 nDeviceType, Int16 nCaptureDevice, string strOutputPath);
 		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djRecorderStartParamFromWasapiMixer(Int16 nRecorder, Int32 nResampleCustomFrequency, Int16 nResampleCustomChannels, Int32 nValue, string strOutputPath);
 		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djRecorderStartParamFromYoutube(Int16 nRecorder, Int32 nResampleCustomFrequency, Int16 nResampleCustomChannels, Int32 nValue, string strOutputPath, string strVideoId);
 		[DllImport("AdjRenvatecEng64.dll", CharSet = CharSet.Unicode)] internal static extern Int16 djRecorderStartParamFromYoutubeW(Int16 nRecorder, Int32 nResampleCustomFrequency, Int16 nResampleCustomChannels, Int32 nValue, string strOutputPath, string strVideoId);
@@ -378,10 +378,10 @@ namespace JalteBex
 		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djRecorderStop(Int16 nRecorder, bool bValue);
 		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djRecorderWasapiMixerAttachInput(Int16 nRecorder, Int16 nDeviceIndex, Int16 nDeviceType);
 		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djRecorderWasapiMixerAttachedInputCountGet(Int16 nRecorder, ref Int32 nCount);
-		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djRecorderWasapiMixerAttachedInputInfoGet(Int16 nRecorder, Int32 nListIndex, ref Int32 nDeviceIndex, ref Int32 tmp);
+		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djRecorderWasapiMixerAttachedInputInfoGet(Int16 nRecorder, Int32 nListIndex, ref Int32 nDeviceIndex, ref Int32 nDeviceType);
 		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djRecorderWasapiMixerDetachInput(Int16 nRecorder, Int16 nDeviceIndex, Int16 nDeviceType);
-		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djRecorderWasapiMixerInputIsAttached(Int16 nRecorder, Int16 nDeviceIndex, Int16 nDeviceType, ref Int32 tAttached);
-		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djRecorderWasapiMixerStreamPeakLevelsGet(Int16 nRecorder, Int32 nListIndex, ref Int32 nDeviceIndex, ref Int32 nDT, IntPtr pointer, Int32 nLengthInMs, bool bRms, bool bStereo, Int16 nScaleType);
+		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djRecorderWasapiMixerInputIsAttached(Int16 nRecorder, Int16 nDeviceIndex, Int16 nDeviceType, ref Int32 nAttached);
+		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djRecorderWasapiMixerStreamPeakLevelsGet(Int16 nRecorder, Int32 nListIndex, ref Int32 nDeviceIndex, ref Int32 nDeviceType, IntPtr pPeakLevels, Int32 nLengthInMs, bool bRms, bool bStereo, Int16 nScaleType);
 		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djReduceWavRecSessionLength(Int16 nRecorder, Int32 nFinalPosition);
 		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djRemoveAllocatedPlayers(Int16 nRecorder, Int32 nValue);
 		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djRemoveRecorder(Int16 nRecorder);
@@ -422,24 +422,24 @@ namespace JalteBex
 		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djSetRewindOnEOF(Int16 nRecorder, bool bRewind);
 		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djSetSpectrumNumberOfBands(Int16 nRecorder, Int16 nBands);
 		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djShowFeedback(Int16 nRecorder, Int16 nType, bool bShow);
-		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djSoundActivationSystemGet(Int16 nRecorder, ref Int16 nModeTemp, ref Int16 nSilenceThresholdTemp, ref Int32 nSilenceMinLength);
+		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djSoundActivationSystemGet(Int16 nRecorder, ref Int16 nMode, ref Int16 nSilenceThreshold, ref Int32 nSilenceMinLength);
 		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djSoundActivationSystemSet(Int16 nRecorder, Int16 nMode, Int16 nSilenceThreshold, Int32 nSilenceMinLength, string strLogFile);
 		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djSoundWaveformPeaksLoad(Int16 nRecorder, string strPathname);
 		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djSoundWaveformPeaksLoadFromMemory(Int16 nRecorder, [In, Out] byte[] pBuffer, Int32 nBufferLength);
 		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djSoundWaveformPeaksLoadFromMemory(Int16 nRecorder, IntPtr pBuffer, Int32 nBufferLength);
 		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djSoundWaveformPeaksSave(Int16 nRecorder, string strPathname);
 		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djSpectrumEnhGetGeneralSettings(Int16 nRecorder, ref SPECTR_ENH_GENERAL_SETTINGS_DLL settings);
-		[DllImport("AdjRenvatecEng64.dll", CharSet = CharSet.Unicode)] internal static extern Int16 djSpectrumEnhGetRulersSettings(Int16 nRecorder, ref SPECTR_ENH_RULERS_SETTINGS_DLL settings, ref ADJ_LOGFONT_DLL fnt, [In, Out] char[] cLogFontName, ref Int32 nTmpLength);
+		[DllImport("AdjRenvatecEng64.dll", CharSet = CharSet.Unicode)] internal static extern Int16 djSpectrumEnhGetRulersSettings(Int16 nRecorder, ref SPECTR_ENH_RULERS_SETTINGS_DLL settings, ref ADJ_LOGFONT_DLL font, [In, Out] char[] fontNameBuffer, ref Int32 fontNameBufferSize);
 		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djSpectrumEnhGetWaveSettings(Int16 nRecorder, ref SPECTR_ENH_WAVE_SETTINGS_DLL settings);
 		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djSpectrumEnhMove(Int16 nRecorder, Int32 nLeft, Int32 nTop, Int32 nWidth, Int32 nHeight);
 		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djSpectrumEnhSetGeneralSettings(Int16 nRecorder, ref SPECTR_ENH_GENERAL_SETTINGS_DLL settings);
 		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djSpectrumEnhSetRulersSettings(Int16 nRecorder, ref SPECTR_ENH_RULERS_SETTINGS_DLL settings, Int32 hFontText);
 		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djSpectrumEnhSetWaveSettings(Int16 nRecorder, ref SPECTR_ENH_WAVE_SETTINGS_DLL settings);
 		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djSpectrumUseLogarithmicGet(Int16 nRecorder, ref bool bUseLogarithmic);
-		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djSpectrumUseLogarithmicSet(Int16 nRecorder, bool value);
+		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djSpectrumUseLogarithmicSet(Int16 nRecorder, bool bUseLogarithmic);
 		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djSplitWavRecordingEnable(Int16 nRecorder, bool bEnable, Int32 nChunkDurationInMs, string strChunkOutputPath, string strChunkFilenamePrefix);
 		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djStopRealTimeClock();
-		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djStreamPeakLevelsGet(Int16 nRecorder, IntPtr pointer, Int32 nLengthInMs, bool bRms, bool bStereo, Int16 nScaleType);
+		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djStreamPeakLevelsGet(Int16 nRecorder, IntPtr pPeakLevels, Int32 nLengthInMs, bool bRms, bool bStereo, Int16 nScaleType);
 		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djSwitchOutputFile(Int16 nRecorder, string strOutputPath);
 		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djSwitchOutputFileEx(Int16 nRecorder, string strOutputPath, bool bResetEncoderCmdLine);
 		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djSwitchOutputFileSplit(Int16 nRecorder, string strOutputPathLeft, string strOutputPathRight);
@@ -450,13 +450,13 @@ namespace JalteBex
 		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djTagInfoAddToRecSession(Int16 nRecorder, string strAuthor, string strTitle, string strAlbum, string strYear);
 		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int32 djVideoAudioTrackExtractAbort(Int16 nRecorder);
 		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djWasapiDeviceCoreAudioIndexGet(Int16 nDeviceIndex, Int16 nDeviceType, ref Int32 nIndexCoreAudio);
-		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djWasapiDeviceIsFormatSupported(Int16 nDeviceIndex, Int16 nDeviceType, Int32 nFrequency, Int16 nChannels, Int32 nValue);
+		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djWasapiDeviceIsFormatSupported(Int16 nDeviceIndex, Int16 nDeviceType, Int32 nFrequency, Int16 nChannels, Int32 nExclusive);
 		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djWasapiDeviceIsStarted(Int16 nDeviceIndex, Int16 nDeviceType);
 		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djWasapiDeviceLatencyGet(Int16 nDeviceIndex, Int16 nDeviceType, ref Int32 nLatencyMs);
-		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djWasapiDeviceMuteGet(Int16 nDeviceIndex, Int16 nDeviceType, ref Int32 tOut);
-		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djWasapiDeviceMuteSet(Int16 nDeviceIndex, Int16 nDeviceType, Int16 tVal);
-		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djWasapiDeviceSharedFormatGet(Int16 nDeviceIndex, Int16 nDeviceType, ref Int32 nFrequency, ref Int16 nChannels, ref Int32 tmp);
-		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djWasapiDeviceStart(Int16 nDeviceIndex, Int16 nDeviceType, Int32 nValue, Int32 tMode, bool bValue, Int32 nBufferLengthMs, Int32 nBufferUpdateTimeMs);
+		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djWasapiDeviceMuteGet(Int16 nDeviceIndex, Int16 nDeviceType, ref Int32 nMute);
+		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djWasapiDeviceMuteSet(Int16 nDeviceIndex, Int16 nDeviceType, Int16 nMute);
+		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djWasapiDeviceSharedFormatGet(Int16 nDeviceIndex, Int16 nDeviceType, ref Int32 nFrequency, ref Int16 nChannels, ref Int32 nBitsPerSample);
+		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djWasapiDeviceStart(Int16 nDeviceIndex, Int16 nDeviceType, Int32 nFrequency, Int32 nChannels, bool bExclusive, Int32 nBufferLengthMs, Int32 nBufferUpdateTimeMs);
 		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djWasapiDeviceStop(Int16 nDeviceIndex, Int16 nDeviceType, bool bReset);
 		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djWasapiDeviceVolumeGet(Int16 nDeviceIndex, Int16 nDeviceType, Int16 nScaleType, ref float fVolume);
 		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djWasapiDeviceVolumeSet(Int16 nDeviceIndex, Int16 nDeviceType, Int16 nScaleType, float fVolume);
@@ -467,7 +467,7 @@ namespace JalteBex
 		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djWasapiListenCaptureDeviceStop(Int16 nInputDeviceIndex);
 		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djWaveformAnalyzerAnalyzeSound(Int16 nRecorder);
 		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djWaveformAnalyzerAutoZoomEnable(Int16 nRecorder, bool bEnable);
-		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djWaveformAnalyzerCreateDotNet(Int16 nRecorder, IntPtr hWndParent, Int32 nLeft, Int32 nTop, Int32 nWidth, Int32 nHeight, Int32 colorr);
+		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djWaveformAnalyzerCreateDotNet(Int16 nRecorder, IntPtr hWndParent, Int32 nLeft, Int32 nTop, Int32 nWidth, Int32 nHeight, Int32 nParentBackColor);
 		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djWaveformAnalyzerDestroy(Int16 nRecorder);
 		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djWaveformAnalyzerEnableGraphicItemsMouseMove(Int16 nRecorder, Int32 nGraphicItemsMask, bool bEnable);
 		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djWaveformAnalyzerEnableSelection(Int16 nRecorder, bool bEnable);
@@ -482,7 +482,7 @@ namespace JalteBex
 		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djWaveformAnalyzerGetScrollbarsSettings(Int16 nRecorder, ref WANALYZER_SCROLLBARS_SETTINGS_DLL settings);
 		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djWaveformAnalyzerGetSelection(Int16 nRecorder, ref bool bSelectionAvailable, ref Int32 nBeginPosInMs, ref Int32 nEndPosInMs);
 		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djWaveformAnalyzerGetWaveSettings(Int16 nRecorder, ref WANALYZER_WAVEFORM_SETTINGS_DLL settings);
-		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djWaveformAnalyzerGraphicItemBuddyPictureGet(Int16 nRecorder, Int16 nUniqueID, ref Int32 nValue);
+		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djWaveformAnalyzerGraphicItemBuddyPictureGet(Int16 nRecorder, Int16 nUniqueID, ref Int32 hBitmap);
 		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djWaveformAnalyzerGraphicItemBuddyPictureGetParams(Int16 nRecorder, Int16 nUniqueID, ref WANALYZER_BUDDY_PICTURE_DLL settings);
 		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djWaveformAnalyzerGraphicItemBuddyPictureSet(Int16 nRecorder, Int16 nUniqueID, string strPathname, ref WANALYZER_BUDDY_PICTURE_DLL settings);
 		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djWaveformAnalyzerGraphicItemBuddyPictureSetFromHandle(Int16 nRecorder, Int16 nUniqueID, IntPtr hBitmap, ref WANALYZER_BUDDY_PICTURE_DLL settings);
@@ -494,7 +494,7 @@ namespace JalteBex
 		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djWaveformAnalyzerGraphicItemBuddyTextSetParams(Int16 nRecorder, Int16 nUniqueID, ref WANALYZER_BUDDY_TEXT_DLL settings);
 		[DllImport("AdjRenvatecEng64.dll", CharSet = CharSet.Unicode)] internal static extern Int16 djWaveformAnalyzerGraphicItemGetDescription(Int16 nRecorder, Int16 nUniqueId, [In, Out] char[] pNewStr, ref Int32 nMaxSize);
 		[DllImport("AdjRenvatecEng64.dll", CharSet = CharSet.Unicode)] internal static extern Int16 djWaveformAnalyzerGraphicItemGetName(Int16 nRecorder, Int16 nUniqueId, [In, Out] char[] pNewStr, ref Int32 nMaxSize);
-		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djWaveformAnalyzerGraphicItemGetType(Int16 nRecorder, Int16 nUniqueID, ref Int16 nValue);
+		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djWaveformAnalyzerGraphicItemGetType(Int16 nRecorder, Int16 nUniqueID, ref Int16 nType);
 		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djWaveformAnalyzerGraphicItemHorizontalLineAddEx(Int16 nRecorder, string strFriendlyName, string strDescription, Int32 nStartPosInMs, Int32 nEndPosInMs, ref WANALYZER_HORIZONTAL_LINE_DLL settings);
 		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djWaveformAnalyzerGraphicItemHorizontalLineGetParamsEx(Int16 nRecorder, Int16 nUniqueID, ref WANALYZER_HORIZONTAL_LINE_DLL settings);
 		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djWaveformAnalyzerGraphicItemHorizontalLineSetParamsEx(Int16 nRecorder, Int16 nUniqueID, ref WANALYZER_HORIZONTAL_LINE_DLL settings);
@@ -523,7 +523,7 @@ namespace JalteBex
 		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djWaveformAnalyzerInfoGet(Int16 nRecorder, ref Int32 nTotalPeaksDetected, ref float fPeakDurationInMs, ref Int32 nMaxPeakLeft, ref Int32 nMaxPeakRight);
 		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djWaveformAnalyzerLoadSettings(Int16 nRecorder, string strPathname);
 		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djWaveformAnalyzerLoadSettingsFromBuffer(Int16 nRecorder, [In, Out] byte[] buf, Int32 nBufLength);
-		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djWaveformAnalyzerMouseActionRectangleGet(Int16 nRecorder, Int32 xPos, Int32 yPos, ref Int16 nValue);
+		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djWaveformAnalyzerMouseActionRectangleGet(Int16 nRecorder, Int32 xPos, Int32 yPos, ref Int16 nRectangle);
 		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djWaveformAnalyzerMove(Int16 nRecorder, Int32 nLeft, Int32 nTop, Int32 nWidth, Int32 nHeight);
 		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djWaveformAnalyzerRefresh(Int16 nRecorder);
 		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djWaveformAnalyzerSaveSettings(Int16 nRecorder, string strPathname);
@@ -543,12 +543,12 @@ namespace JalteBex
 		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djWaveformAnalyzerSetWaveSettings(Int16 nRecorder, ref WANALYZER_WAVEFORM_SETTINGS_DLL settings);
 		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djWaveformAnalyzerShow(Int16 nRecorder, bool bShow);
 		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djWaveformAnalyzerSnapshotWindowSaveToFile(Int16 nRecorder, string strPathname, Int16 nFormat, Int32 nFormatParameter);
-		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djWaveformAnalyzerViewModeGet(Int16 nRecorder, ref Int16 nValue);
+		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djWaveformAnalyzerViewModeGet(Int16 nRecorder, ref Int16 nMode);
 		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djWaveformAnalyzerViewModeSet(Int16 nRecorder, Int16 nMode);
 		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djWaveformAnalyzerZoom(Int16 nRecorder, Int32 nValue);
 		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djWaveformAnalyzerZoomToFullSound(Int16 nRecorder);
 		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djWaveformAnalyzerZoomToSelection(Int16 nRecorder, bool bRemoveSelectionAfterZoom);
-		[DllImport("AdjRenvatecEng64.dll")] internal static extern IntPtr djWaveformScrollerCreateDotNet(Int16 nRecorder, IntPtr hWndParent, Int32 nLeft, Int32 nTop, Int32 nWidth, Int32 nHeight, Int32 iCol);
+		[DllImport("AdjRenvatecEng64.dll")] internal static extern IntPtr djWaveformScrollerCreateDotNet(Int16 nRecorder, IntPtr hWndParent, Int32 nLeft, Int32 nTop, Int32 nWidth, Int32 nHeight, Int32 nParentBackColor);
 		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djWaveformScrollerDestroy(IntPtr hWndWaveformScroller);
 		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djWaveformScrollerGetDisplayDuration(IntPtr hWndWaveformScroller, ref Int32 nLengthInMs);
 		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djWaveformScrollerMove(IntPtr hWndWaveformScroller, Int32 nLeft, Int32 nTop, Int32 nWidth, Int32 nHeight);
@@ -559,8 +559,8 @@ namespace JalteBex
 		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djWaveformScrollerSetBackPictureFromHandle(IntPtr hWndWaveformScroller, Int32 hBitmap, Int16 nMode);
 		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djWaveformScrollerSetCursor(IntPtr hWndWaveformScroller, Int32 hCursor);
 		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djWaveformScrollerSetDisplayDuration(IntPtr hWndWaveformScroller, Int32 nLengthInMs);
-		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djWaveformScrollerSettingsGet(IntPtr hWndWaveformScroller, ref WSCROLLER_SETTINGS_DLL wAudioOptions);
-		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djWaveformScrollerSettingsSet(IntPtr hWndWaveformScroller, ref WSCROLLER_SETTINGS_DLL wAudioOptions);
+		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djWaveformScrollerSettingsGet(IntPtr hWndWaveformScroller, ref WSCROLLER_SETTINGS_DLL settings);
+		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djWaveformScrollerSettingsSet(IntPtr hWndWaveformScroller, ref WSCROLLER_SETTINGS_DLL settings);
 		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djWaveformScrollerShow(IntPtr hWndWaveformScroller, bool bShow);
 		[DllImport("AdjRenvatecEng64.dll")] internal static extern Int16 djZipCloseFile(Int16 nRecorder);
 		[DllImport("AdjRenvatecEng64.dll", CharSet = CharSet.Unicode)] internal static extern Int16 djZipCreateFileW(Int16 nRecorder, string strZipFilePathname, Int16 nEncryptionType, string strPassword, bool bReplaceExisting);
@@ -1087,9 +1087,9 @@ namespace JalteBex
 			return djCreateFeedbackEx(nRecorder, nType, hWndParent, nLeft, nTop, nWidth, nHeight);
 		}
 
-		public Int16 CreateSoundWaveformOnSizedBitmap(Int16 nRecorder, Int32 nStartPos, Int32 nEndPos, Int32 nBitmapWidth, Int32 nBitmapHeight, Int16 nWaveformType, string strValue)
+		public Int16 CreateSoundWaveformOnSizedBitmap(Int16 nRecorder, Int32 nStartPos, Int32 nEndPos, Int32 nBitmapWidth, Int32 nBitmapHeight, Int16 nWaveformType, string strPathname)
 		{
-			return djCreateSoundWaveformOnSizedBitmap(nRecorder, nStartPos, nEndPos, nBitmapWidth, nBitmapHeight, nWaveformType, strValue);
+			return djCreateSoundWaveformOnSizedBitmap(nRecorder, nStartPos, nEndPos, nBitmapWidth, nBitmapHeight, nWaveformType, strPathname);
 		}
 
 		public Int16 CreateSoundWaveformOnSizedBitmap2(Int16 nRecorder, Int32 nStartPos, Int32 nEndPos, Int32 nBitmapWidth, Int32 nBitmapHeight, Int16 nWaveformType, string strPathname, Int16 nFormat, Int32 nFormatParameter)
@@ -1112,9 +1112,9 @@ namespace JalteBex
 			return djCustomDspExternalEditorGetInfo(nRecorder, nIdDsp, pInfo);
 		}
 
-		public Int16 CustomDspExternalEditorShow(Int16 nRecorder, Int32 nIdDsp, bool bShow, IntPtr hWndParent, Int32 leftPos, Int32 topPos)
+		public Int16 CustomDspExternalEditorShow(Int16 nRecorder, Int32 nIdDsp, bool bShow, IntPtr hWndParent, Int32 nLeft, Int32 nTop)
 		{
-			return djCustomDspExternalEditorShow(nRecorder, nIdDsp, bShow, hWndParent, leftPos, topPos);
+			return djCustomDspExternalEditorShow(nRecorder, nIdDsp, bShow, hWndParent, nLeft, nTop);
 		}
 
 		public Int16 CustomDspExternalGetParameters(Int16 nRecorder, Int32 nIdDsp, IntPtr pParameters)
@@ -1167,54 +1167,54 @@ namespace JalteBex
 			return djDotNetExit();
 		}
 
-		public Int16 DownloaderCreate(IntPtr pValue, Int32 nTimeoutConnectionInMs, Int32 nTimeoutDataInMs)
+		public Int16 DownloaderCreate(IntPtr hCtrlHandle, Int32 nTimeoutConnectionInMs, Int32 nTimeoutDataInMs)
 		{
-			return djDownloaderCreate(pValue, nTimeoutConnectionInMs, nTimeoutDataInMs);
+			return djDownloaderCreate(hCtrlHandle, nTimeoutConnectionInMs, nTimeoutDataInMs);
 		}
 
-		public Int16 DownloaderDestroy(IntPtr pValue)
+		public Int16 DownloaderDestroy(IntPtr hCtrlHandle)
 		{
-			return djDownloaderDestroy(pValue);
+			return djDownloaderDestroy(hCtrlHandle);
 		}
 
-		public Int16 DownloaderEnableParallelDownload(IntPtr pValue, bool bEnableParallelDownload)
+		public Int16 DownloaderEnableParallelDownload(IntPtr hCtrlHandle, bool bEnableParallelDownload)
 		{
-			return djDownloaderEnableParallelDownload(pValue, bEnableParallelDownload);
+			return djDownloaderEnableParallelDownload(hCtrlHandle, bEnableParallelDownload);
 		}
 
-		public Int16 DownloaderLastFileExceptionGet(IntPtr pValue)
+		public Int16 DownloaderLastFileExceptionGet(IntPtr hCtrlHandle)
 		{
-			return djDownloaderLastFileExceptionGet(pValue);
+			return djDownloaderLastFileExceptionGet(hCtrlHandle);
 		}
 
-		public Int16 DownloaderSessionDataSizeGetDotNet(IntPtr pValue, string strURL, string strUsername, string strPassword, ref Int32 nDataSize, ref Int32 nSdkError, char[] strMsg, UInt32 nLength)
+		public Int16 DownloaderSessionDataSizeGetDotNet(IntPtr hCtrlHandle, string strURL, string strUsername, string strPassword, ref Int32 nDataSize, ref Int32 nSdkError, char[] strMsg, UInt32 nLength)
 		{
-			return djDownloaderSessionDataSizeGetDotNet(pValue, strURL, strUsername, strPassword, ref nDataSize, ref nSdkError, strMsg, nLength);
+			return djDownloaderSessionDataSizeGetDotNet(hCtrlHandle, strURL, strUsername, strPassword, ref nDataSize, ref nSdkError, strMsg, nLength);
 		}
 
-		public Int32 DownloaderSessionPathnameGetDotNet(IntPtr pValue, Int32 nDllSessionUniqueId, char[] strPathname, UInt32 nLength)
+		public Int32 DownloaderSessionPathnameGetDotNet(IntPtr hCtrlHandle, Int32 nDllSessionUniqueId, char[] strPathname, UInt32 nLength)
 		{
-			return djDownloaderSessionPathnameGetDotNet(pValue, nDllSessionUniqueId, strPathname, nLength);
+			return djDownloaderSessionPathnameGetDotNet(hCtrlHandle, nDllSessionUniqueId, strPathname, nLength);
 		}
 
-		public Int32 DownloaderSessionStartToFile(IntPtr pValue, string strURL, string strUsername, string strPassword, string strDestinationPath, bool bDisableCache)
+		public Int32 DownloaderSessionStartToFile(IntPtr hCtrlHandle, string strURL, string strUsername, string strPassword, string strDestinationPath, bool bDisableCache)
 		{
-			return djDownloaderSessionStartToFile(pValue, strURL, strUsername, strPassword, strDestinationPath, bDisableCache);
+			return djDownloaderSessionStartToFile(hCtrlHandle, strURL, strUsername, strPassword, strDestinationPath, bDisableCache);
 		}
 
-		public Int32 DownloaderSessionStartToMemory(IntPtr pValue, string strURL, string strUsername, string strPassword, IntPtr pointer, Int32 nBufferLength, bool bDisableCache)
+		public Int32 DownloaderSessionStartToMemory(IntPtr hCtrlHandle, string strURL, string strUsername, string strPassword, IntPtr pBuffer, Int32 nBufferLength, bool bDisableCache)
 		{
-			return djDownloaderSessionStartToMemory(pValue, strURL, strUsername, strPassword, pointer, nBufferLength, bDisableCache);
+			return djDownloaderSessionStartToMemory(hCtrlHandle, strURL, strUsername, strPassword, pBuffer, nBufferLength, bDisableCache);
 		}
 
-		public Int16 DownloaderSessionStop(IntPtr pValue, Int32 nDllSessionUniqueId)
+		public Int16 DownloaderSessionStop(IntPtr hCtrlHandle, Int32 nDllSessionUniqueId)
 		{
-			return djDownloaderSessionStop(pValue, nDllSessionUniqueId);
+			return djDownloaderSessionStop(hCtrlHandle, nDllSessionUniqueId);
 		}
 
-		public Int16 DownloaderSetTimeouts(IntPtr pValue, Int32 nTimeoutConnectionInMs, Int32 nTimeoutDataInMs)
+		public Int16 DownloaderSetTimeouts(IntPtr hCtrlHandle, Int32 nTimeoutConnectionInMs, Int32 nTimeoutDataInMs)
 		{
-			return djDownloaderSetTimeouts(pValue, nTimeoutConnectionInMs, nTimeoutDataInMs);
+			return djDownloaderSetTimeouts(hCtrlHandle, nTimeoutConnectionInMs, nTimeoutDataInMs);
 		}
 
 		public Int16 DrawWaveSnapshotViewOnHDC(Int16 nRecorder, Int16 nMode, Int32 hDC, Int32 nPosLeft, Int32 nPosTop, Int32 nWidth, Int32 nHeight, Int16 nChannel, bool bShowMaskedGraphicItems, Int32 nStartPos, Int32 nEndPos)
@@ -1247,9 +1247,9 @@ namespace JalteBex
 			return djEnableInputDevice(nInputIndex, bEnable);
 		}
 
-		public Int16 EnableInternalEncoders(bool bValue)
+		public Int16 EnableInternalEncoders(bool bEnable)
 		{
-			return djEnableInternalEncoders(bValue);
+			return djEnableInternalEncoders(bEnable);
 		}
 
 		public Int16 EnableOutputDevice(Int16 nOutputIndex, bool bEnable)
@@ -1272,9 +1272,9 @@ namespace JalteBex
 			return djFilterApplyRecorder(nRecorder, nFilterName, nFilterType, fFrequency1, fFrequency2, fValue, fTransitionTime);
 		}
 
-		public Int16 FilterGetParametersRecorder(Int16 nRecorder, ref Int32 nFilterNameTemp, ref Int32 nFilterTypeTemp, ref float fFrequency1, ref float fFrequency2, ref float fGain, ref float fTransitionTime)
+		public Int16 FilterGetParametersRecorder(Int16 nRecorder, ref Int32 nFilterName, ref Int32 nFilterType, ref float fFrequency1, ref float fFrequency2, ref float fGain, ref float fTransitionTime)
 		{
-			return djFilterGetParametersRecorder(nRecorder, ref nFilterNameTemp, ref nFilterTypeTemp, ref fFrequency1, ref fFrequency2, ref fGain, ref fTransitionTime);
+			return djFilterGetParametersRecorder(nRecorder, ref nFilterName, ref nFilterType, ref fFrequency1, ref fFrequency2, ref fGain, ref fTransitionTime);
 		}
 
 		public Int16 FilterResetRecorder(Int16 nRecorder)
@@ -1382,14 +1382,14 @@ namespace JalteBex
 			return djGetDirectSoundVersion(nRecorder);
 		}
 
-		public Int32 GetEncodeModeDescDotNet(Int32 nValue, Int16 nEncodeModeIndex, char[] pBuffer, Int32 nBufferLength)
+		public Int32 GetEncodeModeDescDotNet(Int32 nEncodingFormat, Int16 nEncodeModeIndex, char[] pBuffer, Int32 nBufferLength)
 		{
-			return djGetEncodeModeDescDotNet(nValue, nEncodeModeIndex, pBuffer, nBufferLength);
+			return djGetEncodeModeDescDotNet(nEncodingFormat, nEncodeModeIndex, pBuffer, nBufferLength);
 		}
 
-		public Int16 GetEncodeModesCount(Int16 nValue)
+		public Int16 GetEncodeModesCount(Int16 nEncodingFormat)
 		{
-			return djGetEncodeModesCount(nValue);
+			return djGetEncodeModesCount(nEncodingFormat);
 		}
 
 		public Int32 GetEncodingMp2Bitrate(Int16 nInputDevice, Int16 nFormatIndex, Int16 nBitrateIndex)
@@ -1507,9 +1507,9 @@ namespace JalteBex
 			return djGetFormattedTimeFloat(fTimeInMs, aDesc, nBufferLength, bShowHour, bShowMs, strHourSeparator, strMsSeparator, nNumberOfMsDigits);
 		}
 
-		public Int16 GetInitInfo(Int32 nValue, string asrecnetapi)
+		public Int16 GetInitInfo(Int32 nValue, string strInfo)
 		{
-			return djGetInitInfo(nValue, asrecnetapi);
+			return djGetInitInfo(nValue, strInfo);
 		}
 
 		public Int16 GetInputDeviceChannelDefault(Int16 nInputDevice)
@@ -1652,9 +1652,9 @@ namespace JalteBex
 			return djGetVersion();
 		}
 
-		public IntPtr GraphicBarCreateDotNet(Int32 hWndParent, Int32 nValue, Int32 nLeft, Int32 nTop, Int32 nWidth, Int32 nHeight, Int32 nColorVB)
+		public IntPtr GraphicBarCreateDotNet(Int32 hWndParent, Int32 nValue, Int32 nLeft, Int32 nTop, Int32 nWidth, Int32 nHeight, Int32 nParentBackColor)
 		{
-			return djGraphicBarCreateDotNet(hWndParent, nValue, nLeft, nTop, nWidth, nHeight, nColorVB);
+			return djGraphicBarCreateDotNet(hWndParent, nValue, nLeft, nTop, nWidth, nHeight, nParentBackColor);
 		}
 
 		public Int16 GraphicBarDestroy(Int32 hWndGraphicBar)
@@ -1667,9 +1667,9 @@ namespace JalteBex
 			return djGraphicBarGetRange(hWndGraphicBar, ref nMinValue, ref nMaxValue);
 		}
 
-		public Int16 GraphicBarGetSettings(Int32 hWndGraphicBar, ref GRAPHIC_BAR_SETTINGS_DLL modif)
+		public Int16 GraphicBarGetSettings(Int32 hWndGraphicBar, ref GRAPHIC_BAR_SETTINGS_DLL settings)
 		{
-			return djGraphicBarGetSettings(hWndGraphicBar, ref modif);
+			return djGraphicBarGetSettings(hWndGraphicBar, ref settings);
 		}
 
 		public Int16 GraphicBarGetValue(Int32 hWndGraphicBar, ref Int32 nValue)
@@ -1697,9 +1697,9 @@ namespace JalteBex
 			return djGraphicBarSetRange(hWndGraphicBar, nMinValue, nMaxValue);
 		}
 
-		public Int16 GraphicBarSetSettings(Int32 hWndGraphicBar, ref GRAPHIC_BAR_SETTINGS_DLL modif)
+		public Int16 GraphicBarSetSettings(Int32 hWndGraphicBar, ref GRAPHIC_BAR_SETTINGS_DLL settings)
 		{
-			return djGraphicBarSetSettings(hWndGraphicBar, ref modif);
+			return djGraphicBarSetSettings(hWndGraphicBar, ref settings);
 		}
 
 		public Int16 GraphicBarSetValue(Int32 hWndGraphicBar, Int32 nValue)
@@ -1867,9 +1867,9 @@ namespace JalteBex
 			return djRecordedSoundDirectionEnable(nRecorder, bEnable);
 		}
 
-		public Int16 RecordedSoundDirectionGet(Int16 nRecorder, ref Int32 nTemp)
+		public Int16 RecordedSoundDirectionGet(Int16 nRecorder, ref Int32 nDirection)
 		{
-			return djRecordedSoundDirectionGet(nRecorder, ref nTemp);
+			return djRecordedSoundDirectionGet(nRecorder, ref nDirection);
 		}
 
 		public Int16 RecordedSoundDirectionIsEnabled(Int16 nRecorder, ref bool bEnabled)
@@ -2007,9 +2007,9 @@ namespace JalteBex
 			return djRecorderChangeInput(nRecorder, nInputDevice);
 		}
 
-		public Int16 RecorderDisableSecondaryThreads(Int16 nRecorder, bool bValue)
+		public Int16 RecorderDisableSecondaryThreads(Int16 nRecorder, bool bDisable)
 		{
-			return djRecorderDisableSecondaryThreads(nRecorder, bValue);
+			return djRecorderDisableSecondaryThreads(nRecorder, bDisable);
 		}
 
 		public Int16 RecorderDotNetInit(string pstrCustomDspPlugin)
@@ -2377,9 +2377,9 @@ namespace JalteBex
 			return djRecorderStartParamFromURLW(nRecorder, nResampleCustomFrequency, nResampleCustomChannels, nValue, strOutputPath, strURL);
 		}
 
-		public Int16 RecorderStartParamFromWasapiDevice(Int16 nRecorder, Int32 nResampleCustomFrequency, Int16 nResampleCustomChannels, Int32 nValue, Int16 nValue2, Int16 nCaptureDevice, string strOutputPath)
+		public Int16 RecorderStartParamFromWasapiDevice(Int16 nRecorder, Int32 nResampleCustomFrequency, Int16 nResampleCustomChannels, Int32 nValue, Int16 nDeviceType, Int16 nCaptureDevice, string strOutputPath)
 		{
-			return djRecorderStartParamFromWasapiDevice(nRecorder, nResampleCustomFrequency, nResampleCustomChannels, nValue, nValue2, nCaptureDevice, strOutputPath);
+			return djRecorderStartParamFromWasapiDevice(nRecorder, nResampleCustomFrequency, nResampleCustomChannels, nValue, nDeviceType, nCaptureDevice, strOutputPath);
 		}
 
 		public Int16 RecorderStartParamFromWasapiMixer(Int16 nRecorder, Int32 nResampleCustomFrequency, Int16 nResampleCustomChannels, Int32 nValue, string strOutputPath)
@@ -2427,9 +2427,9 @@ namespace JalteBex
 			return djRecorderWasapiMixerAttachedInputCountGet(nRecorder, ref nCount);
 		}
 
-		public Int16 RecorderWasapiMixerAttachedInputInfoGet(Int16 nRecorder, Int32 nListIndex, ref Int32 nDeviceIndex, ref Int32 tmp)
+		public Int16 RecorderWasapiMixerAttachedInputInfoGet(Int16 nRecorder, Int32 nListIndex, ref Int32 nDeviceIndex, ref Int32 nDeviceType)
 		{
-			return djRecorderWasapiMixerAttachedInputInfoGet(nRecorder, nListIndex, ref nDeviceIndex, ref tmp);
+			return djRecorderWasapiMixerAttachedInputInfoGet(nRecorder, nListIndex, ref nDeviceIndex, ref nDeviceType);
 		}
 
 		public Int16 RecorderWasapiMixerDetachInput(Int16 nRecorder, Int16 nDeviceIndex, Int16 nDeviceType)
@@ -2437,14 +2437,14 @@ namespace JalteBex
 			return djRecorderWasapiMixerDetachInput(nRecorder, nDeviceIndex, nDeviceType);
 		}
 
-		public Int16 RecorderWasapiMixerInputIsAttached(Int16 nRecorder, Int16 nDeviceIndex, Int16 nDeviceType, ref Int32 tAttached)
+		public Int16 RecorderWasapiMixerInputIsAttached(Int16 nRecorder, Int16 nDeviceIndex, Int16 nDeviceType, ref Int32 nAttached)
 		{
-			return djRecorderWasapiMixerInputIsAttached(nRecorder, nDeviceIndex, nDeviceType, ref tAttached);
+			return djRecorderWasapiMixerInputIsAttached(nRecorder, nDeviceIndex, nDeviceType, ref nAttached);
 		}
 
-		public Int16 RecorderWasapiMixerStreamPeakLevelsGet(Int16 nRecorder, Int32 nListIndex, ref Int32 nDeviceIndex, ref Int32 nDT, IntPtr pointer, Int32 nLengthInMs, bool bRms, bool bStereo, Int16 nScaleType)
+		public Int16 RecorderWasapiMixerStreamPeakLevelsGet(Int16 nRecorder, Int32 nListIndex, ref Int32 nDeviceIndex, ref Int32 nDeviceType, IntPtr pPeakLevels, Int32 nLengthInMs, bool bRms, bool bStereo, Int16 nScaleType)
 		{
-			return djRecorderWasapiMixerStreamPeakLevelsGet(nRecorder, nListIndex, ref nDeviceIndex, ref nDT, pointer, nLengthInMs, bRms, bStereo, nScaleType);
+			return djRecorderWasapiMixerStreamPeakLevelsGet(nRecorder, nListIndex, ref nDeviceIndex, ref nDeviceType, pPeakLevels, nLengthInMs, bRms, bStereo, nScaleType);
 		}
 
 		public Int16 ReduceWavRecSessionLength(Int16 nRecorder, Int32 nFinalPosition)
@@ -2647,9 +2647,9 @@ namespace JalteBex
 			return djShowFeedback(nRecorder, nType, bShow);
 		}
 
-		public Int16 SoundActivationSystemGet(Int16 nRecorder, ref Int16 nModeTemp, ref Int16 nSilenceThresholdTemp, ref Int32 nSilenceMinLength)
+		public Int16 SoundActivationSystemGet(Int16 nRecorder, ref Int16 nMode, ref Int16 nSilenceThreshold, ref Int32 nSilenceMinLength)
 		{
-			return djSoundActivationSystemGet(nRecorder, ref nModeTemp, ref nSilenceThresholdTemp, ref nSilenceMinLength);
+			return djSoundActivationSystemGet(nRecorder, ref nMode, ref nSilenceThreshold, ref nSilenceMinLength);
 		}
 
 		public Int16 SoundActivationSystemSet(Int16 nRecorder, Int16 nMode, Int16 nSilenceThreshold, Int32 nSilenceMinLength, string strLogFile)
@@ -2682,9 +2682,9 @@ namespace JalteBex
 			return djSpectrumEnhGetGeneralSettings(nRecorder, ref settings);
 		}
 
-		public Int16 SpectrumEnhGetRulersSettings(Int16 nRecorder, ref SPECTR_ENH_RULERS_SETTINGS_DLL settings, ref ADJ_LOGFONT_DLL fnt, char[] cLogFontName, ref Int32 nTmpLength)
+		public Int16 SpectrumEnhGetRulersSettings(Int16 nRecorder, ref SPECTR_ENH_RULERS_SETTINGS_DLL settings, ref ADJ_LOGFONT_DLL font, char[] fontNameBuffer, ref Int32 fontNameBufferSize)
 		{
-			return djSpectrumEnhGetRulersSettings(nRecorder, ref settings, ref fnt, cLogFontName, ref nTmpLength);
+			return djSpectrumEnhGetRulersSettings(nRecorder, ref settings, ref font, fontNameBuffer, ref fontNameBufferSize);
 		}
 
 		public Int16 SpectrumEnhGetWaveSettings(Int16 nRecorder, ref SPECTR_ENH_WAVE_SETTINGS_DLL settings)
@@ -2717,9 +2717,9 @@ namespace JalteBex
 			return djSpectrumUseLogarithmicGet(nRecorder, ref bUseLogarithmic);
 		}
 
-		public Int16 SpectrumUseLogarithmicSet(Int16 nRecorder, bool value)
+		public Int16 SpectrumUseLogarithmicSet(Int16 nRecorder, bool bUseLogarithmic)
 		{
-			return djSpectrumUseLogarithmicSet(nRecorder, value);
+			return djSpectrumUseLogarithmicSet(nRecorder, bUseLogarithmic);
 		}
 
 		public Int16 SplitWavRecordingEnable(Int16 nRecorder, bool bEnable, Int32 nChunkDurationInMs, string strChunkOutputPath, string strChunkFilenamePrefix)
@@ -2732,9 +2732,9 @@ namespace JalteBex
 			return djStopRealTimeClock();
 		}
 
-		public Int16 StreamPeakLevelsGet(Int16 nRecorder, IntPtr pointer, Int32 nLengthInMs, bool bRms, bool bStereo, Int16 nScaleType)
+		public Int16 StreamPeakLevelsGet(Int16 nRecorder, IntPtr pPeakLevels, Int32 nLengthInMs, bool bRms, bool bStereo, Int16 nScaleType)
 		{
-			return djStreamPeakLevelsGet(nRecorder, pointer, nLengthInMs, bRms, bStereo, nScaleType);
+			return djStreamPeakLevelsGet(nRecorder, pPeakLevels, nLengthInMs, bRms, bStereo, nScaleType);
 		}
 
 		public Int16 SwitchOutputFile(Int16 nRecorder, string strOutputPath)
@@ -2787,9 +2787,9 @@ namespace JalteBex
 			return djWasapiDeviceCoreAudioIndexGet(nDeviceIndex, nDeviceType, ref nIndexCoreAudio);
 		}
 
-		public Int16 WasapiDeviceIsFormatSupported(Int16 nDeviceIndex, Int16 nDeviceType, Int32 nFrequency, Int16 nChannels, Int32 nValue)
+		public Int16 WasapiDeviceIsFormatSupported(Int16 nDeviceIndex, Int16 nDeviceType, Int32 nFrequency, Int16 nChannels, Int32 nExclusive)
 		{
-			return djWasapiDeviceIsFormatSupported(nDeviceIndex, nDeviceType, nFrequency, nChannels, nValue);
+			return djWasapiDeviceIsFormatSupported(nDeviceIndex, nDeviceType, nFrequency, nChannels, nExclusive);
 		}
 
 		public Int16 WasapiDeviceIsStarted(Int16 nDeviceIndex, Int16 nDeviceType)
@@ -2802,24 +2802,24 @@ namespace JalteBex
 			return djWasapiDeviceLatencyGet(nDeviceIndex, nDeviceType, ref nLatencyMs);
 		}
 
-		public Int16 WasapiDeviceMuteGet(Int16 nDeviceIndex, Int16 nDeviceType, ref Int32 tOut)
+		public Int16 WasapiDeviceMuteGet(Int16 nDeviceIndex, Int16 nDeviceType, ref Int32 nMute)
 		{
-			return djWasapiDeviceMuteGet(nDeviceIndex, nDeviceType, ref tOut);
+			return djWasapiDeviceMuteGet(nDeviceIndex, nDeviceType, ref nMute);
 		}
 
-		public Int16 WasapiDeviceMuteSet(Int16 nDeviceIndex, Int16 nDeviceType, Int16 tVal)
+		public Int16 WasapiDeviceMuteSet(Int16 nDeviceIndex, Int16 nDeviceType, Int16 nMute)
 		{
-			return djWasapiDeviceMuteSet(nDeviceIndex, nDeviceType, tVal);
+			return djWasapiDeviceMuteSet(nDeviceIndex, nDeviceType, nMute);
 		}
 
-		public Int16 WasapiDeviceSharedFormatGet(Int16 nDeviceIndex, Int16 nDeviceType, ref Int32 nFrequency, ref Int16 nChannels, ref Int32 tmp)
+		public Int16 WasapiDeviceSharedFormatGet(Int16 nDeviceIndex, Int16 nDeviceType, ref Int32 nFrequency, ref Int16 nChannels, ref Int32 nBitsPerSample)
 		{
-			return djWasapiDeviceSharedFormatGet(nDeviceIndex, nDeviceType, ref nFrequency, ref nChannels, ref tmp);
+			return djWasapiDeviceSharedFormatGet(nDeviceIndex, nDeviceType, ref nFrequency, ref nChannels, ref nBitsPerSample);
 		}
 
-		public Int16 WasapiDeviceStart(Int16 nDeviceIndex, Int16 nDeviceType, Int32 nValue, Int32 tMode, bool bValue, Int32 nBufferLengthMs, Int32 nBufferUpdateTimeMs)
+		public Int16 WasapiDeviceStart(Int16 nDeviceIndex, Int16 nDeviceType, Int32 nFrequency, Int32 nChannels, bool bExclusive, Int32 nBufferLengthMs, Int32 nBufferUpdateTimeMs)
 		{
-			return djWasapiDeviceStart(nDeviceIndex, nDeviceType, nValue, tMode, bValue, nBufferLengthMs, nBufferUpdateTimeMs);
+			return djWasapiDeviceStart(nDeviceIndex, nDeviceType, nFrequency, nChannels, bExclusive, nBufferLengthMs, nBufferUpdateTimeMs);
 		}
 
 		public Int16 WasapiDeviceStop(Int16 nDeviceIndex, Int16 nDeviceType, bool bReset)
@@ -2872,9 +2872,9 @@ namespace JalteBex
 			return djWaveformAnalyzerAutoZoomEnable(nRecorder, bEnable);
 		}
 
-		public Int16 WaveformAnalyzerCreateDotNet(Int16 nRecorder, IntPtr hWndParent, Int32 nLeft, Int32 nTop, Int32 nWidth, Int32 nHeight, Int32 colorr)
+		public Int16 WaveformAnalyzerCreateDotNet(Int16 nRecorder, IntPtr hWndParent, Int32 nLeft, Int32 nTop, Int32 nWidth, Int32 nHeight, Int32 nParentBackColor)
 		{
-			return djWaveformAnalyzerCreateDotNet(nRecorder, hWndParent, nLeft, nTop, nWidth, nHeight, colorr);
+			return djWaveformAnalyzerCreateDotNet(nRecorder, hWndParent, nLeft, nTop, nWidth, nHeight, nParentBackColor);
 		}
 
 		public Int16 WaveformAnalyzerDestroy(Int16 nRecorder)
@@ -2947,9 +2947,9 @@ namespace JalteBex
 			return djWaveformAnalyzerGetWaveSettings(nRecorder, ref settings);
 		}
 
-		public Int16 WaveformAnalyzerGraphicItemBuddyPictureGet(Int16 nRecorder, Int16 nUniqueID, ref Int32 nValue)
+		public Int16 WaveformAnalyzerGraphicItemBuddyPictureGet(Int16 nRecorder, Int16 nUniqueID, ref Int32 hBitmap)
 		{
-			return djWaveformAnalyzerGraphicItemBuddyPictureGet(nRecorder, nUniqueID, ref nValue);
+			return djWaveformAnalyzerGraphicItemBuddyPictureGet(nRecorder, nUniqueID, ref hBitmap);
 		}
 
 		public Int16 WaveformAnalyzerGraphicItemBuddyPictureGetParams(Int16 nRecorder, Int16 nUniqueID, ref WANALYZER_BUDDY_PICTURE_DLL settings)
@@ -3007,9 +3007,9 @@ namespace JalteBex
 			return djWaveformAnalyzerGraphicItemGetName(nRecorder, nUniqueId, pNewStr, ref nMaxSize);
 		}
 
-		public Int16 WaveformAnalyzerGraphicItemGetType(Int16 nRecorder, Int16 nUniqueID, ref Int16 nValue)
+		public Int16 WaveformAnalyzerGraphicItemGetType(Int16 nRecorder, Int16 nUniqueID, ref Int16 nType)
 		{
-			return djWaveformAnalyzerGraphicItemGetType(nRecorder, nUniqueID, ref nValue);
+			return djWaveformAnalyzerGraphicItemGetType(nRecorder, nUniqueID, ref nType);
 		}
 
 		public Int16 WaveformAnalyzerGraphicItemHorizontalLineAddEx(Int16 nRecorder, string strFriendlyName, string strDescription, Int32 nStartPosInMs, Int32 nEndPosInMs, ref WANALYZER_HORIZONTAL_LINE_DLL settings)
@@ -3152,9 +3152,9 @@ namespace JalteBex
 			return djWaveformAnalyzerLoadSettingsFromBuffer(nRecorder, buf, nBufLength);
 		}
 
-		public Int16 WaveformAnalyzerMouseActionRectangleGet(Int16 nRecorder, Int32 xPos, Int32 yPos, ref Int16 nValue)
+		public Int16 WaveformAnalyzerMouseActionRectangleGet(Int16 nRecorder, Int32 xPos, Int32 yPos, ref Int16 nRectangle)
 		{
-			return djWaveformAnalyzerMouseActionRectangleGet(nRecorder, xPos, yPos, ref nValue);
+			return djWaveformAnalyzerMouseActionRectangleGet(nRecorder, xPos, yPos, ref nRectangle);
 		}
 
 		public Int16 WaveformAnalyzerMove(Int16 nRecorder, Int32 nLeft, Int32 nTop, Int32 nWidth, Int32 nHeight)
@@ -3252,9 +3252,9 @@ namespace JalteBex
 			return djWaveformAnalyzerSnapshotWindowSaveToFile(nRecorder, strPathname, nFormat, nFormatParameter);
 		}
 
-		public Int16 WaveformAnalyzerViewModeGet(Int16 nRecorder, ref Int16 nValue)
+		public Int16 WaveformAnalyzerViewModeGet(Int16 nRecorder, ref Int16 nMode)
 		{
-			return djWaveformAnalyzerViewModeGet(nRecorder, ref nValue);
+			return djWaveformAnalyzerViewModeGet(nRecorder, ref nMode);
 		}
 
 		public Int16 WaveformAnalyzerViewModeSet(Int16 nRecorder, Int16 nMode)
@@ -3277,9 +3277,9 @@ namespace JalteBex
 			return djWaveformAnalyzerZoomToSelection(nRecorder, bRemoveSelectionAfterZoom);
 		}
 
-		public IntPtr WaveformScrollerCreateDotNet(Int16 nRecorder, IntPtr hWndParent, Int32 nLeft, Int32 nTop, Int32 nWidth, Int32 nHeight, Int32 iCol)
+		public IntPtr WaveformScrollerCreateDotNet(Int16 nRecorder, IntPtr hWndParent, Int32 nLeft, Int32 nTop, Int32 nWidth, Int32 nHeight, Int32 nParentBackColor)
 		{
-			return djWaveformScrollerCreateDotNet(nRecorder, hWndParent, nLeft, nTop, nWidth, nHeight, iCol);
+			return djWaveformScrollerCreateDotNet(nRecorder, hWndParent, nLeft, nTop, nWidth, nHeight, nParentBackColor);
 		}
 
 		public Int16 WaveformScrollerDestroy(IntPtr hWndWaveformScroller)
@@ -3332,14 +3332,14 @@ namespace JalteBex
 			return djWaveformScrollerSetDisplayDuration(hWndWaveformScroller, nLengthInMs);
 		}
 
-		public Int16 WaveformScrollerSettingsGet(IntPtr hWndWaveformScroller, ref WSCROLLER_SETTINGS_DLL wAudioOptions)
+		public Int16 WaveformScrollerSettingsGet(IntPtr hWndWaveformScroller, ref WSCROLLER_SETTINGS_DLL settings)
 		{
-			return djWaveformScrollerSettingsGet(hWndWaveformScroller, ref wAudioOptions);
+			return djWaveformScrollerSettingsGet(hWndWaveformScroller, ref settings);
 		}
 
-		public Int16 WaveformScrollerSettingsSet(IntPtr hWndWaveformScroller, ref WSCROLLER_SETTINGS_DLL wAudioOptions)
+		public Int16 WaveformScrollerSettingsSet(IntPtr hWndWaveformScroller, ref WSCROLLER_SETTINGS_DLL settings)
 		{
-			return djWaveformScrollerSettingsSet(hWndWaveformScroller, ref wAudioOptions);
+			return djWaveformScrollerSettingsSet(hWndWaveformScroller, ref settings);
 		}
 
 		public Int16 WaveformScrollerShow(IntPtr hWndWaveformScroller, bool bShow)
