@@ -92,15 +92,15 @@ namespace AudioSoundRecorderApi
         /// </summary>
         public System.Int32 GetMemoryPtr32()
         {
-            int lResult = (int)m_recorder.DJ.RecordedSoundGetMemoryPtr(m_recorder.m_nRecorderIndex);
-            if (lResult >= 0)
+            int nResult = (int)m_recorder.DJ.RecordedSoundGetMemoryPtr(m_recorder.m_nRecorderIndex);
+            if (nResult >= 0)
             {
                 m_recorder.m_errorLast = enumErrorCodes.ERR_NOERROR;
-                return lResult;
+                return nResult;
             }
             else
             {
-                m_recorder.m_errorLast = (enumErrorCodes)((int)lResult);
+                m_recorder.m_errorLast = (enumErrorCodes)nResult;
                 return (int)m_recorder.m_errorLast;
             }
         }
@@ -128,15 +128,15 @@ namespace AudioSoundRecorderApi
         /// </summary>
         public System.Int32 GetMemorySize32()
         {
-            int lResult = (int)m_recorder.DJ.RecordedSoundGetMemorySize(m_recorder.m_nRecorderIndex);
-            if (lResult >= 0)
+            int nResult = (int)m_recorder.DJ.RecordedSoundGetMemorySize(m_recorder.m_nRecorderIndex);
+            if (nResult >= 0)
             {
                 m_recorder.m_errorLast = enumErrorCodes.ERR_NOERROR;
-                return lResult;
+                return nResult;
             }
             else
             {
-                m_recorder.m_errorLast = (enumErrorCodes)((int)lResult);
+                m_recorder.m_errorLast = (enumErrorCodes)nResult;
                 return (int)m_recorder.m_errorLast;
             }
         }
@@ -294,7 +294,7 @@ namespace AudioSoundRecorderApi
         /// </summary>
         public Int32 GetPlaybackPosition()
         {
-            int nCursorPosition = (int)m_recorder.DJ.GetCurrentPos((short)(m_recorder.m_nRecorderIndex + 1000));
+            int nCursorPosition = m_recorder.DJ.GetCurrentPos((short)(m_recorder.m_nRecorderIndex + 1000));
             if (nCursorPosition >= 0)
             {
                 m_recorder.m_errorLast = enumErrorCodes.ERR_NOERROR;
@@ -372,22 +372,21 @@ namespace AudioSoundRecorderApi
 
         public string PositionStringGet(bool bShowHour, bool bShowMs, string strHourSeparator, string strMsSeparator, int nNumberOfMsDigits)
         {
-            char[] chTemp = new char[64];
-            int nCursorPosition = (int)m_recorder.DJ.GetCurrentPos((short)(m_recorder.m_nRecorderIndex + 1000));
+            char[] chFormattedTime = new char[64];
+            int nCursorPosition = m_recorder.DJ.GetCurrentPos((short)(m_recorder.m_nRecorderIndex + 1000));
             if (nCursorPosition >= 0)
             {
                 m_recorder.m_errorLast = enumErrorCodes.ERR_NOERROR;
-                m_recorder.DJ.GetFormattedTimeFloat(nCursorPosition, chTemp, 64, bShowHour, bShowMs, strHourSeparator, strMsSeparator, (short)nNumberOfMsDigits);
-                string sBack = new string(chTemp);
-                sBack = sBack.TrimEnd('\0').Trim();
-                return sBack;
+                m_recorder.DJ.GetFormattedTimeFloat(nCursorPosition, chFormattedTime, 64, bShowHour, bShowMs, strHourSeparator, strMsSeparator, (short)nNumberOfMsDigits);
+                string strFormattedTime = new string(chFormattedTime);
+                strFormattedTime = strFormattedTime.TrimEnd('\0').Trim();
+                return strFormattedTime;
             }
             else
             {
                 // error
                 m_recorder.m_errorLast = (enumErrorCodes)nCursorPosition;
-                string sBack = "";
-                return sBack;
+                return "";
             }
         }
 
@@ -402,23 +401,22 @@ namespace AudioSoundRecorderApi
         /// <param name="nNumberOfMsDigits">Number of digit for millisecond; valid value are 1,2 or 3.</param>
         public string DurationStringGet(bool bShowHour, bool bShowMs, string strHourSeparator, string strMsSeparator, int nNumberOfMsDigits)
         {
-            char[] chTemp = new char[64];
+            char[] chFormattedTime = new char[64];
             int nDuration = m_recorder.DJ.RecordedSoundGetDuration(m_recorder.m_nRecorderIndex);
             if (nDuration >= 0)
             {
                 m_recorder.m_errorLast = enumErrorCodes.ERR_NOERROR;
-                m_recorder.DJ.GetFormattedTimeFloat(nDuration, chTemp, 64, bShowHour, bShowMs, strHourSeparator, strMsSeparator, (short)nNumberOfMsDigits);
-                string sBack = new string(chTemp);
+                m_recorder.DJ.GetFormattedTimeFloat(nDuration, chFormattedTime, 64, bShowHour, bShowMs, strHourSeparator, strMsSeparator, (short)nNumberOfMsDigits);
+                string strFormattedTime = new string(chFormattedTime);
                 // trim end
-                sBack = sBack.TrimEnd('\0').Trim();
-                return sBack;
+                strFormattedTime = strFormattedTime.TrimEnd('\0').Trim();
+                return strFormattedTime;
             }
             else
             {
                 // error
                 m_recorder.m_errorLast = (enumErrorCodes)nDuration;
-                string sBack = "";
-                return sBack;
+                return "";
             }
         }
         #endregion
