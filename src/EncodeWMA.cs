@@ -14,7 +14,6 @@ namespace AudioSoundRecorderApi
     {
         private AudioSoundRecorderApiObj m_recorder;
 
-        // ported class data members
         internal enumWmaEncodeModes m_nEncodeMode;
         internal int m_nCBR;
         internal int m_nQuality;
@@ -87,7 +86,7 @@ namespace AudioSoundRecorderApi
 
         public short GetEncodeModesCount()
         {
-            short nResult = m_recorder.DJ.GetEncodeModesCount(3);
+            short nResult = m_recorder.DJ.GetEncodeModesCount((short)enumEncodingFormats.ENCODING_FORMAT_WMA);
             if (nResult > 0)
                 m_recorder.m_errorLast = enumErrorCodes.ERR_NOERROR;
             else
@@ -98,13 +97,13 @@ namespace AudioSoundRecorderApi
         public String GetEncodeModeDesc(short nEncodeModeIndex)
         {
             char[] chars = new char[1024];
-            int nResult = m_recorder.DJ.GetEncodeModeDescDotNet(3, nEncodeModeIndex, chars, 1024);
+            int nResult = m_recorder.DJ.GetEncodeModeDescDotNet((int)enumEncodingFormats.ENCODING_FORMAT_WMA, nEncodeModeIndex, chars, 1024);
             if (nResult == 0)
             {
                 m_recorder.m_errorLast = enumErrorCodes.ERR_NOERROR;
-                String outstr = new string(chars);
-                outstr = outstr.TrimEnd('\0').Trim();
-                return outstr;
+                String strDesc = new string(chars);
+                strDesc = strDesc.TrimEnd('\0').Trim();
+                return strDesc;
             }
             m_recorder.m_errorLast = (enumErrorCodes)nResult;
             return "";
@@ -204,9 +203,9 @@ namespace AudioSoundRecorderApi
             {
                 nEncodeMode = (enumWmaEncodeModes)nMode;
                 m_recorder.m_errorLast = enumErrorCodes.ERR_NOERROR;
-                String outstr = new string(chars);
-                outstr = outstr.TrimEnd('\0').Trim();
-                return outstr;
+                String strDesc = new string(chars);
+                strDesc = strDesc.TrimEnd('\0').Trim();
+                return strDesc;
             }
             m_recorder.m_errorLast = (enumErrorCodes)nResult;
             return "";
@@ -226,9 +225,9 @@ namespace AudioSoundRecorderApi
             {
                 nEncodeMode = (enumWmaEncodeModes)nMode;
                 m_recorder.m_errorLast = enumErrorCodes.ERR_NOERROR;
-                String outstr = new string(chars);
-                outstr = outstr.TrimEnd('\0').Trim();
-                return outstr;
+                String strDesc = new string(chars);
+                strDesc = strDesc.TrimEnd('\0').Trim();
+                return strDesc;
             }
             m_recorder.m_errorLast = (enumErrorCodes)nResult;
             return "";
