@@ -25,108 +25,100 @@ namespace AudioSoundRecorderApi
 
         public IntPtr Create(IntPtr hWndParent, int nLeft, int nTop, int nWidth, int nHeight, Color colorParentBackColor)
         {
-            int nColorVB = m_recorder.ColorToInt(colorParentBackColor);
+            int nColorParentBack = m_recorder.ColorToInt(colorParentBackColor);
 
             m_recorder.m_errorLast = enumErrorCodes.ERR_NOERROR;
 
-            IntPtr nHwnd = (IntPtr)m_recorder.DJ.GraphicBarCreateDotNet((int)hWndParent, 0, nLeft, nTop, nWidth, nHeight, nColorVB);
-            if (nHwnd == IntPtr.Zero)
+            IntPtr hWndGraphicBar = m_recorder.DJ.GraphicBarCreateDotNet((int)hWndParent, 0, nLeft, nTop, nWidth, nHeight, nColorParentBack);
+            if (hWndGraphicBar == IntPtr.Zero)
             {
                 m_recorder.m_errorLast = (enumErrorCodes)m_recorder.DJ.GetLastError();
-                return nHwnd;
+                return hWndGraphicBar;
             }
 
             m_recorder.m_errorLast = enumErrorCodes.ERR_NOERROR;
-            return nHwnd;
+            return hWndGraphicBar;
         }
 
         public enumErrorCodes Move(IntPtr hWndGraphicBar, int nLeft, int nTop, int nWidth, int nHeight)
         {
-            enumErrorCodes nResult = (enumErrorCodes)m_recorder.DJ.GraphicBarMove((int)hWndGraphicBar, nLeft, nTop, nWidth, nHeight);
-            return nResult;
+            return (enumErrorCodes)m_recorder.DJ.GraphicBarMove((int)hWndGraphicBar, nLeft, nTop, nWidth, nHeight);
         }
 
         public enumErrorCodes Show(IntPtr hWndGraphicBar, bool bShow)
         {
-            enumErrorCodes nResult = (enumErrorCodes)m_recorder.DJ.GraphicBarShow((int)hWndGraphicBar, bShow);
-            return nResult;
+            return (enumErrorCodes)m_recorder.DJ.GraphicBarShow((int)hWndGraphicBar, bShow);
         }
 
         public enumErrorCodes Destroy(IntPtr hWndGraphicBar)
         {
-            enumErrorCodes nResult = (enumErrorCodes)m_recorder.DJ.GraphicBarDestroy((int)hWndGraphicBar);
-            return nResult;
+            return (enumErrorCodes)m_recorder.DJ.GraphicBarDestroy((int)hWndGraphicBar);
         }
 
         public enumErrorCodes Refresh(IntPtr hWndGraphicBar)
         {
-            enumErrorCodes nResult = (enumErrorCodes)m_recorder.DJ.GraphicBarRefresh((int)hWndGraphicBar);
-            return nResult;
+            return (enumErrorCodes)m_recorder.DJ.GraphicBarRefresh((int)hWndGraphicBar);
         }
 
         public enumErrorCodes GetRange(IntPtr hWndGraphicBar, ref int nMinValue, ref int nMaxValue)
         {
-            enumErrorCodes nResult = (enumErrorCodes)m_recorder.DJ.GraphicBarGetRange((int)hWndGraphicBar, ref nMinValue, ref nMaxValue);
-            return nResult;
+            return (enumErrorCodes)m_recorder.DJ.GraphicBarGetRange((int)hWndGraphicBar, ref nMinValue, ref nMaxValue);
         }
 
         public enumErrorCodes SetRange(IntPtr hWndGraphicBar, int nMinValue, int nMaxValue)
         {
-            enumErrorCodes nResult = (enumErrorCodes)m_recorder.DJ.GraphicBarSetRange((int)hWndGraphicBar, nMinValue, nMaxValue);
-            return nResult;
+            return (enumErrorCodes)m_recorder.DJ.GraphicBarSetRange((int)hWndGraphicBar, nMinValue, nMaxValue);
         }
 
         public enumErrorCodes GetValue(IntPtr hWndGraphicBar, ref int nValue)
         {
-            enumErrorCodes nResult = (enumErrorCodes)m_recorder.DJ.GraphicBarGetValue((int)hWndGraphicBar, ref nValue);
-            return nResult;
+            return (enumErrorCodes)m_recorder.DJ.GraphicBarGetValue((int)hWndGraphicBar, ref nValue);
         }
 
         public enumErrorCodes SetValue(IntPtr hWndGraphicBar, int nValue)
         {
-            enumErrorCodes nResult = (enumErrorCodes)m_recorder.DJ.GraphicBarSetValue((int)hWndGraphicBar, nValue);
-            return nResult;
+            return (enumErrorCodes)m_recorder.DJ.GraphicBarSetValue((int)hWndGraphicBar, nValue);
         }
 
         public enumErrorCodes GetGraphicalSettings(IntPtr hWndGraphicBar, ref GRAPHIC_BAR_SETTINGS settings)
         {
             //hide 'GRAPHIC_BAR_SETTINGS_DLL':
             int nColor, nR, nG, nB;
-            GRAPHIC_BAR_SETTINGS_DLL modif;
-            modif = new GRAPHIC_BAR_SETTINGS_DLL();
+            GRAPHIC_BAR_SETTINGS_DLL settingsDll;
+            settingsDll = new GRAPHIC_BAR_SETTINGS_DLL();
 
-            m_recorder.m_errorLast = (enumErrorCodes)m_recorder.DJ.GraphicBarGetSettings((int)hWndGraphicBar, ref modif);
+            m_recorder.m_errorLast = (enumErrorCodes)m_recorder.DJ.GraphicBarGetSettings((int)hWndGraphicBar, ref settingsDll);
 
-            settings.nOrientation = (enumGraphicBarOrientations)modif.nOrientation;
+            settings.nOrientation = (enumGraphicBarOrientations)settingsDll.nOrientation;
 
-            if (modif.bAppearance3d == 1)
+            if (settingsDll.bAppearance3d == 1)
                 settings.bAppearance3d = true;
             else
                 settings.bAppearance3d = false;
 
-            if (modif.bSmoothing == 1)
+            if (settingsDll.bSmoothing == 1)
                 settings.bSmoothing = true;
             else
                 settings.bSmoothing = false;
 
-            if (modif.bAutomaticDrop == 1)
+            if (settingsDll.bAutomaticDrop == 1)
                 settings.bAutomaticDrop = true;
             else
                 settings.bAutomaticDrop = false;
 
-            nColor = modif.colorStart;
+            nColor = settingsDll.colorStart;
             m_recorder.GetRGB(nColor, out nR, out nG, out nB);
             settings.colorStart = Color.FromArgb(255, nR, nG, nB);
 
-            nColor = modif.colorEnd;
+            nColor = settingsDll.colorEnd;
             m_recorder.GetRGB(nColor, out nR, out nG, out nB);
             settings.colorEnd = Color.FromArgb(255, nR, nG, nB);
 
-            nColor = modif.colorBackground;
+            nColor = settingsDll.colorBackground;
             m_recorder.GetRGB(nColor, out nR, out nG, out nB);
             settings.colorBackground = Color.FromArgb(255, nR, nG, nB);
 
-            settings.nShape = (enumGraphicBarShapes)modif.nShape;
+            settings.nShape = (enumGraphicBarShapes)settingsDll.nShape;
 
             return m_recorder.m_errorLast;
         }
@@ -141,33 +133,33 @@ namespace AudioSoundRecorderApi
 
         public enumErrorCodes SetGraphicalSettings(IntPtr hWndGraphicBar, GRAPHIC_BAR_SETTINGS settings)
         {
-            GRAPHIC_BAR_SETTINGS_DLL modif;
-            modif = new GRAPHIC_BAR_SETTINGS_DLL();
+            GRAPHIC_BAR_SETTINGS_DLL settingsDll;
+            settingsDll = new GRAPHIC_BAR_SETTINGS_DLL();
 
-            modif.nOrientation = (int)settings.nOrientation;
+            settingsDll.nOrientation = (int)settings.nOrientation;
 
             if (settings.bAppearance3d)
-                modif.bAppearance3d = 1;
+                settingsDll.bAppearance3d = 1;
             else
-                modif.bAppearance3d = 0;
+                settingsDll.bAppearance3d = 0;
 
             if (settings.bSmoothing)
-                modif.bSmoothing = 1;
+                settingsDll.bSmoothing = 1;
             else
-                modif.bSmoothing = 0;
+                settingsDll.bSmoothing = 0;
 
             if (settings.bAutomaticDrop)
-                modif.bAutomaticDrop = 1;
+                settingsDll.bAutomaticDrop = 1;
             else
-                modif.bAutomaticDrop = 0;
+                settingsDll.bAutomaticDrop = 0;
 
-            modif.colorStart = m_recorder.ColorToInt(settings.colorStart);
-            modif.colorEnd = m_recorder.ColorToInt(settings.colorEnd);
-            modif.colorBackground = m_recorder.ColorToInt(settings.colorBackground);
+            settingsDll.colorStart = m_recorder.ColorToInt(settings.colorStart);
+            settingsDll.colorEnd = m_recorder.ColorToInt(settings.colorEnd);
+            settingsDll.colorBackground = m_recorder.ColorToInt(settings.colorBackground);
 
-            modif.nShape = (int)settings.nShape;
+            settingsDll.nShape = (int)settings.nShape;
 
-            m_recorder.m_errorLast = (enumErrorCodes)m_recorder.DJ.GraphicBarSetSettings((int)hWndGraphicBar, ref modif);
+            m_recorder.m_errorLast = (enumErrorCodes)m_recorder.DJ.GraphicBarSetSettings((int)hWndGraphicBar, ref settingsDll);
             return m_recorder.m_errorLast;
         }
 
@@ -183,8 +175,7 @@ namespace AudioSoundRecorderApi
         {
             int nColor = m_recorder.ColorToInt(color);
 
-            enumErrorCodes nResult = (enumErrorCodes)m_recorder.DJ.GraphicBarSetFlatBorder((int)hWndGraphicBar, (short)nWidth, nColor);
-            return nResult;
+            return (enumErrorCodes)m_recorder.DJ.GraphicBarSetFlatBorder((int)hWndGraphicBar, (short)nWidth, nColor);
         }
     }   // class GraphicBarsMan
 }
