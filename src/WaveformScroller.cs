@@ -28,9 +28,9 @@ namespace AudioSoundRecorderApi
 		public IntPtr Create(IntPtr hWndParent, Int32 nLeft, Int32 nTop, Int32 nWidth, Int32 nHeight, Color colorParentBackColor)
 			{
 			m_recorder.m_errorLast = enumErrorCodes.ERR_NOERROR;
-			Int32 iCol = m_recorder.ColorToInt(colorParentBackColor);
-			IntPtr hRes = (System.IntPtr)m_recorder.DJ.WaveformScrollerCreateDotNet((short)(m_recorder.m_nRecorderIndex + 1000), hWndParent, nLeft, nTop, nWidth, nHeight, iCol);
-			if (hRes == (IntPtr)0)
+			Int32 nColorParentBack = m_recorder.ColorToInt(colorParentBackColor);
+			IntPtr hWndWaveformScroller = m_recorder.DJ.WaveformScrollerCreateDotNet((short)(m_recorder.m_nRecorderIndex + 1000), hWndParent, nLeft, nTop, nWidth, nHeight, nColorParentBack);
+			if (hWndWaveformScroller == (IntPtr)0)
 				{
 				m_recorder.m_errorLast = (enumErrorCodes)m_recorder.DJ.GetLastError();
 				}
@@ -38,7 +38,7 @@ namespace AudioSoundRecorderApi
 				{
 				m_recorder.m_errorLast = enumErrorCodes.ERR_NOERROR;
 				}
-			return (hRes);
+			return (hWndWaveformScroller);
 			}
 
 		
@@ -103,27 +103,27 @@ namespace AudioSoundRecorderApi
 
 		public enumErrorCodes SettingsGet(IntPtr hWndWaveformScroller, ref WSCROLLER_SETTINGS settings)
 			{
-			WSCROLLER_SETTINGS_DLL wAudioOptions = new WSCROLLER_SETTINGS_DLL();
-			m_recorder.m_errorLast = (enumErrorCodes)m_recorder.DJ.WaveformScrollerSettingsGet(hWndWaveformScroller, ref wAudioOptions);
-			settings.bAppearance3d = wAudioOptions.bAppearance3d == 1 ? true : false;
-			m_recorder.IntToColor(wAudioOptions.colorWaveBackground, ref settings.colorWaveBackground);
-			m_recorder.IntToColor(wAudioOptions.colorWaveLinePeak, ref settings.colorWaveLinePeak);
-			m_recorder.IntToColor(wAudioOptions.colorWaveLineCenter, ref settings.colorWaveLineCenter);
-			m_recorder.IntToColor(wAudioOptions.colorPositionLine, ref settings.colorPositionLine);
-			m_recorder.IntToColor(wAudioOptions.colorBorder, ref settings.colorBorder);
-			settings.nWaveLineIntensityFactor = wAudioOptions.nWaveLineIntensityFactor;
-			settings.bPositionLineShow = wAudioOptions.bPositionLineShow == 1 ? true : false; 
-			settings.nPositionLineDashStyle = (enumWaveformLineDashStyles)wAudioOptions.nPositionLineDashStyle;
-			settings.nPositionLineWidth = wAudioOptions.nPositionLineWidth;
-			settings.nPositionLineHighCap = (enumLineCaps)wAudioOptions.nPositionLineHighCap;
-			settings.nPositionLineLowCap = (enumLineCaps)wAudioOptions.nPositionLineLowCap;
-			settings.nPositionLineDashCap = (enumLineDashCaps)wAudioOptions.nPositionLineDashCap;
-			settings.nPositionLineTranspFactor = wAudioOptions.nPositionLineTranspFactor;
-			settings.bUseHalfColorsForPeaks = wAudioOptions.bUseHalfColorsForPeaks == 1 ? true : false; 
-			settings.nStereoVisualizationMode = (enumWaveformStereoModes)wAudioOptions.nStereoVisualizationMode;
-			settings.nGraphicItemsMask = (enumGraphicItemMaskValues)wAudioOptions.nGraphicItemsMask;
-			settings.nUpdateSpeed = (enumWaveScrollerAutoUpdate)wAudioOptions.nUpdateSpeed;
-			settings.fVerticalZoomFactor = wAudioOptions.fVerticalZoomFactor;
+			WSCROLLER_SETTINGS_DLL settingsDll = new WSCROLLER_SETTINGS_DLL();
+			m_recorder.m_errorLast = (enumErrorCodes)m_recorder.DJ.WaveformScrollerSettingsGet(hWndWaveformScroller, ref settingsDll);
+			settings.bAppearance3d = settingsDll.bAppearance3d == 1 ? true : false;
+			m_recorder.IntToColor(settingsDll.colorWaveBackground, ref settings.colorWaveBackground);
+			m_recorder.IntToColor(settingsDll.colorWaveLinePeak, ref settings.colorWaveLinePeak);
+			m_recorder.IntToColor(settingsDll.colorWaveLineCenter, ref settings.colorWaveLineCenter);
+			m_recorder.IntToColor(settingsDll.colorPositionLine, ref settings.colorPositionLine);
+			m_recorder.IntToColor(settingsDll.colorBorder, ref settings.colorBorder);
+			settings.nWaveLineIntensityFactor = settingsDll.nWaveLineIntensityFactor;
+			settings.bPositionLineShow = settingsDll.bPositionLineShow == 1 ? true : false; 
+			settings.nPositionLineDashStyle = (enumWaveformLineDashStyles)settingsDll.nPositionLineDashStyle;
+			settings.nPositionLineWidth = settingsDll.nPositionLineWidth;
+			settings.nPositionLineHighCap = (enumLineCaps)settingsDll.nPositionLineHighCap;
+			settings.nPositionLineLowCap = (enumLineCaps)settingsDll.nPositionLineLowCap;
+			settings.nPositionLineDashCap = (enumLineDashCaps)settingsDll.nPositionLineDashCap;
+			settings.nPositionLineTranspFactor = settingsDll.nPositionLineTranspFactor;
+			settings.bUseHalfColorsForPeaks = settingsDll.bUseHalfColorsForPeaks == 1 ? true : false; 
+			settings.nStereoVisualizationMode = (enumWaveformStereoModes)settingsDll.nStereoVisualizationMode;
+			settings.nGraphicItemsMask = (enumGraphicItemMaskValues)settingsDll.nGraphicItemsMask;
+			settings.nUpdateSpeed = (enumWaveScrollerAutoUpdate)settingsDll.nUpdateSpeed;
+			settings.fVerticalZoomFactor = settingsDll.fVerticalZoomFactor;
 			return (m_recorder.m_errorLast);
 			}
 
@@ -138,27 +138,27 @@ namespace AudioSoundRecorderApi
 
 		public enumErrorCodes SettingsSet(IntPtr hWndWaveformScroller, WSCROLLER_SETTINGS settings)
 			{
-			WSCROLLER_SETTINGS_DLL wAudioOptions = new WSCROLLER_SETTINGS_DLL();
-			wAudioOptions.bAppearance3d = settings.bAppearance3d == true ? (Int16)1 : (Int16)0;
-			wAudioOptions.colorWaveBackground = m_recorder.ColorToInt(settings.colorWaveBackground);
-			wAudioOptions.colorWaveLinePeak = m_recorder.ColorToInt(settings.colorWaveLinePeak);
-			wAudioOptions.colorWaveLineCenter= m_recorder.ColorToInt(settings.colorWaveLineCenter);
-			wAudioOptions.colorPositionLine = m_recorder.ColorToInt(settings.colorPositionLine);
-			wAudioOptions.colorBorder = m_recorder.ColorToInt(settings.colorBorder);
-			wAudioOptions.nWaveLineIntensityFactor = settings.nWaveLineIntensityFactor;
-			wAudioOptions.bPositionLineShow = settings.bPositionLineShow == true ? (Int16)1 : (Int16)0;
-			wAudioOptions.nPositionLineDashStyle = (Int32)settings.nPositionLineDashStyle;
-			wAudioOptions.nPositionLineWidth = settings.nPositionLineWidth;
-			wAudioOptions.nPositionLineHighCap = (Int32)settings.nPositionLineHighCap;
-			wAudioOptions.nPositionLineLowCap = (Int32)settings.nPositionLineLowCap;
-			wAudioOptions.nPositionLineDashCap = (Int32)settings.nPositionLineDashCap;
-			wAudioOptions.nPositionLineTranspFactor = settings.nPositionLineTranspFactor;
-			wAudioOptions.bUseHalfColorsForPeaks = settings.bUseHalfColorsForPeaks == true ? (Int16)1 : (Int16)0;
-			wAudioOptions.nStereoVisualizationMode = (Int32)settings.nStereoVisualizationMode;
-			wAudioOptions.nGraphicItemsMask = (Int32)settings.nGraphicItemsMask;
-			wAudioOptions.nUpdateSpeed = (Int32)settings.nUpdateSpeed;
-			wAudioOptions.fVerticalZoomFactor = settings.fVerticalZoomFactor;
-			m_recorder.m_errorLast = (enumErrorCodes)m_recorder.DJ.WaveformScrollerSettingsSet(hWndWaveformScroller, ref wAudioOptions);
+			WSCROLLER_SETTINGS_DLL settingsDll = new WSCROLLER_SETTINGS_DLL();
+			settingsDll.bAppearance3d = settings.bAppearance3d == true ? (Int16)1 : (Int16)0;
+			settingsDll.colorWaveBackground = m_recorder.ColorToInt(settings.colorWaveBackground);
+			settingsDll.colorWaveLinePeak = m_recorder.ColorToInt(settings.colorWaveLinePeak);
+			settingsDll.colorWaveLineCenter= m_recorder.ColorToInt(settings.colorWaveLineCenter);
+			settingsDll.colorPositionLine = m_recorder.ColorToInt(settings.colorPositionLine);
+			settingsDll.colorBorder = m_recorder.ColorToInt(settings.colorBorder);
+			settingsDll.nWaveLineIntensityFactor = settings.nWaveLineIntensityFactor;
+			settingsDll.bPositionLineShow = settings.bPositionLineShow == true ? (Int16)1 : (Int16)0;
+			settingsDll.nPositionLineDashStyle = (Int32)settings.nPositionLineDashStyle;
+			settingsDll.nPositionLineWidth = settings.nPositionLineWidth;
+			settingsDll.nPositionLineHighCap = (Int32)settings.nPositionLineHighCap;
+			settingsDll.nPositionLineLowCap = (Int32)settings.nPositionLineLowCap;
+			settingsDll.nPositionLineDashCap = (Int32)settings.nPositionLineDashCap;
+			settingsDll.nPositionLineTranspFactor = settings.nPositionLineTranspFactor;
+			settingsDll.bUseHalfColorsForPeaks = settings.bUseHalfColorsForPeaks == true ? (Int16)1 : (Int16)0;
+			settingsDll.nStereoVisualizationMode = (Int32)settings.nStereoVisualizationMode;
+			settingsDll.nGraphicItemsMask = (Int32)settings.nGraphicItemsMask;
+			settingsDll.nUpdateSpeed = (Int32)settings.nUpdateSpeed;
+			settingsDll.fVerticalZoomFactor = settings.fVerticalZoomFactor;
+			m_recorder.m_errorLast = (enumErrorCodes)m_recorder.DJ.WaveformScrollerSettingsSet(hWndWaveformScroller, ref settingsDll);
 			return (m_recorder.m_errorLast);
 			}
 
