@@ -26,18 +26,18 @@ namespace AudioSoundRecorderApi
         {
             get
             {
-                JalteBex.WAVEFORM_DISPLAY_DESC tDesc = new JalteBex.WAVEFORM_DISPLAY_DESC();
-                m_recorder.GetConfigFeedback(ref tDesc);
-                if (!m_recorder.GetRGB(tDesc.colorBackground, out int nR, out int nG, out int nB))
+                JalteBex.WAVEFORM_DISPLAY_DESC desc = new JalteBex.WAVEFORM_DISPLAY_DESC();
+                m_recorder.GetConfigFeedback(ref desc);
+                if (!m_recorder.GetRGB(desc.colorBackground, out int nR, out int nG, out int nB))
                     return Drawing.Color.Empty;
                 return Drawing.Color.FromArgb(255, nR, nG, nB);
             }
             set
             {
-                JalteBex.WAVEFORM_DISPLAY_DESC tDesc = new JalteBex.WAVEFORM_DISPLAY_DESC();
-                m_recorder.GetConfigFeedback(ref tDesc);
-                tDesc.colorBackground = m_recorder.ColorToInt(value);
-                m_recorder.SetConfigFeedback(ref tDesc);
+                JalteBex.WAVEFORM_DISPLAY_DESC desc = new JalteBex.WAVEFORM_DISPLAY_DESC();
+                m_recorder.GetConfigFeedback(ref desc);
+                desc.colorBackground = m_recorder.ColorToInt(value);
+                m_recorder.SetConfigFeedback(ref desc);
             }
         }
 
@@ -45,18 +45,18 @@ namespace AudioSoundRecorderApi
         {
             get
             {
-                JalteBex.WAVEFORM_DISPLAY_DESC tDesc = new JalteBex.WAVEFORM_DISPLAY_DESC();
-                m_recorder.GetConfigFeedback(ref tDesc);
-                if (!m_recorder.GetRGB(tDesc.colorLine, out int nR, out int nG, out int nB))
+                JalteBex.WAVEFORM_DISPLAY_DESC desc = new JalteBex.WAVEFORM_DISPLAY_DESC();
+                m_recorder.GetConfigFeedback(ref desc);
+                if (!m_recorder.GetRGB(desc.colorLine, out int nR, out int nG, out int nB))
                     return Drawing.Color.Empty;
                 return Drawing.Color.FromArgb(255, nR, nG, nB);
             }
             set
             {
-                JalteBex.WAVEFORM_DISPLAY_DESC tDesc = new JalteBex.WAVEFORM_DISPLAY_DESC();
-                m_recorder.GetConfigFeedback(ref tDesc);
-                tDesc.colorLine = m_recorder.ColorToInt(value);
-                m_recorder.SetConfigFeedback(ref tDesc);
+                JalteBex.WAVEFORM_DISPLAY_DESC desc = new JalteBex.WAVEFORM_DISPLAY_DESC();
+                m_recorder.GetConfigFeedback(ref desc);
+                desc.colorLine = m_recorder.ColorToInt(value);
+                m_recorder.SetConfigFeedback(ref desc);
             }
         }
 
@@ -64,16 +64,16 @@ namespace AudioSoundRecorderApi
         {
             get
             {
-                JalteBex.WAVEFORM_DISPLAY_DESC tDesc = new JalteBex.WAVEFORM_DISPLAY_DESC();
-                m_recorder.GetConfigFeedback(ref tDesc);
-                return (enumWaveformRes)tDesc.nResolution;
+                JalteBex.WAVEFORM_DISPLAY_DESC desc = new JalteBex.WAVEFORM_DISPLAY_DESC();
+                m_recorder.GetConfigFeedback(ref desc);
+                return (enumWaveformRes)desc.nResolution;
             }
             set
             {
-                JalteBex.WAVEFORM_DISPLAY_DESC tDesc = new JalteBex.WAVEFORM_DISPLAY_DESC();
-                m_recorder.GetConfigFeedback(ref tDesc);
-                tDesc.nResolution = (short)value;
-                m_recorder.SetConfigFeedback(ref tDesc);
+                JalteBex.WAVEFORM_DISPLAY_DESC desc = new JalteBex.WAVEFORM_DISPLAY_DESC();
+                m_recorder.GetConfigFeedback(ref desc);
+                desc.nResolution = (short)value;
+                m_recorder.SetConfigFeedback(ref desc);
             }
         }
 
@@ -81,16 +81,16 @@ namespace AudioSoundRecorderApi
         {
             get
             {
-                JalteBex.WAVEFORM_DISPLAY_DESC tDesc = new JalteBex.WAVEFORM_DISPLAY_DESC();
-                m_recorder.GetConfigFeedback(ref tDesc);
-                return tDesc.nZoomPerc;
+                JalteBex.WAVEFORM_DISPLAY_DESC desc = new JalteBex.WAVEFORM_DISPLAY_DESC();
+                m_recorder.GetConfigFeedback(ref desc);
+                return desc.nZoomPerc;
             }
             set
             {
-                JalteBex.WAVEFORM_DISPLAY_DESC tDesc = new JalteBex.WAVEFORM_DISPLAY_DESC();
-                m_recorder.GetConfigFeedback(ref tDesc);
-                tDesc.nZoomPerc = value;
-                m_recorder.SetConfigFeedback(ref tDesc);
+                JalteBex.WAVEFORM_DISPLAY_DESC desc = new JalteBex.WAVEFORM_DISPLAY_DESC();
+                m_recorder.GetConfigFeedback(ref desc);
+                desc.nZoomPerc = value;
+                m_recorder.SetConfigFeedback(ref desc);
             }
         }
 
