@@ -77,7 +77,6 @@ namespace AudioSoundRecorderApi
 		public enumErrorCodes SettingsGeneralGet(ref SPECTR_ENH_GENERAL_SETTINGS_DLL settings)
 		{
 			this.m_recorder.m_errorLast = (enumErrorCodes)this.m_recorder.DJ.SpectrumEnhGetGeneralSettings((short)(this.m_recorder.m_nRecorderIndex+1000), ref settings);
-			if(this.m_recorder.m_errorLast!=enumErrorCodes.ERR_NOERROR) return this.m_recorder.m_errorLast;
 			return this.m_recorder.m_errorLast;
 		}
 		public enumErrorCodes SettingsGeneralSet(SPECTR_ENH_GENERAL_SETTINGS settings)
@@ -107,12 +106,12 @@ namespace AudioSoundRecorderApi
 		}
 		public enumErrorCodes SettingsRulersGet(ref SPECTR_ENH_RULERS_SETTINGS settings, ref Font fontText)
 		{		
-			int nTmpLength = 256;
+			int nFaceNameLength = 256;
 			SPECTR_ENH_RULERS_SETTINGS_DLL SettingsDll = new SPECTR_ENH_RULERS_SETTINGS_DLL();
-			char[] cLogFontName = new char[nTmpLength];
-			ADJ_LOGFONT_DLL fnt = new ADJ_LOGFONT_DLL();
+			char[] chFaceName = new char[nFaceNameLength];
+			ADJ_LOGFONT_DLL logfontDll = new ADJ_LOGFONT_DLL();
 			this.m_recorder.m_errorLast = (enumErrorCodes)this.m_recorder.DJ.SpectrumEnhGetRulersSettings((short)(this.m_recorder.m_nRecorderIndex+1000), ref SettingsDll, 
-																										   ref fnt, cLogFontName, ref nTmpLength);
+																										   ref logfontDll, chFaceName, ref nFaceNameLength);
 			if(this.m_recorder.m_errorLast!=enumErrorCodes.ERR_NOERROR) return this.m_recorder.m_errorLast;
 			settings.bLinearScale = (SettingsDll.bLinearScale==1?true:false);
 			settings.bScaleTopVisible = (SettingsDll.bScaleTopVisible==1?true:false);
@@ -122,53 +121,53 @@ namespace AudioSoundRecorderApi
 			this.m_recorder.IntToColor(SettingsDll.colorBackground, ref settings.colorBackground);
 			this.m_recorder.IntToColor(SettingsDll.colorTicks, ref settings.colorTicks);
 			this.m_recorder.IntToColor(SettingsDll.colorText, ref settings.colorText);
-			//convert fnt to LOGFONT		
-			LOGFONT SpectEnhlogfont = new LOGFONT();
-			SpectEnhlogfont.lfHeight = fnt.lfHeight;
-			SpectEnhlogfont.lfWidth = fnt.lfWidth;
-			SpectEnhlogfont.lfEscapement = fnt.lfEscapement;
-			SpectEnhlogfont.lfOrientation = fnt.lfOrientation;
-			SpectEnhlogfont.lfWeight = fnt.lfWeight;
-			SpectEnhlogfont.lfItalic = fnt.lfItalic;
-			SpectEnhlogfont.lfUnderline = fnt.lfUnderline;
-			SpectEnhlogfont.lfStrikeOut = fnt.lfStrikeOut;
-			SpectEnhlogfont.lfCharSet = fnt.lfCharSet;
-			SpectEnhlogfont.lfOutPrecision = fnt.lfOutPrecision;
-			SpectEnhlogfont.lfClipPrecision = fnt.lfClipPrecision;
-			SpectEnhlogfont.lfQuality = fnt.lfQuality;
-			SpectEnhlogfont.lfPitchAndFamily = fnt.lfPitchAndFamily;
-			SpectEnhlogfont.lfFaceName = new string(cLogFontName);
-			SpectEnhlogfont.lfFaceName =SpectEnhlogfont.lfFaceName.Trim();
-			fontText = Font.FromLogFont(SpectEnhlogfont);
+			//convert logfontDll to LOGFONT		
+			LOGFONT logfont = new LOGFONT();
+			logfont.lfHeight = logfontDll.lfHeight;
+			logfont.lfWidth = logfontDll.lfWidth;
+			logfont.lfEscapement = logfontDll.lfEscapement;
+			logfont.lfOrientation = logfontDll.lfOrientation;
+			logfont.lfWeight = logfontDll.lfWeight;
+			logfont.lfItalic = logfontDll.lfItalic;
+			logfont.lfUnderline = logfontDll.lfUnderline;
+			logfont.lfStrikeOut = logfontDll.lfStrikeOut;
+			logfont.lfCharSet = logfontDll.lfCharSet;
+			logfont.lfOutPrecision = logfontDll.lfOutPrecision;
+			logfont.lfClipPrecision = logfontDll.lfClipPrecision;
+			logfont.lfQuality = logfontDll.lfQuality;
+			logfont.lfPitchAndFamily = logfontDll.lfPitchAndFamily;
+			logfont.lfFaceName = new string(chFaceName);
+			logfont.lfFaceName =logfont.lfFaceName.Trim();
+			fontText = Font.FromLogFont(logfont);
 			return this.m_recorder.m_errorLast;
 		}
 		[EditorBrowsable(EditorBrowsableState.Never)]
 		public enumErrorCodes SettingsRulersGet(ref SPECTR_ENH_RULERS_SETTINGS_DLL settings, ref int hFontText)
 		{		
-			int nTmpLength = 256;
-			char[] cLogFontName = new char[nTmpLength];
-			ADJ_LOGFONT_DLL fnt = new ADJ_LOGFONT_DLL();
+			int nFaceNameLength = 256;
+			char[] chFaceName = new char[nFaceNameLength];
+			ADJ_LOGFONT_DLL logfontDll = new ADJ_LOGFONT_DLL();
 			this.m_recorder.m_errorLast = (enumErrorCodes)this.m_recorder.DJ.SpectrumEnhGetRulersSettings((short)(this.m_recorder.m_nRecorderIndex+1000), ref settings, 
-				ref fnt, cLogFontName, ref nTmpLength);
+				ref logfontDll, chFaceName, ref nFaceNameLength);
 			if(this.m_recorder.m_errorLast!=enumErrorCodes.ERR_NOERROR) return this.m_recorder.m_errorLast;
-			//convert fnt to LOGFONT		
-			LOGFONT SpectEnhlogfont = new LOGFONT();
-			SpectEnhlogfont.lfHeight = fnt.lfHeight;
-			SpectEnhlogfont.lfWidth = fnt.lfWidth;
-			SpectEnhlogfont.lfEscapement = fnt.lfEscapement;
-			SpectEnhlogfont.lfOrientation = fnt.lfOrientation;
-			SpectEnhlogfont.lfWeight = fnt.lfWeight;
-			SpectEnhlogfont.lfItalic = fnt.lfItalic;
-			SpectEnhlogfont.lfUnderline = fnt.lfUnderline;
-			SpectEnhlogfont.lfStrikeOut = fnt.lfStrikeOut;
-			SpectEnhlogfont.lfCharSet = fnt.lfCharSet;
-			SpectEnhlogfont.lfOutPrecision = fnt.lfOutPrecision;
-			SpectEnhlogfont.lfClipPrecision = fnt.lfClipPrecision;
-			SpectEnhlogfont.lfQuality = fnt.lfQuality;
-			SpectEnhlogfont.lfPitchAndFamily = fnt.lfPitchAndFamily;
-			SpectEnhlogfont.lfFaceName = new string(cLogFontName);
-			SpectEnhlogfont.lfFaceName =SpectEnhlogfont.lfFaceName.Trim();
-			hFontText = (int)SpectrumEnh.CreateFontIndirect(SpectEnhlogfont);
+			//convert logfontDll to LOGFONT		
+			LOGFONT logfont = new LOGFONT();
+			logfont.lfHeight = logfontDll.lfHeight;
+			logfont.lfWidth = logfontDll.lfWidth;
+			logfont.lfEscapement = logfontDll.lfEscapement;
+			logfont.lfOrientation = logfontDll.lfOrientation;
+			logfont.lfWeight = logfontDll.lfWeight;
+			logfont.lfItalic = logfontDll.lfItalic;
+			logfont.lfUnderline = logfontDll.lfUnderline;
+			logfont.lfStrikeOut = logfontDll.lfStrikeOut;
+			logfont.lfCharSet = logfontDll.lfCharSet;
+			logfont.lfOutPrecision = logfontDll.lfOutPrecision;
+			logfont.lfClipPrecision = logfontDll.lfClipPrecision;
+			logfont.lfQuality = logfontDll.lfQuality;
+			logfont.lfPitchAndFamily = logfontDll.lfPitchAndFamily;
+			logfont.lfFaceName = new string(chFaceName);
+			logfont.lfFaceName =logfont.lfFaceName.Trim();
+			hFontText = (int)SpectrumEnh.CreateFontIndirect(logfont);
 			return this.m_recorder.m_errorLast;
 		}
 		public enumErrorCodes SettingsRulersSet(SPECTR_ENH_RULERS_SETTINGS settings, Font fontText)
