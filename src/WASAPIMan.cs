@@ -24,15 +24,15 @@ namespace AudioSoundRecorderApi
 
         public enumErrorCodes DeviceGetCount(enumWasapiDeviceTypes nDeviceType, ref int nDevicesCount)
         {
-            int tRes = m_recorder.DJ.WasapiGetDevicesCount((short)nDeviceType);
-            if (tRes>=0)
+            int nResult = m_recorder.DJ.WasapiGetDevicesCount((short)nDeviceType);
+            if (nResult>=0)
             {
                 m_recorder.m_errorLast = enumErrorCodes.ERR_NOERROR;
-                nDevicesCount = (int)tRes;
+                nDevicesCount = nResult;
             }
             else
             {
-                m_recorder.m_errorLast = (enumErrorCodes)tRes;
+                m_recorder.m_errorLast = (enumErrorCodes)nResult;
                 nDevicesCount = 0;
             }
             return m_recorder.m_errorLast;
@@ -40,18 +40,18 @@ namespace AudioSoundRecorderApi
 
         public string DeviceGetDesc(int nDeviceIndex, enumWasapiDeviceTypes nDeviceType)
         {
-            char[] p = new char[1024];
-            int tRes = m_recorder.DJ.WasapiGetDeviceDescDotNet((short)nDeviceIndex, (short)nDeviceType, p, 1024);
-            if (tRes==0)
+            char[] pBuffer = new char[1024];
+            int nResult = m_recorder.DJ.WasapiGetDeviceDescDotNet((short)nDeviceIndex, (short)nDeviceType, pBuffer, 1024);
+            if (nResult==0)
             {
                 m_recorder.m_errorLast = enumErrorCodes.ERR_NOERROR;
-                string tmp = new string(p);
-                tmp = tmp.TrimEnd('\0').Trim();
-                return tmp;
+                string str = new string(pBuffer);
+                str = str.TrimEnd('\0').Trim();
+                return str;
             }
             else
             {
-                m_recorder.m_errorLast = (enumErrorCodes)tRes;
+                m_recorder.m_errorLast = (enumErrorCodes)nResult;
                 return "";
             }
         }
@@ -61,16 +61,16 @@ namespace AudioSoundRecorderApi
             if (nChannelMode < enumWasapiChannelModes.WASAPI_CHANNEL_MODE_MONO || nChannelMode > enumWasapiChannelModes.WASAPI_CHANNEL_MODE_MULTI)
                 return enumErrorCodes.ERR_VALUE_OUT_OF_RANGE;
 
-            int tMode = 2;
+            int nChannels = 2;
             if (nChannelMode == enumWasapiChannelModes.WASAPI_CHANNEL_MODE_MULTI)
             {
-                tMode = 0;
+                nChannels = 0;
             }
             else if (nChannelMode == enumWasapiChannelModes.WASAPI_CHANNEL_MODE_MONO)
             {
-                tMode = 1;
+                nChannels = 1;
             }
-            m_recorder.m_errorLast = (enumErrorCodes)m_recorder.DJ.WasapiDeviceStart((short)nDeviceIndex, (short)nDeviceType, 0, tMode, false, nBufferLengthMs, nBufferUpdateTimeMs);
+            m_recorder.m_errorLast = (enumErrorCodes)m_recorder.DJ.WasapiDeviceStart((short)nDeviceIndex, (short)nDeviceType, 0, nChannels, false, nBufferLengthMs, nBufferUpdateTimeMs);
             return m_recorder.m_errorLast;
         }
 
@@ -87,15 +87,15 @@ namespace AudioSoundRecorderApi
         }
         public enumErrorCodes DeviceChannelsGet(int nDeviceIndex, enumWasapiDeviceTypes nDeviceType, ref int nChannelsCount)
         {
-            int tRes = m_recorder.DJ.WasapiGetDeviceChannelsCount((short)nDeviceIndex, (short)nDeviceType);
-            if (tRes >= 0)
+            int nResult = m_recorder.DJ.WasapiGetDeviceChannelsCount((short)nDeviceIndex, (short)nDeviceType);
+            if (nResult >= 0)
             {
                 m_recorder.m_errorLast = enumErrorCodes.ERR_NOERROR;
-                nChannelsCount = (int)tRes;
+                nChannelsCount = nResult;
             }
             else
             {
-                m_recorder.m_errorLast = (enumErrorCodes)tRes;
+                m_recorder.m_errorLast = (enumErrorCodes)nResult;
                 nChannelsCount = 0;
             }
             return m_recorder.m_errorLast;
@@ -103,11 +103,11 @@ namespace AudioSoundRecorderApi
 
         public bool DeviceIsStarted(int nDeviceIndex, enumWasapiDeviceTypes nDeviceType)
         {
-            short tRes = m_recorder.DJ.WasapiDeviceIsStarted((short)nDeviceIndex, (short)nDeviceType);
-            if (tRes>=0)
+            short nResult = m_recorder.DJ.WasapiDeviceIsStarted((short)nDeviceIndex, (short)nDeviceType);
+            if (nResult>=0)
             {
                 m_recorder.m_errorLast = enumErrorCodes.ERR_NOERROR;
-                if (tRes == 0)
+                if (nResult == 0)
                     return false;
                 else
                     return true;
@@ -115,7 +115,7 @@ namespace AudioSoundRecorderApi
             }
             else
             {
-                m_recorder.m_errorLast = (enumErrorCodes)tRes;
+                m_recorder.m_errorLast = (enumErrorCodes)nResult;
                 return false;
             }
         }
@@ -134,9 +134,9 @@ namespace AudioSoundRecorderApi
 
         public enumErrorCodes DeviceMuteGet(int nDeviceIndex, enumWasapiDeviceTypes nDeviceType, ref bool bMute)
         {
-            int tOut = 0;
-            m_recorder.m_errorLast = (enumErrorCodes)m_recorder.DJ.WasapiDeviceMuteGet((short)nDeviceIndex, (short)nDeviceType, ref tOut);
-            if (tOut == 0) 
+            int nMute = 0;
+            m_recorder.m_errorLast = (enumErrorCodes)m_recorder.DJ.WasapiDeviceMuteGet((short)nDeviceIndex, (short)nDeviceType, ref nMute);
+            if (nMute == 0) 
                 bMute = false;
             else 
                 bMute = true;
@@ -145,20 +145,20 @@ namespace AudioSoundRecorderApi
 
         public enumErrorCodes DeviceMuteSet(int nDeviceIndex, enumWasapiDeviceTypes nDeviceType, bool bMute)
         {
-            short tVal = 0;
+            short nMute = 0;
             if (bMute) 
-                tVal = 1;
-            m_recorder.m_errorLast = (enumErrorCodes)m_recorder.DJ.WasapiDeviceMuteSet((short)nDeviceIndex, (short)nDeviceType, tVal);
+                nMute = 1;
+            m_recorder.m_errorLast = (enumErrorCodes)m_recorder.DJ.WasapiDeviceMuteSet((short)nDeviceIndex, (short)nDeviceType, nMute);
             return m_recorder.m_errorLast;
         }
 
         public bool DeviceIsFormatSupported(int nDeviceIndex, enumWasapiDeviceTypes nDeviceType, int nFrequency, short nChannels)
         {
-            short tRes = m_recorder.DJ.WasapiDeviceIsFormatSupported((short)nDeviceIndex, (short)nDeviceType, nFrequency, nChannels, 1);
-            if (tRes >= 0)
+            short nResult = m_recorder.DJ.WasapiDeviceIsFormatSupported((short)nDeviceIndex, (short)nDeviceType, nFrequency, nChannels, 1);
+            if (nResult >= 0)
             {
                 m_recorder.m_errorLast = enumErrorCodes.ERR_NOERROR;
-                if (tRes == 0)
+                if (nResult == 0)
                     return false;
                 else
                     return true;
@@ -166,7 +166,7 @@ namespace AudioSoundRecorderApi
             }
             else
             {
-                m_recorder.m_errorLast = (enumErrorCodes)tRes;
+                m_recorder.m_errorLast = (enumErrorCodes)nResult;
                 return false;
             }
         }
@@ -206,9 +206,9 @@ namespace AudioSoundRecorderApi
 
         public enumErrorCodes MixerInputDeviceIsAttached(int nDeviceIndex, enumWasapiDeviceTypes nDeviceType, ref bool bIsAttached)
         {
-            int tAttached = 0;
-            m_recorder.m_errorLast = (enumErrorCodes)m_recorder.DJ.RecorderWasapiMixerInputIsAttached(m_recorder.m_nRecorderIndex, (short)nDeviceIndex, (short)nDeviceType, ref tAttached);
-            bIsAttached = tAttached == 0 ? false : true;
+            int nAttached = 0;
+            m_recorder.m_errorLast = (enumErrorCodes)m_recorder.DJ.RecorderWasapiMixerInputIsAttached(m_recorder.m_nRecorderIndex, (short)nDeviceIndex, (short)nDeviceType, ref nAttached);
+            bIsAttached = nAttached == 0 ? false : true;
             return m_recorder.m_errorLast;
         }
 
@@ -220,9 +220,9 @@ namespace AudioSoundRecorderApi
 
         public enumErrorCodes MixerInputDeviceAttachedInfoGet(int nListIndex, ref int nDeviceIndex, ref enumWasapiDeviceTypes nDeviceType)
         {
-            int tmp = 0;
-            m_recorder.m_errorLast = (enumErrorCodes)m_recorder.DJ.RecorderWasapiMixerAttachedInputInfoGet(m_recorder.m_nRecorderIndex, nListIndex, ref nDeviceIndex, ref tmp);
-            nDeviceType = (enumWasapiDeviceTypes)tmp;
+            int nType = 0;
+            m_recorder.m_errorLast = (enumErrorCodes)m_recorder.DJ.RecorderWasapiMixerAttachedInputInfoGet(m_recorder.m_nRecorderIndex, nListIndex, ref nDeviceIndex, ref nType);
+            nDeviceType = (enumWasapiDeviceTypes)nType;
             return m_recorder.m_errorLast;
         }
 
@@ -240,12 +240,12 @@ namespace AudioSoundRecorderApi
 
         public enumErrorCodes MixerInputDevicePeakLevelsGet(int nListIndex, ref int nDeviceIndex, ref enumWasapiDeviceTypes nDeviceType, float[] tPeakLevels, int nLengthInMs, bool bRms, bool bStereo, enumVolumeScales nScaleType)
         {
-            int nDT = 0;
+            int nType = 0;
             GCHandle pinnedArray = GCHandle.Alloc(tPeakLevels, GCHandleType.Pinned);
             try
             {
                 IntPtr pointer = pinnedArray.AddrOfPinnedObject();
-                m_recorder.m_errorLast = (enumErrorCodes)m_recorder.DJ.RecorderWasapiMixerStreamPeakLevelsGet(m_recorder.m_nRecorderIndex, nListIndex, ref nDeviceIndex, ref nDT, pointer, nLengthInMs, bRms, bStereo, (short)nScaleType);
+                m_recorder.m_errorLast = (enumErrorCodes)m_recorder.DJ.RecorderWasapiMixerStreamPeakLevelsGet(m_recorder.m_nRecorderIndex, nListIndex, ref nDeviceIndex, ref nType, pointer, nLengthInMs, bRms, bStereo, (short)nScaleType);
             }
             finally
             {
@@ -255,16 +255,16 @@ namespace AudioSoundRecorderApi
                     pinnedArray.Free();
                 }
             }
-            nDeviceType = (enumWasapiDeviceTypes)nDT;
+            nDeviceType = (enumWasapiDeviceTypes)nType;
             return m_recorder.m_errorLast;
         }
 
         [EditorBrowsable(EditorBrowsableState.Never)]
         public enumErrorCodes MixerInputDevicePeakLevelsGet(int nListIndex, ref int nDeviceIndex, ref enumWasapiDeviceTypes nDeviceType, IntPtr pPeakLevels, int nLengthInMs, bool bRms, bool bStereo, enumVolumeScales nScaleType)
         {
-            int nDT = 0;
-            m_recorder.m_errorLast = (enumErrorCodes)m_recorder.DJ.RecorderWasapiMixerStreamPeakLevelsGet((short)(m_recorder.m_nRecorderIndex+1000), nListIndex, ref nDeviceIndex, ref nDT, pPeakLevels, nLengthInMs, bRms, bStereo, (short)nScaleType);
-            nDeviceType = (enumWasapiDeviceTypes)nDT;
+            int nType = 0;
+            m_recorder.m_errorLast = (enumErrorCodes)m_recorder.DJ.RecorderWasapiMixerStreamPeakLevelsGet((short)(m_recorder.m_nRecorderIndex+1000), nListIndex, ref nDeviceIndex, ref nType, pPeakLevels, nLengthInMs, bRms, bStereo, (short)nScaleType);
+            nDeviceType = (enumWasapiDeviceTypes)nType;
             return m_recorder.m_errorLast;
         }
 
