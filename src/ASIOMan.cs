@@ -35,8 +35,7 @@ namespace AudioSoundRecorderApi
 		public string DeviceGetDesc(Int32 nDeviceIndex)
 		{
 			char[] chars = new char[1024];
-			int sz = 1024;
-			int Result = this.m_recorder.DJ.AsioGetDeviceDescDotNet((Int16)nDeviceIndex, chars, (UInt32)sz);
+			int Result = this.m_recorder.DJ.AsioGetDeviceDescDotNet((Int16)nDeviceIndex, chars, 1024);
 			if (Result == 0)
 			{
 				this.m_recorder.m_errorLast = enumErrorCodes.ERR_NOERROR;
@@ -46,8 +45,7 @@ namespace AudioSoundRecorderApi
 			else
 			{
 				this.m_recorder.m_errorLast = (AudioSoundRecorderApi.enumErrorCodes)Result;
-				string s = "";
-				return s;
+				return "";
 			}
 		}
 		public enumErrorCodes DeviceStart(Int32 nDeviceIndex, Int32 nSampleRate, AudioSoundRecorderApi.enumAsioChannelModes nChannelMode, Int16 nOutputChannelFirst)
@@ -92,8 +90,7 @@ namespace AudioSoundRecorderApi
 		public string DeviceGetChannelDesc(Int32 nDeviceIndex, Int16 nChannelIndex, bool bInputChannel)
 		{
 			char[] chars = new char[1024];
-			int sz = 1024;
-			int Result = this.m_recorder.DJ.AsioGetDeviceChannelDescDotNet((Int16)nDeviceIndex, nChannelIndex, bInputChannel, chars, (UInt32)sz);
+			int Result = this.m_recorder.DJ.AsioGetDeviceChannelDescDotNet((Int16)nDeviceIndex, nChannelIndex, bInputChannel, chars, 1024);
 			if (Result == 0)
 			{
 				this.m_recorder.m_errorLast = enumErrorCodes.ERR_NOERROR;
@@ -103,8 +100,7 @@ namespace AudioSoundRecorderApi
 			else
 			{
 				this.m_recorder.m_errorLast = (AudioSoundRecorderApi.enumErrorCodes)Result;
-				string s = "";
-				return s;
+				return "";
 			}
 		}
 
@@ -204,8 +200,7 @@ namespace AudioSoundRecorderApi
 		public string DeviceGetDriverPathname(Int32 nDeviceIndex)
 		{
 			char[] chars = new char[1024];
-			int sz = 1024;
-			int Result = this.m_recorder.DJ.AsioGetDeviceDriverNameDotNet((Int16)nDeviceIndex, chars, (UInt32)sz);
+			int Result = this.m_recorder.DJ.AsioGetDeviceDriverNameDotNet((Int16)nDeviceIndex, chars, 1024);
 			if (Result == 0)
 			{
 				this.m_recorder.m_errorLast = enumErrorCodes.ERR_NOERROR;
@@ -215,8 +210,7 @@ namespace AudioSoundRecorderApi
 			else
 			{
 				this.m_recorder.m_errorLast = (AudioSoundRecorderApi.enumErrorCodes)Result;
-				string s = "";
-				return s;
+				return "";
 			}
 		}
 
@@ -238,14 +232,14 @@ namespace AudioSoundRecorderApi
 		public enumErrorCodes DeviceRecordParamsGet(Int16 nDeviceIndex, ref bool bPerformMixOnStereoOut, ref enumAsioRecordMonoToStereoMode nMonoChanToStereoOutMode)
 		{
 			Int16 nAsioRecordMonoToStereoMode = 0;
-			this.m_recorder.m_errorLast = (enumErrorCodes)this.m_recorder.DJ.AsioDeviceRecordParamsGet((Int16)nDeviceIndex, ref bPerformMixOnStereoOut, ref nAsioRecordMonoToStereoMode);
+			this.m_recorder.m_errorLast = (enumErrorCodes)this.m_recorder.DJ.AsioDeviceRecordParamsGet(nDeviceIndex, ref bPerformMixOnStereoOut, ref nAsioRecordMonoToStereoMode);
 			nMonoChanToStereoOutMode = (enumAsioRecordMonoToStereoMode)nAsioRecordMonoToStereoMode;
 			return this.m_recorder.m_errorLast;
 		}
 
 		public enumErrorCodes DeviceRecordParamsSet(Int16 nDeviceIndex, bool bPerformMixOnStereoOut, enumAsioRecordMonoToStereoMode nMonoChanToStereoOutMode)
 		{
-			this.m_recorder.m_errorLast = (enumErrorCodes)this.m_recorder.DJ.AsioDeviceRecordParamsSet((Int16)nDeviceIndex, bPerformMixOnStereoOut, (Int16)nMonoChanToStereoOutMode);
+			this.m_recorder.m_errorLast = (enumErrorCodes)this.m_recorder.DJ.AsioDeviceRecordParamsSet(nDeviceIndex, bPerformMixOnStereoOut, (Int16)nMonoChanToStereoOutMode);
 			return this.m_recorder.m_errorLast;
 		}
 

@@ -38,8 +38,7 @@ namespace AudioSoundRecorderApi
 		public string DescGet(enumCoreAudioDataFlows nDataFlow, Int32 nDeviceIndex, enumCoreAudioDeviceNames nTypeOfName)
 		{
 			char[] chars = new char[1024];
-			int sz = 1024;
-			int Result = this.m_recorder.DJ.CoreAudioDevicesDescGetDotNet((Int16)nDataFlow, nDeviceIndex, (Int16)nTypeOfName, chars, (UInt32)sz);
+			int Result = this.m_recorder.DJ.CoreAudioDevicesDescGetDotNet((Int16)nDataFlow, nDeviceIndex, (Int16)nTypeOfName, chars, 1024);
 			if (Result == 0)
 			{
 				this.m_recorder.m_errorLast = enumErrorCodes.ERR_NOERROR;
@@ -49,15 +48,13 @@ namespace AudioSoundRecorderApi
 			else
 			{
 				this.m_recorder.m_errorLast = (AudioSoundRecorderApi.enumErrorCodes)Result;
-				string s = "";
-				return s;
+				return "";
 			}
 		}
 		public string GuidGet(enumCoreAudioDataFlows nDataFlow, Int32 nDeviceIndex)
 		{
 			char[] chars = new char[1024];
-			int sz = 1024;
-			int Result = this.m_recorder.DJ.CoreAudioDevicesGuidGetDotNet((Int16)nDataFlow, nDeviceIndex, chars, (UInt32)sz);
+			int Result = this.m_recorder.DJ.CoreAudioDevicesGuidGetDotNet((Int16)nDataFlow, nDeviceIndex, chars, 1024);
 			if (Result == 0)
 			{
 				this.m_recorder.m_errorLast = enumErrorCodes.ERR_NOERROR;
@@ -67,8 +64,7 @@ namespace AudioSoundRecorderApi
 			else
 			{
 				this.m_recorder.m_errorLast = (AudioSoundRecorderApi.enumErrorCodes)Result;
-				string s = "";
-				return s;
+				return "";
 			}
 		}
 		public enumErrorCodes StatusGet(enumCoreAudioDataFlows nDataFlow, Int32 nDeviceIndex, ref enumCoreAudioDeviceStates nStatus)
