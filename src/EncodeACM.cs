@@ -97,8 +97,7 @@ namespace AudioSoundRecorderApi
 			}
 
 			m_recorder.m_errorLast = (enumErrorCodes)nErrCode;
-			string resultEmpty = "";
-			return resultEmpty;
+			return "";
 		}
 
 
@@ -123,8 +122,7 @@ namespace AudioSoundRecorderApi
 			}
 
 			m_recorder.m_errorLast = (enumErrorCodes)nErrCode;
-			string resultEmpty = "";
-			return resultEmpty;
+			return "";
 		}
 
 

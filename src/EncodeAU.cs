@@ -38,7 +38,7 @@ namespace AudioSoundRecorderApi
 
 		public short GetEncodeModesCount()
 		{
-			short nResult = (short)m_recorder.DJ.GetEncodeModesCount((short)enumEncodingFormats.ENCODING_FORMAT_AU);
+			short nResult = m_recorder.DJ.GetEncodeModesCount((short)enumEncodingFormats.ENCODING_FORMAT_AU);
 
 			if (nResult > 0)
 			{
@@ -67,8 +67,7 @@ namespace AudioSoundRecorderApi
 			}
 
 			m_recorder.m_errorLast = (enumErrorCodes)nErrCode;
-			string resultEmpty = "";
-			return resultEmpty;
+			return "";
 		}
 	}
 }

@@ -306,8 +306,7 @@ namespace AudioSoundRecorderApi
 			}
 
 			m_recorder.m_errorLast = (enumErrorCodes)(int)nErrCode;
-			string resultEmpty = "";
-			return resultEmpty;
+			return "";
 		}
 
 

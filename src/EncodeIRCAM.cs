@@ -39,7 +39,7 @@ namespace AudioSoundRecorderApi
 
 		public short GetEncodeModesCount()
 		{
-			short nResult = (short)m_recorder.DJ.GetEncodeModesCount((short)enumEncodingFormats.ENCODING_FORMAT_IRCAM);
+			short nResult = m_recorder.DJ.GetEncodeModesCount((short)enumEncodingFormats.ENCODING_FORMAT_IRCAM);
 
 			if (nResult > 0)
 			{
@@ -68,8 +68,7 @@ namespace AudioSoundRecorderApi
 			}
 
 			m_recorder.m_errorLast = (enumErrorCodes)nErrCode;
-			string resultEmpty = "";
-			return resultEmpty;
+			return "";
 		}
 	}
 }

@@ -84,7 +84,7 @@ namespace AudioSoundRecorderApi
 
 		public short GetEncodeModesCount()
 		{
-			short nResult = (short)m_recorder.DJ.GetEncodeModesCount((short)enumEncodingFormats.ENCODING_FORMAT_MP2);
+			short nResult = m_recorder.DJ.GetEncodeModesCount((short)enumEncodingFormats.ENCODING_FORMAT_MP2);
 
 			if (nResult > 0)
 			{
@@ -113,8 +113,7 @@ namespace AudioSoundRecorderApi
 			}
 
 			m_recorder.m_errorLast = (enumErrorCodes)nErrCode;
-			string resultEmpty = "";
-			return resultEmpty;
+			return "";
 		}
 
 
