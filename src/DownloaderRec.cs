@@ -74,7 +74,7 @@ namespace AudioSoundRecorderApi
 		public enumErrorCodes SessionDataSizeGet(String strURL, String strUsername, String strPassword, ref Int32 nDataSize, ref Int32 nSdkError, ref String strExtededErrorMsg)
 			{
 			Int32 nLength = 1024;
-			char[] strMsg = (Char[])new Char[nLength];
+			char[] strMsg = new Char[nLength];
 			m_recorder.m_errorLast = (enumErrorCodes)m_recorder.DJ.DownloaderSessionDataSizeGetDotNet(m_recorder.Handle, strURL, strUsername, strPassword, ref nDataSize, ref nSdkError, strMsg, (UInt32)nLength);
 
 			// the extended error message, if any, is available also when the request fails
@@ -137,7 +137,7 @@ namespace AudioSoundRecorderApi
 		public String SessionPathnameGet(Int32 nDllSessionUniqueId)
 			{
 			Int32 nLength = 1024;
-			char[] strPathname = (Char[])new Char[nLength];
+			char[] strPathname = new Char[nLength];
 			Int32 nResult = m_recorder.DJ.DownloaderSessionPathnameGetDotNet(m_recorder.Handle, nDllSessionUniqueId, strPathname, (UInt32)nLength);
 			if (nResult == 0)
 				{

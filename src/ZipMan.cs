@@ -50,7 +50,7 @@ namespace AudioSoundRecorderApi
 		public String EntryNameGet(Int32 nEntryIndex, ref Boolean bIsDirectory)
 			{
 			Int32 nLength = 1024;
-			char[] strName = (Char[])new Char[nLength];
+			char[] strName = new Char[nLength];
 			Int32 nResult = m_recorder.DJ.ZipEntryGetName((short)(m_recorder.m_nRecorderIndex + 1000), nEntryIndex, ref bIsDirectory, strName, ref nLength);
 			if (nResult == 0)
 				{
