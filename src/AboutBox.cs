@@ -145,14 +145,14 @@ namespace AudioSoundRecorderApi
 			System.Diagnostics.FileVersionInfo fileInfo = System.Diagnostics.FileVersionInfo.GetVersionInfo(oAssembly.Location);
 			this.Text = "About " + fileInfo.ProductName;
 			this.labelProductName.Text = fileInfo.FileDescription;
-			string sDJ_Version = DJ.GetVersion();
-			sDJ_Version = sDJ_Version.Replace(" ", "");  //example: 1.1.0.62
-			sDJ_Version = sDJ_Version.Replace(",", ".");
-			int nIntBuild = DJ.GetInternalBuild();
-			if (nIntBuild != 0)
-				sDJ_Version += " - IntBuild " + nIntBuild;
+			string strEngineVersion = DJ.GetVersion();
+			strEngineVersion = strEngineVersion.Replace(" ", "");  //example: 1.1.0.62
+			strEngineVersion = strEngineVersion.Replace(",", ".");
+			int nInternalBuild = DJ.GetInternalBuild();
+			if (nInternalBuild != 0)
+				strEngineVersion += " - IntBuild " + nInternalBuild;
 			this.labelComponentVersion.Text = "Component version: " + fileInfo.FileVersion;
-			this.labelEngineVersion.Text = "Audio Engine version: " + sDJ_Version;
+			this.labelEngineVersion.Text = "Audio Engine version: " + strEngineVersion;
 			this.labelCopyright.Text = fileInfo.LegalCopyright;
 			this.labelType.Text = "Trial version with limited features: cannot be used in redistributable products";
 		}
