@@ -51,7 +51,7 @@ namespace AudioSoundRecorderApi
         /// <param name="nHeight">Height of the client area (in pixels).</param>
         /// <param name="colorParentBackColor">RGB value that represents the parent window background color. This parameter is used to set the transparency property of the sound waveform, if it is set transparent.</param>
         /// <returns>
-        /// <see cref="AudioSoundRecorderErrorCodesApi3.enumErrorCodes"/>
+        /// <see cref="AudioSoundRecorderApi.enumErrorCodes"/>
         /// </returns>
         public enumErrorCodes Create(IntPtr hWndParent, int nLeft, int nTop, int nWidth, int nHeight, System.Drawing.Color colorParentBackColor)
         {
@@ -78,7 +78,7 @@ namespace AudioSoundRecorderApi
         /// <param name="nWidth">Width of the client area (in pixels).</param>
         /// <param name="nHeight">Height of the client area (in pixels).</param>
         /// <returns>
-        /// <see cref="AudioSoundRecorderErrorCodesApi3.enumErrorCodes"/>
+        /// <see cref="AudioSoundRecorderApi.enumErrorCodes"/>
         /// </returns>
         public enumErrorCodes Move(int nLeft, int nTop, int nWidth, int nHeight)
         {
@@ -98,7 +98,7 @@ namespace AudioSoundRecorderApi
         /// </summary>
         /// <param name="bShow">True to show the object, false to hide it.</param>
         /// <returns>
-        /// <see cref="AudioSoundRecorderErrorCodesApi3.enumErrorCodes"/>
+        /// <see cref="AudioSoundRecorderApi.enumErrorCodes"/>
         /// </returns>
         public enumErrorCodes Show(bool bShow)
         {
@@ -114,7 +114,7 @@ namespace AudioSoundRecorderApi
         /// Destroys the Windows subclassed control used to displays sound waveform.
         /// </summary>
         /// <returns>
-        /// <see cref="AudioSoundRecorderErrorCodesApi3.enumErrorCodes"/>
+        /// <see cref="AudioSoundRecorderApi.enumErrorCodes"/>
         /// </returns>
         public enumErrorCodes Destroy()
         {
@@ -129,7 +129,7 @@ namespace AudioSoundRecorderApi
         /// Refreshes the client area of the window used to display sound waveform.
         /// </summary>
         /// <returns>
-        /// <see cref="AudioSoundRecorderErrorCodesApi3.enumErrorCodes"/>
+        /// <see cref="AudioSoundRecorderApi.enumErrorCodes"/>
         /// </returns>
         public enumErrorCodes Refresh()
         {
@@ -147,7 +147,7 @@ namespace AudioSoundRecorderApi
         /// lEvent field of the CodedMessageParams structure set to WAE_ANALYSIS_COMPLETED.
         /// </summary>
         /// <returns>
-        /// <see cref="AudioSoundRecorderErrorCodesApi3.enumErrorCodes"/>
+        /// <see cref="AudioSoundRecorderApi.enumErrorCodes"/>
         /// </returns>
         public enumErrorCodes AnalyzeFullSound()
         {
@@ -168,7 +168,7 @@ namespace AudioSoundRecorderApi
         /// <param name="nMaxPeakRight">Maximum audio volume level found on right channel.<p/>
         ///  Value ranges from 0 to 100 (0%=silence, 100%=max volume).</param>
         /// <returns>
-        /// <see cref="AudioSoundRecorderErrorCodesApi3.enumErrorCodes"/>
+        /// <see cref="AudioSoundRecorderApi.enumErrorCodes"/>
         /// </returns>
         public enumErrorCodes GetAnalysisInfo(ref int nTotalPeaksDetected, ref float fPeakDurationInMs,
                                                 ref int nMaxPeakLeft, ref int nMaxPeakRight)
@@ -188,7 +188,7 @@ namespace AudioSoundRecorderApi
         /// Aborts an ongoing analysis for sound waveform.
         /// </summary>
         /// <returns>
-        /// <see cref="AudioSoundRecorderErrorCodesApi3.enumErrorCodes"/>
+        /// <see cref="AudioSoundRecorderApi.enumErrorCodes"/>
         /// </returns>
         public enumErrorCodes AnalyzeAbort()
         {
@@ -201,11 +201,11 @@ namespace AudioSoundRecorderApi
 
         /// <summary>
         /// Free all the memory currently used for analysis results and display. After calling this function 
-        /// <see cref="AgentDLLsDotNetWrapper.WaveformAnalyzer.Refresh"/> and the waveform 
+        /// <see cref="AudioSoundRecorderApi.WaveformAnalyzer.Refresh"/> and the waveform 
         /// analysis view and scrollbar view will be empty.
         /// </summary>
         /// <returns>
-        /// <see cref="AudioSoundRecorderErrorCodesApi3.enumErrorCodes"/>
+        /// <see cref="AudioSoundRecorderApi.enumErrorCodes"/>
         /// </returns>
         public enumErrorCodes FreeMemory()
         {
@@ -240,7 +240,7 @@ namespace AudioSoundRecorderApi
         /// <param name="nBeginPosInMs">Start position of visible sound waveform (in milliseconds).</param>
         /// <param name="nEndPosInMs">End position of visible sound waveform (in milliseconds).</param>
         /// <returns>
-        /// <see cref="AudioSoundRecorderErrorCodesApi3.enumErrorCodes"/>
+        /// <see cref="AudioSoundRecorderApi.enumErrorCodes"/>
         /// </returns>
         public enumErrorCodes SetDisplayRange(int nBeginPosInMs, int nEndPosInMs)
         {
@@ -260,7 +260,7 @@ namespace AudioSoundRecorderApi
         /// <param name="nBeginPosInMs">Start position of visible sound waveform (in milliseconds).</param>
         /// <param name="nEndPosInMs">End position of visible sound waveform (in milliseconds).</param>
         /// <returns>
-        /// <see cref="AudioSoundRecorderErrorCodesApi3.enumErrorCodes"/>
+        /// <see cref="AudioSoundRecorderApi.enumErrorCodes"/>
         /// </returns>
         public enumErrorCodes GetSelection(ref bool bSelectionAvailable, ref int nBeginPosInMs, ref int nEndPosInMs)
         {
@@ -281,7 +281,7 @@ namespace AudioSoundRecorderApi
         /// <param name="nBeginPosInMs">Start position of visible sound waveform (in milliseconds).</param>
         /// <param name="nEndPosInMs">End position of visible sound waveform (in milliseconds).</param>
         /// <returns>
-        /// <see cref="AudioSoundRecorderErrorCodesApi3.enumErrorCodes"/>
+        /// <see cref="AudioSoundRecorderApi.enumErrorCodes"/>
         /// </returns>
         public enumErrorCodes SetSelection(bool bSelectionAvailable, int nBeginPosInMs, int nEndPosInMs)
         {
@@ -301,7 +301,7 @@ namespace AudioSoundRecorderApi
         /// <param name="nWidthInMs">Display width (in milliseconds).</param>
         /// <param name="nWidthInPixels">Display width (in pixels).</param>
         /// <returns>
-        /// <see cref="AudioSoundRecorderErrorCodesApi3.enumErrorCodes"/>
+        /// <see cref="AudioSoundRecorderApi.enumErrorCodes"/>
         /// </returns>
         public enumErrorCodes GetDisplayWidth(ref int nWidthInMs, ref int nWidthInPixels)
         {
@@ -319,11 +319,11 @@ namespace AudioSoundRecorderApi
         /// </summary>
         /// <param name="nPixels">Number of pixels to scroll waveform view.<p/>
         /// A positive number means scrolling right, a negative number means scrolling left. A 
-        /// value of zero triggers a <see cref="AgentDLLsDotNetWrapper.WaveformAnalyzer.Refresh"/> 
+        /// value of zero triggers a <see cref="AudioSoundRecorderApi.WaveformAnalyzer.Refresh"/> 
         /// operation without scrolling. This function sends a WM_REC_EVENT to parent windows with 
         /// WAE_BEGIN_POS_CHANGED and WAE_END_POS_CHANGED after redraw operation is completed.</param>
         /// <returns>
-        /// <see cref="AudioSoundRecorderErrorCodesApi3.enumErrorCodes"/>
+        /// <see cref="AudioSoundRecorderApi.enumErrorCodes"/>
         /// </returns>
         public enumErrorCodes Scroll(int nPixels)
         {
@@ -340,7 +340,7 @@ namespace AudioSoundRecorderApi
         /// </summary>
         /// <param name="bRemoveSelectionAfterZoom">Flag set to remove selection after zoom.</param>
         /// <returns>
-        /// <see cref="AudioSoundRecorderErrorCodesApi3.enumErrorCodes"/>
+        /// <see cref="AudioSoundRecorderApi.enumErrorCodes"/>
         /// </returns>
         public enumErrorCodes ZoomToSelection(bool bRemoveSelectionAfterZoom)
         {
@@ -356,7 +356,7 @@ namespace AudioSoundRecorderApi
         /// Sets the waveform view range to entire sound waveform.
         /// </summary>
         /// <returns>
-        /// <see cref="AudioSoundRecorderErrorCodesApi3.enumErrorCodes"/>
+        /// <see cref="AudioSoundRecorderApi.enumErrorCodes"/>
         /// </returns>
         public enumErrorCodes ZoomToFullSound()
         {
@@ -371,7 +371,7 @@ namespace AudioSoundRecorderApi
         /// Decreases the waveform view range by 50% keeping current center position.
         /// </summary>
         /// <returns>
-        /// <see cref="AudioSoundRecorderErrorCodesApi3.enumErrorCodes"/>
+        /// <see cref="AudioSoundRecorderApi.enumErrorCodes"/>
         /// </returns>
         public enumErrorCodes ZoomIn()
         {
@@ -386,7 +386,7 @@ namespace AudioSoundRecorderApi
         /// Increases the waveform view range by 50% keeping current center position.
         /// </summary>
         /// <returns>
-        /// <see cref="AudioSoundRecorderErrorCodesApi3.enumErrorCodes"/>
+        /// <see cref="AudioSoundRecorderApi.enumErrorCodes"/>
         /// </returns>
         public enumErrorCodes ZoomOut()
         {
@@ -406,7 +406,7 @@ namespace AudioSoundRecorderApi
         /// <param name="hCursorResize">Handle of the resizing cursor to replace the TC_RESIZE mode.</param>
         /// <param name="hCursorPan">Handle of the panning cursor to replace the TC_PAN mode.</param>
         /// <returns>
-        /// <see cref="AudioSoundRecorderErrorCodesApi3.enumErrorCodes"/>
+        /// <see cref="AudioSoundRecorderApi.enumErrorCodes"/>
         /// </returns>
         public enumErrorCodes SetTrackerCursors(enumTrackerCursorModes nCursorMode, IntPtr hCursorResize, IntPtr hCursorPan)
         {
@@ -425,7 +425,7 @@ namespace AudioSoundRecorderApi
         /// </summary>
         /// <param name="bEnable">Flag set if want to enable mouse activity.</param>
         /// <returns>
-        /// <see cref="AudioSoundRecorderErrorCodesApi3.enumErrorCodes"/>
+        /// <see cref="AudioSoundRecorderApi.enumErrorCodes"/>
         /// </returns>
         public enumErrorCodes MouseSelectionEnable(bool bEnable)
         {
@@ -444,7 +444,7 @@ namespace AudioSoundRecorderApi
         /// <param name="strPathname">Full path to the file containing the bitmap to be attached.</param>
         /// <param name="nMode">Flag that specifies how we must manage background image.</param>
         /// <returns>
-        /// <see cref="AudioSoundRecorderErrorCodesApi3.enumErrorCodes"/>
+        /// <see cref="AudioSoundRecorderApi.enumErrorCodes"/>
         /// </returns>
         public enumErrorCodes SetBackPictureFromFile(string strPathname, enumBitmapModes nMode)
         {
@@ -465,7 +465,7 @@ namespace AudioSoundRecorderApi
         /// <param name="hBitmap">Handle to a bitmap object.</param>
         /// <param name="nMode">Flag that specifies how we must manage background image.</param>
         /// <returns>
-        /// <see cref="AudioSoundRecorderErrorCodesApi3.enumErrorCodes"/>
+        /// <see cref="AudioSoundRecorderApi.enumErrorCodes"/>
         /// </returns>
         public enumErrorCodes SetBackPictureFromHandle(IntPtr hBitmap, enumBitmapModes nMode)
         {
@@ -483,7 +483,7 @@ namespace AudioSoundRecorderApi
         /// </summary>
         /// <param name="nZoomPercentage">Zoom value in percentage.</param>
         /// <returns>
-        /// <see cref="AudioSoundRecorderErrorCodesApi3.enumErrorCodes"/>
+        /// <see cref="AudioSoundRecorderApi.enumErrorCodes"/>
         /// </returns>
         public enumErrorCodes SetVerticalZoomFactor(short nZoomPercentage)
         {
@@ -510,7 +510,7 @@ namespace AudioSoundRecorderApi
         /// <param name="nWidth">Width of the client area.</param>
         /// <param name="nHeight">Height of the client area.</param>
         /// <returns>
-        /// <see cref="AudioSoundRecorderErrorCodesApi3.enumErrorCodes"/>
+        /// <see cref="AudioSoundRecorderApi.enumErrorCodes"/>
         /// </returns>
         public enumErrorCodes GetRectangle(enumWaveAnalyzerRectangles nIdRectangle, short nIdSecondary,
                                             ref int nLeft, ref int nTop, ref int nWidth, ref int nHeight)
@@ -539,7 +539,7 @@ namespace AudioSoundRecorderApi
         /// <see cref="AudioSoundRecorderApi.enumWaveformTypes"/> type of waveform to get.
         /// </param>
         /// <returns>
-        /// <see cref="AudioSoundRecorderErrorCodesApi3.enumErrorCodes"/>
+        /// <see cref="AudioSoundRecorderApi.enumErrorCodes"/>
         /// </returns>
         public enumErrorCodes GetMinMaxPeakLevelsForRange(int nBeginPosInMs, int nEndPosInMs,
                                                             ref float fPeakMin, ref float fPeakMax,
@@ -634,7 +634,7 @@ namespace AudioSoundRecorderApi
         /// </summary>
         /// <param name="nWidthInPixels">Width of the position line (in pixels).</param>
         /// <returns>
-        /// <see cref="AudioSoundRecorderErrorCodesApi3.enumErrorCodes"/>
+        /// <see cref="AudioSoundRecorderApi.enumErrorCodes"/>
         /// </returns>
         public enumErrorCodes PositionLineWidthSet(int nWidthInPixels)
         {
@@ -651,7 +651,7 @@ namespace AudioSoundRecorderApi
         /// </summary>
         /// <param name="nWidthInPixels">Width of the playback line (in pixels).</param>
         /// <returns>
-        /// <see cref="AudioSoundRecorderErrorCodesApi3.enumErrorCodes"/>
+        /// <see cref="AudioSoundRecorderApi.enumErrorCodes"/>
         /// </returns>
         public enumErrorCodes PlaybackLineWidthSet(int nWidthInPixels)
         {
@@ -676,11 +676,11 @@ namespace AudioSoundRecorderApi
         /// </param>
         /// <param name="bUseHalfColorsForPeaks">Flag set if want to use half colors to paint the peaks.</param>
         /// <param name="bShowMaskedGraphicItems">Flag set if want to shows graphic items masked
-        ///  with the active <see cref="AgentDLLsDotNetWrapper.WaveformAnalyzer.BitmapViewGraphicItemsMaskSet"/> value.</param>
+        ///  with the active <see cref="AudioSoundRecorderApi.WaveformAnalyzer.BitmapViewGraphicItemsMaskSet"/> value.</param>
         /// <param name="nStartPos">Start position within the sound (in milliseconds).</param>
         /// <param name="nEndPos">End position within the sound (in milliseconds).</param>
         /// <returns>
-        /// <see cref="AudioSoundRecorderErrorCodesApi3.enumErrorCodes"/>
+        /// <see cref="AudioSoundRecorderApi.enumErrorCodes"/>
         /// </returns>
         public enumErrorCodes BitmapViewDrawToHdc(IntPtr hDC, int nPosLeft, int nPosTop, int nWidth, int nHeight,
                                                   enumWaveformStereoModes nWaveformStereoMode,
@@ -710,7 +710,7 @@ namespace AudioSoundRecorderApi
         /// <see cref="AudioSoundRecorderApi.enumGraphicItemMaskValues"/> values for the mask.
         /// </param>
         /// <returns>
-        /// <see cref="AudioSoundRecorderErrorCodesApi3.enumErrorCodes"/>
+        /// <see cref="AudioSoundRecorderApi.enumErrorCodes"/>
         /// </returns>
         public enumErrorCodes BitmapViewGraphicItemsMaskSet(enumGraphicItemMaskValues nGraphicItemsMask)
         {
@@ -1264,7 +1264,7 @@ namespace AudioSoundRecorderApi
         /// <param name="strPathname">Path to the file with the image.</param>
         /// <param name="settings">Annotation settings for a picture graphic item.</param>
         /// <returns>
-        /// <see cref="AudioSoundRecorderErrorCodesApi3.enumErrorCodes"/>
+        /// <see cref="AudioSoundRecorderApi.enumErrorCodes"/>
         /// </returns>
         public enumErrorCodes GraphicItemBuddyPictureSetFromFile(short nUniqueID, string strPathname, WANALYZER_BUDDY_PICTURE settings)
         {
@@ -1300,7 +1300,7 @@ namespace AudioSoundRecorderApi
         /// <param name="strPathname">Path to the file with the image.</param>
         /// <param name="settings">Annotation settings for a picture graphic item.</param>
         /// <returns>
-        /// <see cref="AudioSoundRecorderErrorCodesApi3.enumErrorCodes"/>
+        /// <see cref="AudioSoundRecorderApi.enumErrorCodes"/>
         /// </returns>
         [EditorBrowsable(EditorBrowsableState.Never)]
         public enumErrorCodes GraphicItemBuddyPictureSetFromFile(short nUniqueID, string strPathname, ref JalteBex.WANALYZER_BUDDY_PICTURE_DLL settings)
@@ -1323,7 +1323,7 @@ namespace AudioSoundRecorderApi
         /// <param name="ms">MemoryStream with the buffer containing the image.</param>
         /// <param name="settings">Annotation settings for a picture graphic item.</param>
         /// <returns>
-        /// <see cref="AudioSoundRecorderErrorCodesApi3.enumErrorCodes"/>
+        /// <see cref="AudioSoundRecorderApi.enumErrorCodes"/>
         /// </returns>
         public enumErrorCodes GraphicItemBuddyPictureSetFromMemoryStream(short nUniqueID, MemoryStream ms, WANALYZER_BUDDY_PICTURE settings)
         {
@@ -1363,7 +1363,7 @@ namespace AudioSoundRecorderApi
         /// <param name="hBitmap">Handle to a bitmap object.</param>
         /// <param name="settings">Annotation settings for a picture graphic item.</param>
         /// <returns>
-        /// <see cref="AudioSoundRecorderErrorCodesApi3.enumErrorCodes"/>
+        /// <see cref="AudioSoundRecorderApi.enumErrorCodes"/>
         /// </returns>
         public enumErrorCodes GraphicItemBuddyPictureSetFromHandle(short nUniqueID, IntPtr hBitmap, WANALYZER_BUDDY_PICTURE settings)
         {
@@ -1398,7 +1398,7 @@ namespace AudioSoundRecorderApi
         /// <param name="hBitmap">Handle to a bitmap object.</param>
         /// <param name="settings">Annotation settings for a picture graphic item.</param>
         /// <returns>
-        /// <see cref="AudioSoundRecorderErrorCodesApi3.enumErrorCodes"/>
+        /// <see cref="AudioSoundRecorderApi.enumErrorCodes"/>
         /// </returns>
         [EditorBrowsable(EditorBrowsableState.Never)]
         public enumErrorCodes GraphicItemBuddyPictureSetFromHandle(short nUniqueID, IntPtr hBitmap, ref JalteBex.WANALYZER_BUDDY_PICTURE_DLL settings)
@@ -1419,7 +1419,7 @@ namespace AudioSoundRecorderApi
         /// <param name="nUniqueID">Unique identifier of the contained item.</param>
         /// <param name="hBitmap">Handle to a bitmap object.</param>
         /// <returns>
-        /// <see cref="AudioSoundRecorderErrorCodesApi3.enumErrorCodes"/>
+        /// <see cref="AudioSoundRecorderApi.enumErrorCodes"/>
         /// </returns>
         public enumErrorCodes GraphicItemBuddyPictureGet(short nUniqueID, ref IntPtr hBitmap)
         {
@@ -1441,7 +1441,7 @@ namespace AudioSoundRecorderApi
         /// <param name="nUniqueID">Unique identifier of the contained item.</param>
         /// <param name="settings">Annotation settings for a picture graphic item.</param>
         /// <returns>
-        /// <see cref="AudioSoundRecorderErrorCodesApi3.enumErrorCodes"/>
+        /// <see cref="AudioSoundRecorderApi.enumErrorCodes"/>
         /// </returns>
         public enumErrorCodes GraphicItemBuddyPictureParamsSet(short nUniqueID, WANALYZER_BUDDY_PICTURE settings)
         {
@@ -1473,7 +1473,7 @@ namespace AudioSoundRecorderApi
         /// <param name="nUniqueID">Unique identifier of the contained item.</param>
         /// <param name="settings">Annotation settings for a picture graphic item.</param>
         /// <returns>
-        /// <see cref="AudioSoundRecorderErrorCodesApi3.enumErrorCodes"/>
+        /// <see cref="AudioSoundRecorderApi.enumErrorCodes"/>
         /// </returns>
         [EditorBrowsable(EditorBrowsableState.Never)]
         public enumErrorCodes GraphicItemBuddyPictureParamsSet(short nUniqueID, ref JalteBex.WANALYZER_BUDDY_PICTURE_DLL settings)
@@ -1492,7 +1492,7 @@ namespace AudioSoundRecorderApi
         /// <param name="nUniqueID">Unique identifier of the contained item.</param>
         /// <param name="settings">Annotation settings for a picture graphic item.</param>
         /// <returns>
-        /// <see cref="AudioSoundRecorderErrorCodesApi3.enumErrorCodes"/>
+        /// <see cref="AudioSoundRecorderApi.enumErrorCodes"/>
         /// </returns>
         public enumErrorCodes GraphicItemBuddyPictureParamsGet(short nUniqueID, ref WANALYZER_BUDDY_PICTURE settings)
         {
@@ -1528,7 +1528,7 @@ namespace AudioSoundRecorderApi
         /// <param name="nUniqueID">Unique identifier of the contained item.</param>
         /// <param name="settings">Annotation settings for a picture graphic item.</param>
         /// <returns>
-        /// <see cref="AudioSoundRecorderErrorCodesApi3.enumErrorCodes"/>
+        /// <see cref="AudioSoundRecorderApi.enumErrorCodes"/>
         /// </returns>
         [EditorBrowsable(EditorBrowsableState.Never)]
         public enumErrorCodes GraphicItemBuddyPictureParamsGet(short nUniqueID, ref JalteBex.WANALYZER_BUDDY_PICTURE_DLL settings)
@@ -1549,7 +1549,7 @@ namespace AudioSoundRecorderApi
         /// <param name="settings">Annotation settings for a buddy text graphic item.</param>
         /// <param name="fontText">Font settings to use to display the text.</param>
         /// <returns>
-        /// <see cref="AudioSoundRecorderErrorCodesApi3.enumErrorCodes"/>
+        /// <see cref="AudioSoundRecorderApi.enumErrorCodes"/>
         /// </returns>
         public enumErrorCodes GraphicItemBuddyTextSet(short nUniqueID, string strText, WANALYZER_BUDDY_TEXT settings, ref System.Drawing.Font fontText)
         {
@@ -1614,7 +1614,7 @@ namespace AudioSoundRecorderApi
         /// <param name="settings">Annotation settings for a buddy text graphic item.</param>
         /// <param name="hFontText">Font used to display the text.</param>
         /// <returns>
-        /// <see cref="AudioSoundRecorderErrorCodesApi3.enumErrorCodes"/>
+        /// <see cref="AudioSoundRecorderApi.enumErrorCodes"/>
         /// </returns>
         [EditorBrowsable(EditorBrowsableState.Never)]
         public enumErrorCodes GraphicItemBuddyTextSet(short nUniqueID, string strText, ref JalteBex.WANALYZER_BUDDY_TEXT_DLL settings, ref int hFontText)
@@ -1681,7 +1681,7 @@ namespace AudioSoundRecorderApi
         /// <param name="strText">Text to display.</param>
         /// <param name="fontText">Font settings to use to display the text.</param>
         /// <returns>
-        /// <see cref="AudioSoundRecorderErrorCodesApi3.enumErrorCodes"/>
+        /// <see cref="AudioSoundRecorderApi.enumErrorCodes"/>
         /// </returns>
         public enumErrorCodes GraphicItemBuddyTextGet(short nUniqueID, ref string strText, ref System.Drawing.Font fontText)
         {
@@ -1813,7 +1813,7 @@ namespace AudioSoundRecorderApi
         /// <param name="nUniqueID">Unique identifier of the contained item.</param>
         /// <param name="settings">Annotation settings for a buddy text graphic item.</param>
         /// <returns>
-        /// <see cref="AudioSoundRecorderErrorCodesApi3.enumErrorCodes"/>
+        /// <see cref="AudioSoundRecorderApi.enumErrorCodes"/>
         /// </returns>
         public enumErrorCodes GraphicItemBuddyTextParamsSet(short nUniqueID, WANALYZER_BUDDY_TEXT settings)
         {
@@ -1845,7 +1845,7 @@ namespace AudioSoundRecorderApi
         /// <param name="nUniqueID">Unique identifier of the contained item.</param>
         /// <param name="settings">Annotation settings for a buddy text graphic item.</param>
         /// <returns>
-        /// <see cref="AudioSoundRecorderErrorCodesApi3.enumErrorCodes"/>
+        /// <see cref="AudioSoundRecorderApi.enumErrorCodes"/>
         /// </returns>
         [EditorBrowsable(EditorBrowsableState.Never)]
         public enumErrorCodes GraphicItemBuddyTextParamsSet(short nUniqueID, ref JalteBex.WANALYZER_BUDDY_TEXT_DLL settings)
@@ -1864,7 +1864,7 @@ namespace AudioSoundRecorderApi
         /// <param name="nUniqueID">Unique identifier of the contained item.</param>
         /// <param name="settings">Annotation settings for a buddy text graphic item.</param>
         /// <returns>
-        /// <see cref="AudioSoundRecorderErrorCodesApi3.enumErrorCodes"/>
+        /// <see cref="AudioSoundRecorderApi.enumErrorCodes"/>
         /// </returns>
         public enumErrorCodes GraphicItemBuddyTextParamsGet(short nUniqueID, ref WANALYZER_BUDDY_TEXT settings)
         {
@@ -1900,7 +1900,7 @@ namespace AudioSoundRecorderApi
         /// <param name="nUniqueID">Unique identifier of the contained item.</param>
         /// <param name="settings">Annotation settings for a buddy text graphic item.</param>
         /// <returns>
-        /// <see cref="AudioSoundRecorderErrorCodesApi3.enumErrorCodes"/>
+        /// <see cref="AudioSoundRecorderApi.enumErrorCodes"/>
         /// </returns>
         [EditorBrowsable(EditorBrowsableState.Never)]
         public enumErrorCodes GraphicItemBuddyTextParamsGet(short nUniqueID, ref JalteBex.WANALYZER_BUDDY_TEXT_DLL settings)
@@ -1918,7 +1918,7 @@ namespace AudioSoundRecorderApi
         /// </summary>
         /// <param name="nUniqueID">Unique identifier of the contained item.</param>
         /// <returns>
-        /// <see cref="AudioSoundRecorderErrorCodesApi3.enumErrorCodes"/>
+        /// <see cref="AudioSoundRecorderApi.enumErrorCodes"/>
         /// </returns>
         public enumErrorCodes GraphicItemRemove(short nUniqueID)
         {
@@ -1935,7 +1935,7 @@ namespace AudioSoundRecorderApi
         /// <param name="nStartPosInMs">Start position of the item (in milliseconds).</param>
         /// <param name="nEndPosInMs">End position of the item (in milliseconds).</param>
         /// <returns>
-        /// <see cref="AudioSoundRecorderErrorCodesApi3.enumErrorCodes"/>
+        /// <see cref="AudioSoundRecorderApi.enumErrorCodes"/>
         /// </returns>
         public enumErrorCodes GraphicItemHorzPositionSet(short nUniqueID, int nStartPosInMs, int nEndPosInMs)
         {
@@ -1953,7 +1953,7 @@ namespace AudioSoundRecorderApi
         /// <param name="nStartPosInMs">Start position of the item (in milliseconds).</param>
         /// <param name="nEndPosInMs">End position of the item (in milliseconds).</param>
         /// <returns>
-        /// <see cref="AudioSoundRecorderErrorCodesApi3.enumErrorCodes"/>
+        /// <see cref="AudioSoundRecorderApi.enumErrorCodes"/>
         /// </returns>
         public enumErrorCodes GraphicItemHorzPositionGet(short nUniqueID, ref int nStartPosInMs, ref int nEndPosInMs)
         {
@@ -1970,7 +1970,7 @@ namespace AudioSoundRecorderApi
         /// <param name="nUniqueID">Unique identifier of the contained item.</param>
         /// <param name="nPosInPerc">Vertical position of the item (in percent).</param>
         /// <returns>
-        /// <see cref="AudioSoundRecorderErrorCodesApi3.enumErrorCodes"/>
+        /// <see cref="AudioSoundRecorderApi.enumErrorCodes"/>
         /// </returns>
         public enumErrorCodes GraphicItemVertPositionSet(short nUniqueID, int nPosInPerc)
         {
@@ -1987,7 +1987,7 @@ namespace AudioSoundRecorderApi
         /// <param name="nUniqueID">Unique identifier of the contained item.</param>
         /// <param name="nPosInPerc">Vertical position of the item (in percent).</param>
         /// <returns>
-        /// <see cref="AudioSoundRecorderErrorCodesApi3.enumErrorCodes"/>
+        /// <see cref="AudioSoundRecorderApi.enumErrorCodes"/>
         /// </returns>
         public enumErrorCodes GraphicItemVertPositionGet(short nUniqueID, ref int nPosInPerc)
         {
@@ -2034,7 +2034,7 @@ namespace AudioSoundRecorderApi
         /// <param name="nUniqueId">Unique identifier of the contained item.</param>
         /// <param name="strFriendlyName">New name for the item.</param>
         /// <returns>
-        /// <see cref="AudioSoundRecorderErrorCodesApi3.enumErrorCodes"/>
+        /// <see cref="AudioSoundRecorderApi.enumErrorCodes"/>
         /// </returns>
         public enumErrorCodes GraphicItemNameSet(short nUniqueId, string strFriendlyName)
         {
@@ -2082,7 +2082,7 @@ namespace AudioSoundRecorderApi
         /// <param name="nUniqueId">Unique identifier of the contained item.</param>
         /// <param name="strDescription">New description for the item.</param>
         /// <returns>
-        /// <see cref="AudioSoundRecorderErrorCodesApi3.enumErrorCodes"/>
+        /// <see cref="AudioSoundRecorderApi.enumErrorCodes"/>
         /// </returns>
         public enumErrorCodes GraphicItemDescriptionSet(short nUniqueId, string strDescription)
         {
@@ -2099,7 +2099,7 @@ namespace AudioSoundRecorderApi
         /// <param name="nUniqueID">Unique identifier of the contained item.</param>
         /// <param name="bShow">Flag set to True to shows, otherwise False.</param>
         /// <returns>
-        /// <see cref="AudioSoundRecorderErrorCodesApi3.enumErrorCodes"/>
+        /// <see cref="AudioSoundRecorderApi.enumErrorCodes"/>
         /// </returns>
         public enumErrorCodes GraphicItemShow(short nUniqueID, bool bShow)
         {
@@ -2117,7 +2117,7 @@ namespace AudioSoundRecorderApi
         /// <param name="nType">
         /// <see cref="AudioSoundRecorderApi.enumGraphicItemType"/> Type of the item.</param>
         /// <returns>
-        /// <see cref="AudioSoundRecorderErrorCodesApi3.enumErrorCodes"/>
+        /// <see cref="AudioSoundRecorderApi.enumErrorCodes"/>
         /// </returns>
         public enumErrorCodes GraphicItemTypeGet(short nUniqueID, ref enumGraphicItemType nType)
         {
@@ -2137,7 +2137,7 @@ namespace AudioSoundRecorderApi
         /// </summary>
         /// <param name="strPathname">Pathname of the file containing settings.</param>
         /// <returns>
-        /// <see cref="AudioSoundRecorderErrorCodesApi3.enumErrorCodes"/>
+        /// <see cref="AudioSoundRecorderApi.enumErrorCodes"/>
         /// </returns>
         public enumErrorCodes GraphicItemsSave(string strPathname)
         {
@@ -2153,11 +2153,11 @@ namespace AudioSoundRecorderApi
         /// <summary>
         /// Loads waveform analyzer annotaton items.<p/>
         /// The file used MUST previously be saved with the 
-        /// <see cref="AgentDLLsDotNetWrapper.WaveformAnalyzer.GraphicItemsSave"/> method.
+        /// <see cref="AudioSoundRecorderApi.WaveformAnalyzer.GraphicItemsSave"/> method.
         /// </summary>
         /// <param name="strPathname">Path of the file that must be read.</param>
         /// <returns>
-        /// <see cref="AudioSoundRecorderErrorCodesApi3.enumErrorCodes"/>
+        /// <see cref="AudioSoundRecorderApi.enumErrorCodes"/>
         /// </returns>
         public enumErrorCodes GraphicItemsLoad(string strPathname)
         {
@@ -2176,7 +2176,7 @@ namespace AudioSoundRecorderApi
         /// </summary>
         /// <param name="ms">The memory containing the buffer of the grapchic items to read.</param>
         /// <returns>
-        /// <see cref="AudioSoundRecorderErrorCodesApi3.enumErrorCodes"/>
+        /// <see cref="AudioSoundRecorderApi.enumErrorCodes"/>
         /// </returns>
         public enumErrorCodes GraphicItemsLoadFromMemoryStream(MemoryStream ms)
         {
@@ -2200,7 +2200,7 @@ namespace AudioSoundRecorderApi
         /// </param>
         /// <param name="bEnable">Flag set to True to Enable, otherwise False.</param>
         /// <returns>
-        /// <see cref="AudioSoundRecorderErrorCodesApi3.enumErrorCodes"/>
+        /// <see cref="AudioSoundRecorderApi.enumErrorCodes"/>
         /// </returns>
         public enumErrorCodes GraphicItemsMouseMoveEnable(enumGraphicItemMaskValues nGraphicItemsMask, bool bEnable)
         {
@@ -2221,7 +2221,7 @@ namespace AudioSoundRecorderApi
         /// </param>
         /// <param name="nCount">Number of items found into the container.</param>
         /// <returns>
-        /// <see cref="AudioSoundRecorderErrorCodesApi3.enumErrorCodes"/>
+        /// <see cref="AudioSoundRecorderApi.enumErrorCodes"/>
         /// </returns>
         public enumErrorCodes GraphicItemsTypeCountGet(enumGraphicItemType nType, ref short nCount)
         {
@@ -2243,7 +2243,7 @@ namespace AudioSoundRecorderApi
         /// <param name="nIndex">Sequential number of the item of type nType that you want to know.</param>
         /// <param name="nUniqueId">Unique identifier of the item if found, otherwise undefined.</param>
         /// <returns>
-        /// <see cref="AudioSoundRecorderErrorCodesApi3.enumErrorCodes"/>
+        /// <see cref="AudioSoundRecorderApi.enumErrorCodes"/>
         /// </returns>
         public enumErrorCodes GraphicItemUniqueIdGet(enumGraphicItemType nType, short nIndex, ref short nUniqueId)
         {
@@ -2264,7 +2264,7 @@ namespace AudioSoundRecorderApi
         /// </param>
         /// <param name="bShow">Flag set to True to Shows, otherwise False.</param>
         /// <returns>
-        /// <see cref="AudioSoundRecorderErrorCodesApi3.enumErrorCodes"/>
+        /// <see cref="AudioSoundRecorderApi.enumErrorCodes"/>
         /// </returns>
         public enumErrorCodes GraphicItemsTypeShow(enumGraphicItemType nType, bool bShow)
         {
@@ -2282,7 +2282,7 @@ namespace AudioSoundRecorderApi
         /// <see cref="AudioSoundRecorderApi.enumGraphicItemType"/> Type of the items to get.
         /// </param>
         /// <returns>
-        /// <see cref="AudioSoundRecorderErrorCodesApi3.enumErrorCodes"/>
+        /// <see cref="AudioSoundRecorderApi.enumErrorCodes"/>
         /// </returns>
         public enumErrorCodes GraphicItemsTypeRemove(enumGraphicItemType nType)
         {
@@ -2298,7 +2298,7 @@ namespace AudioSoundRecorderApi
         /// </summary>
         /// <param name="settings">General settings structure.</param>
         /// <returns>
-        /// <see cref="AudioSoundRecorderErrorCodesApi3.enumErrorCodes"/>
+        /// <see cref="AudioSoundRecorderApi.enumErrorCodes"/>
         /// </returns>
         public enumErrorCodes SettingsGeneralGet(ref WANALYZER_GENERAL_SETTINGS settings)
         {
@@ -2348,7 +2348,7 @@ namespace AudioSoundRecorderApi
         /// </summary>
         /// <param name="settings">General settings structure.</param>
         /// <returns>
-        /// <see cref="AudioSoundRecorderErrorCodesApi3.enumErrorCodes"/>
+        /// <see cref="AudioSoundRecorderApi.enumErrorCodes"/>
         /// </returns>
         [EditorBrowsable(EditorBrowsableState.Never)]
         public enumErrorCodes SettingsGeneralGet(ref JalteBex.WANALYZER_GENERAL_SETTINGS_DLL settings)
@@ -2365,7 +2365,7 @@ namespace AudioSoundRecorderApi
         /// </summary>
         /// <param name="settings">General settings structure.</param>
         /// <returns>
-        /// <see cref="AudioSoundRecorderErrorCodesApi3.enumErrorCodes"/>
+        /// <see cref="AudioSoundRecorderApi.enumErrorCodes"/>
         /// </returns>
         public enumErrorCodes SettingsGeneralSet(WANALYZER_GENERAL_SETTINGS settings)
         {
@@ -2410,7 +2410,7 @@ namespace AudioSoundRecorderApi
         /// </summary>
         /// <param name="settings">General settings structure.</param>
         /// <returns>
-        /// <see cref="AudioSoundRecorderErrorCodesApi3.enumErrorCodes"/>
+        /// <see cref="AudioSoundRecorderApi.enumErrorCodes"/>
         /// </returns>
         [EditorBrowsable(EditorBrowsableState.Never)]
         public enumErrorCodes SettingsGeneralSet(ref JalteBex.WANALYZER_GENERAL_SETTINGS_DLL settings)
@@ -2427,7 +2427,7 @@ namespace AudioSoundRecorderApi
         /// </summary>
         /// <param name="settings">Scrollbar settings structure.</param>
         /// <returns>
-        /// <see cref="AudioSoundRecorderErrorCodesApi3.enumErrorCodes"/>
+        /// <see cref="AudioSoundRecorderApi.enumErrorCodes"/>
         /// </returns>
         public enumErrorCodes SettingsScrollbarsGet(ref WANALYZER_SCROLLBARS_SETTINGS settings)
         {
@@ -2471,7 +2471,7 @@ namespace AudioSoundRecorderApi
         /// </summary>
         /// <param name="settings">Scrollbar settings structure.</param>
         /// <returns>
-        /// <see cref="AudioSoundRecorderErrorCodesApi3.enumErrorCodes"/>
+        /// <see cref="AudioSoundRecorderApi.enumErrorCodes"/>
         /// </returns>
         [EditorBrowsable(EditorBrowsableState.Never)]
         public enumErrorCodes SettingsScrollbarsGet(ref JalteBex.WANALYZER_SCROLLBARS_SETTINGS_DLL settings)
@@ -2488,7 +2488,7 @@ namespace AudioSoundRecorderApi
         /// </summary>
         /// <param name="settings">Scrollbar settings structure.</param>
         /// <returns>
-        /// <see cref="AudioSoundRecorderErrorCodesApi3.enumErrorCodes"/>
+        /// <see cref="AudioSoundRecorderApi.enumErrorCodes"/>
         /// </returns>
         public enumErrorCodes SettingsScrollbarsSet(WANALYZER_SCROLLBARS_SETTINGS settings)
         {
@@ -2527,7 +2527,7 @@ namespace AudioSoundRecorderApi
         /// </summary>
         /// <param name="settings">Scrollbar settings structure.</param>
         /// <returns>
-        /// <see cref="AudioSoundRecorderErrorCodesApi3.enumErrorCodes"/>
+        /// <see cref="AudioSoundRecorderApi.enumErrorCodes"/>
         /// </returns>
         [EditorBrowsable(EditorBrowsableState.Never)]
         public enumErrorCodes SettingsScrollbarsSet(ref JalteBex.WANALYZER_SCROLLBARS_SETTINGS_DLL settings)
@@ -2545,7 +2545,7 @@ namespace AudioSoundRecorderApi
         /// <param name="settings">Scrollbar settings structure.</param>
         /// <param name="fontText">Font structure where store properties of the font used for rulers.</param>
         /// <returns>
-        /// <see cref="AudioSoundRecorderErrorCodesApi3.enumErrorCodes"/>
+        /// <see cref="AudioSoundRecorderApi.enumErrorCodes"/>
         /// </returns>
         public enumErrorCodes SettingsRulersGet(ref WANALYZER_RULERS_SETTINGS settings, ref System.Drawing.Font fontText)
         {
@@ -2623,7 +2623,7 @@ namespace AudioSoundRecorderApi
         /// <param name="settings">Scrollbar settings structure.</param>
         /// <param name="hFontText">Font used for ruler drawing.</param>
         /// <returns>
-        /// <see cref="AudioSoundRecorderErrorCodesApi3.enumErrorCodes"/>
+        /// <see cref="AudioSoundRecorderApi.enumErrorCodes"/>
         /// </returns>
         [EditorBrowsable(EditorBrowsableState.Never)]
         public enumErrorCodes SettingsRulersGet(ref JalteBex.WANALYZER_RULERS_SETTINGS_DLL settings, ref int hFontText)
@@ -2678,7 +2678,7 @@ namespace AudioSoundRecorderApi
         /// <param name="settings">Scrollbar settings structure.</param>
         /// <param name="fontText">Font used for ruler drawing.</param>
         /// <returns>
-        /// <see cref="AudioSoundRecorderErrorCodesApi3.enumErrorCodes"/>
+        /// <see cref="AudioSoundRecorderApi.enumErrorCodes"/>
         /// </returns>
         public enumErrorCodes SettingsRulersSet(WANALYZER_RULERS_SETTINGS settings, System.Drawing.Font fontText)
         {
@@ -2723,7 +2723,7 @@ namespace AudioSoundRecorderApi
         /// <param name="settings">Scrollbar settings structure.</param>
         /// <param name="hFontText">Handle to font.</param>
         /// <returns>
-        /// <see cref="AudioSoundRecorderErrorCodesApi3.enumErrorCodes"/>
+        /// <see cref="AudioSoundRecorderApi.enumErrorCodes"/>
         /// </returns>
         [EditorBrowsable(EditorBrowsableState.Never)]
         public enumErrorCodes SettingsRulersSet(ref JalteBex.WANALYZER_RULERS_SETTINGS_DLL settings, int hFontText)
@@ -2741,7 +2741,7 @@ namespace AudioSoundRecorderApi
         /// </summary>
         /// <param name="settings">Waveform settings structure.</param>
         /// <returns>
-        /// <see cref="AudioSoundRecorderErrorCodesApi3.enumErrorCodes"/>
+        /// <see cref="AudioSoundRecorderApi.enumErrorCodes"/>
         /// </returns>
         public enumErrorCodes SettingsWaveGet(ref WANALYZER_WAVEFORM_SETTINGS settings)
         {
@@ -2788,7 +2788,7 @@ namespace AudioSoundRecorderApi
         /// </summary>
         /// <param name="settings">Waveform settings structure.</param>
         /// <returns>
-        /// <see cref="AudioSoundRecorderErrorCodesApi3.enumErrorCodes"/>
+        /// <see cref="AudioSoundRecorderApi.enumErrorCodes"/>
         /// </returns>
         [EditorBrowsable(EditorBrowsableState.Never)]
         public enumErrorCodes SettingsWaveGet(ref JalteBex.WANALYZER_WAVEFORM_SETTINGS_DLL settings)
@@ -2805,7 +2805,7 @@ namespace AudioSoundRecorderApi
         /// </summary>
         /// <param name="settings">Waveform settings structure.</param>
         /// <returns>
-        /// <see cref="AudioSoundRecorderErrorCodesApi3.enumErrorCodes"/>
+        /// <see cref="AudioSoundRecorderApi.enumErrorCodes"/>
         /// </returns>
         public enumErrorCodes SettingsWaveSet(WANALYZER_WAVEFORM_SETTINGS settings)
         {
@@ -2847,7 +2847,7 @@ namespace AudioSoundRecorderApi
         /// </summary>
         /// <param name="settings">Waveform settings structure.</param>
         /// <returns>
-        /// <see cref="AudioSoundRecorderErrorCodesApi3.enumErrorCodes"/>
+        /// <see cref="AudioSoundRecorderApi.enumErrorCodes"/>
         /// </returns>
         [EditorBrowsable(EditorBrowsableState.Never)]
         public enumErrorCodes SettingsWaveSet(ref JalteBex.WANALYZER_WAVEFORM_SETTINGS_DLL settings)
@@ -2864,7 +2864,7 @@ namespace AudioSoundRecorderApi
         /// </summary>
         /// <param name="strPathname">Pathname of the file containing settings.</param>
         /// <returns>
-        /// <see cref="AudioSoundRecorderErrorCodesApi3.enumErrorCodes"/>
+        /// <see cref="AudioSoundRecorderApi.enumErrorCodes"/>
         /// </returns>
         public enumErrorCodes SettingsSave(string strPathname)
         {
@@ -2880,11 +2880,11 @@ namespace AudioSoundRecorderApi
 
         /// <summary>
         /// Loads waveform analyzer settings.<p/>
-        /// The file used MUST previously be saved with the <see cref="AgentDLLsDotNetWrapper.WaveformAnalyzer.SettingsSave"/>
+        /// The file used MUST previously be saved with the <see cref="AudioSoundRecorderApi.WaveformAnalyzer.SettingsSave"/>
         /// </summary>
         /// <param name="strPathname">Path of the file that must be read.</param>
         /// <returns>
-        /// <see cref="AudioSoundRecorderErrorCodesApi3.enumErrorCodes"/>
+        /// <see cref="AudioSoundRecorderApi.enumErrorCodes"/>
         /// </returns>
         public enumErrorCodes SettingsLoad(string strPathname)
         {
@@ -2900,11 +2900,11 @@ namespace AudioSoundRecorderApi
 
         /// <summary>
         /// Loads waveform analyzer settings.<p/>
-        /// The file used MUST previously be saved with the <see cref="AgentDLLsDotNetWrapper.WaveformAnalyzer.SettingsSave"/>
+        /// The file used MUST previously be saved with the <see cref="AudioSoundRecorderApi.WaveformAnalyzer.SettingsSave"/>
         /// </summary>
         /// <param name="ms">The MemoryStream with the buffer of settings to be loaded.</param>
         /// <returns>
-        /// <see cref="AudioSoundRecorderErrorCodesApi3.enumErrorCodes"/>
+        /// <see cref="AudioSoundRecorderApi.enumErrorCodes"/>
         /// </returns>
         public enumErrorCodes SettingsLoadFromMemoryStream(MemoryStream ms)
         {
@@ -2926,7 +2926,7 @@ namespace AudioSoundRecorderApi
         /// </summary>
         /// <param name="strPathname">Pathname of the file that must be created with analysis results.</param>
         /// <returns>
-        /// <see cref="AudioSoundRecorderErrorCodesApi3.enumErrorCodes"/>
+        /// <see cref="AudioSoundRecorderApi.enumErrorCodes"/>
         /// </returns>
         public enumErrorCodes PeaksSave(string strPathname)
         {
@@ -2945,7 +2945,7 @@ namespace AudioSoundRecorderApi
         /// </summary>
         /// <param name="strPathname">Path of the file that must be read.</param>
         /// <returns>
-        /// <see cref="AudioSoundRecorderErrorCodesApi3.enumErrorCodes"/>
+        /// <see cref="AudioSoundRecorderApi.enumErrorCodes"/>
         /// </returns>
         public enumErrorCodes PeaksLoad(string strPathname)
         {
@@ -2965,7 +2965,7 @@ namespace AudioSoundRecorderApi
         /// <param name="pBuffer">Buffer with waveform information.</param>
         /// <param name="nBufferLength">Number of bytes in the buffer.</param>
         /// <returns>
-        /// <see cref="AudioSoundRecorderErrorCodesApi3.enumErrorCodes"/>
+        /// <see cref="AudioSoundRecorderApi.enumErrorCodes"/>
         /// </returns>
         public enumErrorCodes PeaksLoadFromMemory(byte[] pBuffer, int nBufferLength)
         {
@@ -2984,7 +2984,7 @@ namespace AudioSoundRecorderApi
         /// <param name="pBuffer">Buffer with waveform information.</param>
         /// <param name="nBufferLength">Number of bytes in the buffer.</param>
         /// <returns>
-        /// <see cref="AudioSoundRecorderErrorCodesApi3.enumErrorCodes"/>
+        /// <see cref="AudioSoundRecorderApi.enumErrorCodes"/>
         /// </returns>
         [EditorBrowsable(EditorBrowsableState.Never)]
         public enumErrorCodes PeaksLoadFromMemory(IntPtr pBuffer, int nBufferLength)
@@ -3006,7 +3006,7 @@ namespace AudioSoundRecorderApi
         /// Number of channels to use for the silent wave (1, mono; 2, stereo).
         /// </param>
         /// <returns>
-        /// <see cref="AudioSoundRecorderErrorCodesApi3.enumErrorCodes"/>
+        /// <see cref="AudioSoundRecorderApi.enumErrorCodes"/>
         /// </returns>
         public enumErrorCodes SetEmptySettings(int nDurationMs, int nChannels)
         {
@@ -3025,7 +3025,7 @@ namespace AudioSoundRecorderApi
         /// <see cref="AudioSoundRecorderApi.enumWaveAnalyzerViewModes"/> mode.
         /// </param>
         /// <returns>
-        /// <see cref="AudioSoundRecorderErrorCodesApi3.enumErrorCodes"/>
+        /// <see cref="AudioSoundRecorderApi.enumErrorCodes"/>
         /// </returns>
         public enumErrorCodes ViewModeSet(enumWaveAnalyzerViewModes nMode)
         {
@@ -3044,7 +3044,7 @@ namespace AudioSoundRecorderApi
         /// <see cref="AudioSoundRecorderApi.enumWaveAnalyzerViewModes"/> mode.
         /// </param>
         /// <returns>
-        /// <see cref="AudioSoundRecorderErrorCodesApi3.enumErrorCodes"/>
+        /// <see cref="AudioSoundRecorderApi.enumErrorCodes"/>
         /// </returns>
         public enumErrorCodes ViewModeGet(ref enumWaveAnalyzerViewModes nMode)
         {
@@ -3081,7 +3081,7 @@ namespace AudioSoundRecorderApi
         /// </param>
         /// <param name="nFormatParameter">Optional parameters needed by some file formats.</param>
         /// <returns>
-        /// <see cref="AudioSoundRecorderErrorCodesApi3.enumErrorCodes"/>
+        /// <see cref="AudioSoundRecorderApi.enumErrorCodes"/>
         /// </returns>
         public enumErrorCodes SnapshotViewSaveToFile(enumWaveSnapshotViewMode nMode,
                                                      int nStartPos, int nEndPos,
@@ -3156,11 +3156,11 @@ namespace AudioSoundRecorderApi
         /// <see cref="AudioSoundRecorderApi.enumWaveformChannels"/> channels to draw.
         /// </param>
         /// <param name="bShowMaskedGraphicItems">Flag set if want to shows graphic items masked
-        /// with the active <see cref="AgentDLLsDotNetWrapper.WaveformAnalyzer.SnapshotViewGraphicItemsMaskSet"/> value.</param>
+        /// with the active <see cref="AudioSoundRecorderApi.WaveformAnalyzer.SnapshotViewGraphicItemsMaskSet"/> value.</param>
         /// <param name="nStartPos">Start position within the sound (in milliseconds).</param>
         /// <param name="nEndPos">End position within the sound (in milliseconds).</param>
         /// <returns>
-        /// <see cref="AudioSoundRecorderErrorCodesApi3.enumErrorCodes"/>
+        /// <see cref="AudioSoundRecorderApi.enumErrorCodes"/>
         /// </returns>
         public enumErrorCodes SnapshotViewDrawToHdc(enumWaveSnapshotViewMode nMode,
                                                     int hDC, int nPosLeft, int nPosTop,
@@ -3190,7 +3190,7 @@ namespace AudioSoundRecorderApi
         /// <see cref="AudioSoundRecorderApi.enumGraphicItemMaskValues"/> values for the mask.
         /// </param>
         /// <returns>
-        /// <see cref="AudioSoundRecorderErrorCodesApi3.enumErrorCodes"/>
+        /// <see cref="AudioSoundRecorderApi.enumErrorCodes"/>
         /// </returns>
         public enumErrorCodes SnapshotViewGraphicItemsMaskSet(enumGraphicItemMaskValues nGraphicItemsMask)
         {
@@ -3208,7 +3208,7 @@ namespace AudioSoundRecorderApi
         /// <param name="nEndPos">End position within the sound (in milliseconds).</param>
         /// <param name="nWidth">Width of the waveform (in pixels).</param>
         /// <returns>
-        /// <see cref="AudioSoundRecorderErrorCodesApi3.enumErrorCodes"/>
+        /// <see cref="AudioSoundRecorderApi.enumErrorCodes"/>
         /// </returns>
         public enumErrorCodes SnapshotViewGetWidthForWaveform(int nStartPos, int nEndPos, ref int nWidth)
         {
@@ -3228,8 +3228,8 @@ namespace AudioSoundRecorderApi
 
         /// <summary>
         /// Sets the format used to display time information with the
-        /// <see cref="AgentDLLsDotNetWrapper.WaveformAnalyzer.enumWaveAnalyzerRectangles.WAVE_ANALYZER_RECTANGLE_TIME_RULER_LEFT"/>
-        /// and <see cref="AgentDLLsDotNetWrapper.WaveformAnalyzer.enumWaveAnalyzerRectangles.WAVE_ANALYZER_RECTANGLE_TIME_RULER_RIGHT"/>
+        /// <see cref="AudioSoundRecorderApi.enumWaveAnalyzerRectangles.WAVE_ANALYZER_RECTANGLE_TIME_RULER_LEFT"/>
+        /// and <see cref="AudioSoundRecorderApi.enumWaveAnalyzerRectangles.WAVE_ANALYZER_RECTANGLE_TIME_RULER_RIGHT"/>
         /// time rulers.
         /// </summary>
         /// <param name="bShowHour">True to show hour format, false not to show it.</param>
@@ -3240,7 +3240,7 @@ namespace AudioSoundRecorderApi
         /// <param name="bRemoveZeroes">True to remove preceeding zeroes to hour,
         /// false to show them.</param>
         /// <returns>
-        /// <see cref="AudioSoundRecorderErrorCodesApi3.enumErrorCodes"/>
+        /// <see cref="AudioSoundRecorderApi.enumErrorCodes"/>
         /// </returns>
         public enumErrorCodes SettingsRulersTimeFormatSet(bool bShowHour, int nNumberOfMsDigits,
                                                           string strHourSeparator,
@@ -3258,11 +3258,11 @@ namespace AudioSoundRecorderApi
         /// <summary>
         /// Enables the automatic zoom feature to automatically set the best resolution to be used to display 
         /// the waveform analysis data when setting a new visible range through 
-        /// <see cref="AgentDLLsDotNetWrapper.WaveformAnalyzer.SetDisplayRange"/> or similar methods.
+        /// <see cref="AudioSoundRecorderApi.WaveformAnalyzer.SetDisplayRange"/> or similar methods.
         /// </summary>
         /// <param name="bEnable">True to enable feature, false to disable it.</param>
         /// <returns>
-        /// <see cref="AudioSoundRecorderErrorCodesApi3.enumErrorCodes"/>
+        /// <see cref="AudioSoundRecorderApi.enumErrorCodes"/>
         /// </returns>
         public enumErrorCodes AutoZoomEnable(bool bEnable)
         {
@@ -3281,7 +3281,7 @@ namespace AudioSoundRecorderApi
         /// <param name="nBufferLength">Local variable that will contain the amount of vertical
         /// lines that represent current sound in the specified range.</param>
         /// <returns>
-        /// <see cref="AudioSoundRecorderErrorCodesApi3.enumErrorCodes"/>
+        /// <see cref="AudioSoundRecorderApi.enumErrorCodes"/>
         /// </returns>
         public enumErrorCodes PeaksBufferLengthGet(int nStartPos, int nEndPos, ref int nBufferLength)
         {
@@ -3305,7 +3305,7 @@ namespace AudioSoundRecorderApi
         /// <param name="nBufferLength">The amount of vertical lines that represent current 
         /// sound in the specified range.</param>
         /// <returns>
-        /// <see cref="AudioSoundRecorderErrorCodesApi3.enumErrorCodes"/>
+        /// <see cref="AudioSoundRecorderApi.enumErrorCodes"/>
         /// </returns>
         public enumErrorCodes PeaksBufferGet(short nChannel, int nStartPos, int nEndPos,
                                             bool bValueInPerc,
@@ -3333,7 +3333,7 @@ namespace AudioSoundRecorderApi
         /// <param name="nBufferLength">The amount of vertical lines that represent current 
         /// sound in the specified range.</param>
         /// <returns>
-        /// <see cref="AudioSoundRecorderErrorCodesApi3.enumErrorCodes"/>
+        /// <see cref="AudioSoundRecorderApi.enumErrorCodes"/>
         /// </returns>
         [EditorBrowsable(EditorBrowsableState.Never)]
         public enumErrorCodes PeaksBufferGet(short nChannel, int nStartPos, int nEndPos,
@@ -3358,7 +3358,7 @@ namespace AudioSoundRecorderApi
         /// </param>
         /// <param name="nFormatParameter">Optional parameters needed by some file formats.</param>
         /// <returns>
-        /// <see cref="AudioSoundRecorderErrorCodesApi3.enumErrorCodes"/>
+        /// <see cref="AudioSoundRecorderApi.enumErrorCodes"/>
         /// </returns>
         public enumErrorCodes SnapshotWindowSaveToFile(string strPathname, enumGraphicFormats nFormat,
                                                         int nFormatParameter)
@@ -3376,13 +3376,13 @@ namespace AudioSoundRecorderApi
         /// <param name="xPos">Horizontal position of the mouse.</param>
         /// <param name="yPos">Vertical position of the mouse.</param>
         /// <param name="nRectangle">
-        /// <see cref="AgentDLLsDotNetWrapper.WaveformAnalyzer.enumWaveAnalyzerRectangles"/>
+        /// <see cref="AudioSoundRecorderApi.enumWaveAnalyzerRectangles"/>
         /// where the mouse is actually in. If rectangle is not a valid value for 
-        /// <see cref="AgentDLLsDotNetWrapper.WaveformAnalyzer.enumWaveAnalyzerRectangles"/>
+        /// <see cref="AudioSoundRecorderApi.enumWaveAnalyzerRectangles"/>
         /// enumerator it means that the mouse is over a non redeable part of the control.
         /// </param>
         /// <returns>
-        /// <see cref="AudioSoundRecorderErrorCodesApi3.enumErrorCodes"/>
+        /// <see cref="AudioSoundRecorderApi.enumErrorCodes"/>
         /// </returns>
         public enumErrorCodes MouseActionRectangleGet(int xPos, int yPos, ref enumWaveAnalyzerRectangles nRectangle)
         {
