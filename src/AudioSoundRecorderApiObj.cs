@@ -405,99 +405,99 @@ namespace AudioSoundRecorderApi {
         }
 
         internal void SendRecordingParameters() {
-            JalteBex.RECORDING_DESC tRecParams = new JalteBex.RECORDING_DESC();
+            JalteBex.RECORDING_DESC RecParams = new JalteBex.RECORDING_DESC();
 
-            tRecParams.nEncodeFormatForCdRipping = (short)EncodeFormats.m_nForCdRipping;
-            tRecParams.nEncodeFormatForRecording = (short)EncodeFormats.m_nForRecording;
+            RecParams.nEncodeFormatForCdRipping = (short)EncodeFormats.m_nForCdRipping;
+            RecParams.nEncodeFormatForRecording = (short)EncodeFormats.m_nForRecording;
 
-            tRecParams.nEncodeWmaMode = (short)EncodeFormats.WMA.m_nEncodeMode;
-            tRecParams.nEncodeWmaVBRQuality = EncodeFormats.WMA.m_nQuality;
-            tRecParams.nEncodeWmaCBR = EncodeFormats.WMA.m_nCBR;
+            RecParams.nEncodeWmaMode = (short)EncodeFormats.WMA.m_nEncodeMode;
+            RecParams.nEncodeWmaVBRQuality = EncodeFormats.WMA.m_nQuality;
+            RecParams.nEncodeWmaCBR = EncodeFormats.WMA.m_nCBR;
 
-            tRecParams.nEncodeOggMode = (short)EncodeFormats.OGG.m_nEncodeMode;
-            tRecParams.fEncodeOggQuality = EncodeFormats.OGG.m_fQuality;
-            tRecParams.nEncodeOggBitrate = EncodeFormats.OGG.m_nBitrate;
-            tRecParams.nEncodeOggResampleFreq = EncodeFormats.OGG.m_nResampleFrequency;
-            if (true == EncodeFormats.OGG.m_bDownmix) tRecParams.bEncodeOggDownmix = 1;
-            else tRecParams.bEncodeOggDownmix = 0;
+            RecParams.nEncodeOggMode = (short)EncodeFormats.OGG.m_nEncodeMode;
+            RecParams.fEncodeOggQuality = EncodeFormats.OGG.m_fQuality;
+            RecParams.nEncodeOggBitrate = EncodeFormats.OGG.m_nBitrate;
+            RecParams.nEncodeOggResampleFreq = EncodeFormats.OGG.m_nResampleFrequency;
+            if (true == EncodeFormats.OGG.m_bDownmix) RecParams.bEncodeOggDownmix = 1;
+            else RecParams.bEncodeOggDownmix = 0;
 
-            tRecParams.nEncodeMp3Mode = (short)EncodeFormats.MP3.m_nEncodeMode;
-            tRecParams.nEncodeMp3Presets = (short)EncodeFormats.MP3.m_nPreset;
-            tRecParams.nEncodeMp3ABR = EncodeFormats.MP3.m_nABR;
-            tRecParams.nEncodeMp3CBR = EncodeFormats.MP3.m_nCBR;
+            RecParams.nEncodeMp3Mode = (short)EncodeFormats.MP3.m_nEncodeMode;
+            RecParams.nEncodeMp3Presets = (short)EncodeFormats.MP3.m_nPreset;
+            RecParams.nEncodeMp3ABR = EncodeFormats.MP3.m_nABR;
+            RecParams.nEncodeMp3CBR = EncodeFormats.MP3.m_nCBR;
 
-            if (true == EncodeFormats.MP3.m_bDownmix) tRecParams.bEncodeMp3Downmix = 1;
-            else tRecParams.bEncodeMp3Downmix = 0;
+            if (true == EncodeFormats.MP3.m_bDownmix) RecParams.bEncodeMp3Downmix = 1;
+            else RecParams.bEncodeMp3Downmix = 0;
 
-            if (true == m_bCddbAddTagOnCdRipping) tRecParams.bCddbAddTagOnCdRipping = 1;
-            else tRecParams.bCddbAddTagOnCdRipping = 0;
+            if (true == m_bCddbAddTagOnCdRipping) RecParams.bCddbAddTagOnCdRipping = 1;
+            else RecParams.bCddbAddTagOnCdRipping = 0;
 
-            tRecParams.strEncodeOggCustomString = EncodeFormats.OGG.m_strCustomString;
-            tRecParams.strEncodeMp3CustomString = EncodeFormats.MP3.m_strCustomString;
+            RecParams.strEncodeOggCustomString = EncodeFormats.OGG.m_strCustomString;
+            RecParams.strEncodeMp3CustomString = EncodeFormats.MP3.m_strCustomString;
 
-            tRecParams.nEncodeWmaProfile = EncodeFormats.WMA.m_nProfile;
+            RecParams.nEncodeWmaProfile = EncodeFormats.WMA.m_nProfile;
 
 
-            DJ.SetRecordingParameters(m_nRecorderIndex, tRecParams);
+            DJ.SetRecordingParameters(m_nRecorderIndex, RecParams);
 
-            JalteBex.RECORDING_AAC_DESC tRecParamsAac = new JalteBex.RECORDING_AAC_DESC();
+            JalteBex.RECORDING_AAC_DESC RecParamsAac = new JalteBex.RECORDING_AAC_DESC();
 
-            tRecParamsAac.nEncodeAacMode = (short)EncodeFormats.AAC.m_nEncodeMode;
-            tRecParamsAac.fEncodeAacQuality = EncodeFormats.AAC.m_fQuality;
+            RecParamsAac.nEncodeAacMode = (short)EncodeFormats.AAC.m_nEncodeMode;
+            RecParamsAac.fEncodeAacQuality = EncodeFormats.AAC.m_fQuality;
 
-            if (true == EncodeFormats.AAC.m_bWrapInMP4) tRecParamsAac.bEncodeAacWrapMp4 = 1;
-            else tRecParamsAac.bEncodeAacWrapMp4 = 0;
+            if (true == EncodeFormats.AAC.m_bWrapInMP4) RecParamsAac.bEncodeAacWrapMp4 = 1;
+            else RecParamsAac.bEncodeAacWrapMp4 = 0;
 
-            tRecParamsAac.strEncodeAacCustomString = EncodeFormats.AAC.m_strCustomString;
+            RecParamsAac.strEncodeAacCustomString = EncodeFormats.AAC.m_strCustomString;
 
-            DJ.SetRecordingParametersAac(m_nRecorderIndex, tRecParamsAac);
+            DJ.SetRecordingParametersAac(m_nRecorderIndex, RecParamsAac);
 
-            JalteBex.RECORDING_MP2_DESC tRecParamsMp2 = new JalteBex.RECORDING_MP2_DESC();
+            JalteBex.RECORDING_MP2_DESC RecParamsMp2 = new JalteBex.RECORDING_MP2_DESC();
 
-            tRecParamsMp2.nEncodeMp2Mode = (short)EncodeFormats.MP2.m_nEncodeMode;
-            tRecParamsMp2.nEncodeMp2CBR = EncodeFormats.MP2.m_nCBR;
+            RecParamsMp2.nEncodeMp2Mode = (short)EncodeFormats.MP2.m_nEncodeMode;
+            RecParamsMp2.nEncodeMp2CBR = EncodeFormats.MP2.m_nCBR;
 
-            if (true == EncodeFormats.MP2.m_bDownmix) tRecParamsMp2.bEncodeMp2Downmix = 1;
-            else tRecParamsMp2.bEncodeMp2Downmix = 0;
+            if (true == EncodeFormats.MP2.m_bDownmix) RecParamsMp2.bEncodeMp2Downmix = 1;
+            else RecParamsMp2.bEncodeMp2Downmix = 0;
 
-            tRecParamsMp2.strEncodeMp2CustomString = EncodeFormats.MP2.m_strCustomString;
+            RecParamsMp2.strEncodeMp2CustomString = EncodeFormats.MP2.m_strCustomString;
 
-            DJ.SetRecordingParametersMp2(m_nRecorderIndex, tRecParamsMp2);
+            DJ.SetRecordingParametersMp2(m_nRecorderIndex, RecParamsMp2);
 
-            JalteBex.RECORDING_OPUS_DESC tRecParamsOpus = new JalteBex.RECORDING_OPUS_DESC();
+            JalteBex.RECORDING_OPUS_DESC RecParamsOpus = new JalteBex.RECORDING_OPUS_DESC();
 
-            tRecParamsOpus.nEncodeOpusMode = (short)EncodeFormats.OPUS.m_nEncodeMode;
-            tRecParamsOpus.nEncodeOpusBitrate = EncodeFormats.OPUS.m_nBitrate;
-            tRecParamsOpus.nEncodeOpusDownmixMode = (short)EncodeFormats.OPUS.m_nDownmixMode;
-            tRecParamsOpus.strEncodeOpusCustomString = EncodeFormats.OPUS.m_strCustomString;
+            RecParamsOpus.nEncodeOpusMode = (short)EncodeFormats.OPUS.m_nEncodeMode;
+            RecParamsOpus.nEncodeOpusBitrate = EncodeFormats.OPUS.m_nBitrate;
+            RecParamsOpus.nEncodeOpusDownmixMode = (short)EncodeFormats.OPUS.m_nDownmixMode;
+            RecParamsOpus.strEncodeOpusCustomString = EncodeFormats.OPUS.m_strCustomString;
 
-            DJ.SetRecordingParametersOpus(m_nRecorderIndex, tRecParamsOpus);
+            DJ.SetRecordingParametersOpus(m_nRecorderIndex, RecParamsOpus);
 
-            JalteBex.RECORDING_AACP_DESC tRecParamsAacPlus = new JalteBex.RECORDING_AACP_DESC();
+            JalteBex.RECORDING_AACP_DESC RecParamsAacPlus = new JalteBex.RECORDING_AACP_DESC();
 
-            tRecParamsAacPlus.nEncodeMode = (short)EncodeFormats.AACPlus.m_nEncodeMode;
-            tRecParamsAacPlus.nEncodeBitrate = EncodeFormats.AACPlus.m_nEncodeCBR;
-            tRecParamsAacPlus.strEncodeCustomString = EncodeFormats.AACPlus.m_strCustomString;
+            RecParamsAacPlus.nEncodeMode = (short)EncodeFormats.AACPlus.m_nEncodeMode;
+            RecParamsAacPlus.nEncodeBitrate = EncodeFormats.AACPlus.m_nEncodeCBR;
+            RecParamsAacPlus.strEncodeCustomString = EncodeFormats.AACPlus.m_strCustomString;
 
-            DJ.SetRecordingParametersAacPlus(m_nRecorderIndex, tRecParamsAacPlus);
+            DJ.SetRecordingParametersAacPlus(m_nRecorderIndex, RecParamsAacPlus);
 
-            JalteBex.ENCODING_MODES_DESC tEncodingModes = new JalteBex.ENCODING_MODES_DESC();
+            JalteBex.ENCODING_MODES_DESC EncodingModes = new JalteBex.ENCODING_MODES_DESC();
 
-            tEncodingModes.nWavMode = (short)EncodeFormats.WAV.m_nEncodeMode;
-            tEncodingModes.nW64Mode = (short)EncodeFormats.W64.m_nEncodeMode;
-            tEncodingModes.nAIFFMode = (short)EncodeFormats.AIFF.m_nEncodeMode;
-            tEncodingModes.nAUMode = (short)EncodeFormats.AU.m_nEncodeMode;
-            tEncodingModes.nPAFMode = (short)EncodeFormats.PAF.m_nEncodeMode;
-            tEncodingModes.nSVXMode = (short)EncodeFormats.SVX.m_nEncodeMode;
-            tEncodingModes.nNISTMode = (short)EncodeFormats.NIST.m_nEncodeMode;
-            tEncodingModes.nVOCMode = (short)EncodeFormats.VOC.m_nEncodeMode;
-            tEncodingModes.nIRCAMMode = (short)EncodeFormats.IRCAM.m_nEncodeMode;
-            tEncodingModes.nPVFMode = (short)EncodeFormats.PVF.m_nEncodeMode;
-            tEncodingModes.nCAFMode = (short)EncodeFormats.CAF.m_nEncodeMode;
-            tEncodingModes.nRAWMode = (short)EncodeFormats.RAW.m_nEncodeMode;
-            tEncodingModes.nFLACMode = (short)EncodeFormats.FLAC.m_nEncodeMode;
+            EncodingModes.nWavMode = (short)EncodeFormats.WAV.m_nEncodeMode;
+            EncodingModes.nW64Mode = (short)EncodeFormats.W64.m_nEncodeMode;
+            EncodingModes.nAIFFMode = (short)EncodeFormats.AIFF.m_nEncodeMode;
+            EncodingModes.nAUMode = (short)EncodeFormats.AU.m_nEncodeMode;
+            EncodingModes.nPAFMode = (short)EncodeFormats.PAF.m_nEncodeMode;
+            EncodingModes.nSVXMode = (short)EncodeFormats.SVX.m_nEncodeMode;
+            EncodingModes.nNISTMode = (short)EncodeFormats.NIST.m_nEncodeMode;
+            EncodingModes.nVOCMode = (short)EncodeFormats.VOC.m_nEncodeMode;
+            EncodingModes.nIRCAMMode = (short)EncodeFormats.IRCAM.m_nEncodeMode;
+            EncodingModes.nPVFMode = (short)EncodeFormats.PVF.m_nEncodeMode;
+            EncodingModes.nCAFMode = (short)EncodeFormats.CAF.m_nEncodeMode;
+            EncodingModes.nRAWMode = (short)EncodeFormats.RAW.m_nEncodeMode;
+            EncodingModes.nFLACMode = (short)EncodeFormats.FLAC.m_nEncodeMode;
 
-            DJ.SetMiscEncodingModes((short)(m_nRecorderIndex + 1000), tEncodingModes);
+            DJ.SetMiscEncodingModes((short)(m_nRecorderIndex + 1000), EncodingModes);
 
             short nBigEndian = 0;
             if (true == EncodeFormats.RAW.m_bUseBigEndian) nBigEndian = 1;
