@@ -67,24 +67,24 @@ static int format_ok(endpoint_t *e, int32_t rate, int channels, int excl)
 	return ok && channels >= 1 && channels <= e->channels;
 }
 
-int16_t djWasapiDeviceIsFormatSupported(int16_t nDeviceIndex, int16_t nDeviceType, int32_t nFrequency, int16_t nChannels, int32_t nValue)
+int16_t djWasapiDeviceIsFormatSupported(int16_t nDeviceIndex, int16_t nDeviceType, int32_t nFrequency, int16_t nChannels, int32_t nExclusive)
 {
 	DEV(nDeviceIndex, nDeviceType);
-	return (int16_t)format_ok(ep(nDeviceIndex, nDeviceType), nFrequency, nChannels, nValue);
+	return (int16_t)format_ok(ep(nDeviceIndex, nDeviceType), nFrequency, nChannels, nExclusive);
 }
 
-int16_t djWasapiDeviceSharedFormatGet(int16_t nDeviceIndex, int16_t nDeviceType, int32_t *nFrequency, int16_t *nChannels, int32_t *tmp)
+int16_t djWasapiDeviceSharedFormatGet(int16_t nDeviceIndex, int16_t nDeviceType, int32_t *nFrequency, int16_t *nChannels, int32_t *nBitsPerSample)
 {
 	DEV(nDeviceIndex, nDeviceType);
 	*nFrequency = ep(nDeviceIndex, nDeviceType)->rate;
 	*nChannels = (int16_t)ep(nDeviceIndex, nDeviceType)->channels;
-	*tmp = 32; /* float samples */
+	*nBitsPerSample = 32; /* float samples */
 	return ERR_NOERROR;
 }
 
-/* shared (bValue false): nValue unused, tMode 0 for the device's channels else a channel count;
- * exclusive: nValue the rate, tMode the channels */
-int16_t djWasapiDeviceStart(int16_t nDeviceIndex, int16_t nDeviceType, int32_t nValue, int32_t tMode, int32_t bValue, int32_t nBufferLengthMs, int32_t nBufferUpdateTimeMs)
+/* shared (bExclusive false): nFrequency unused, nChannels 0 for the device's channels else a channel count;
+ * exclusive: nFrequency the rate, nChannels the channels */
+int16_t djWasapiDeviceStart(int16_t nDeviceIndex, int16_t nDeviceType, int32_t nFrequency, int32_t nChannels, int32_t bExclusive, int32_t nBufferLengthMs, int32_t nBufferUpdateTimeMs)
 {
 	endpoint_t *e;
 	wstream_t *w;
@@ -92,9 +92,9 @@ int16_t djWasapiDeviceStart(int16_t nDeviceIndex, int16_t nDeviceType, int32_t n
 	e = ep(nDeviceIndex, nDeviceType);
 	w = &ws[nDeviceType][nDeviceIndex];
 	if (*flag(nDeviceIndex, nDeviceType)) return ERR_WASAPI_DEVICE_ALREADY_STARTED;
-	if (bValue && !format_ok(e, nValue, tMode, 1)) return ERR_UNSUPPORTED_AUDIO_FORMAT;
-	w->rate = bValue ? nValue : e->rate;
-	w->channels = bValue || tMode > 0 ? tMode : e->channels;
+	if (bExclusive && !format_ok(e, nFrequency, nChannels, 1)) return ERR_UNSUPPORTED_AUDIO_FORMAT;
+	w->rate = bExclusive ? nFrequency : e->rate;
+	w->channels = bExclusive || nChannels > 0 ? nChannels : e->channels;
 	w->latency = nBufferLengthMs > 0 ? nBufferLengthMs : 100;
 	w->since = now_ms();
 	*flag(nDeviceIndex, nDeviceType) = 1;
@@ -140,17 +140,17 @@ int16_t djWasapiDeviceVolumeSet(int16_t nDeviceIndex, int16_t nDeviceType, int16
 	return ERR_NOERROR;
 }
 
-int16_t djWasapiDeviceMuteGet(int16_t nDeviceIndex, int16_t nDeviceType, int32_t *tOut)
+int16_t djWasapiDeviceMuteGet(int16_t nDeviceIndex, int16_t nDeviceType, int32_t *nMute)
 {
 	DEV(nDeviceIndex, nDeviceType);
-	*tOut = ep(nDeviceIndex, nDeviceType)->mute;
+	*nMute = ep(nDeviceIndex, nDeviceType)->mute;
 	return ERR_NOERROR;
 }
 
-int16_t djWasapiDeviceMuteSet(int16_t nDeviceIndex, int16_t nDeviceType, int16_t tVal)
+int16_t djWasapiDeviceMuteSet(int16_t nDeviceIndex, int16_t nDeviceType, int16_t nMute)
 {
 	DEV(nDeviceIndex, nDeviceType);
-	ep(nDeviceIndex, nDeviceType)->mute = tVal != 0;
+	ep(nDeviceIndex, nDeviceType)->mute = nMute != 0;
 	dev_core_event(CA_VOLUME_CHANGE, flow(nDeviceType), slot(nDeviceIndex, nDeviceType), -1);
 	return ERR_NOERROR;
 }
@@ -216,11 +216,11 @@ int16_t djRecorderWasapiMixerDetachInput(int16_t nRecorder, int16_t nDeviceIndex
 	return ERR_NOERROR;
 }
 
-int16_t djRecorderWasapiMixerInputIsAttached(int16_t nRecorder, int16_t nDeviceIndex, int16_t nDeviceType, int32_t *tAttached)
+int16_t djRecorderWasapiMixerInputIsAttached(int16_t nRecorder, int16_t nDeviceIndex, int16_t nDeviceType, int32_t *nAttached)
 {
 	REC(nRecorder);
 	INPUT(nDeviceIndex, nDeviceType);
-	*tAttached = find(r, nDeviceIndex, nDeviceType) >= 0;
+	*nAttached = find(r, nDeviceIndex, nDeviceType) >= 0;
 	return ERR_NOERROR;
 }
 
@@ -231,25 +231,25 @@ int16_t djRecorderWasapiMixerAttachedInputCountGet(int16_t nRecorder, int32_t *n
 	return ERR_NOERROR;
 }
 
-int16_t djRecorderWasapiMixerAttachedInputInfoGet(int16_t nRecorder, int32_t nListIndex, int32_t *nDeviceIndex, int32_t *tmp)
+int16_t djRecorderWasapiMixerAttachedInputInfoGet(int16_t nRecorder, int32_t nListIndex, int32_t *nDeviceIndex, int32_t *nDeviceType)
 {
 	REC(nRecorder);
 	if (nListIndex < 0 || nListIndex >= wmix[r].n) return ERR_VALUE_OUT_OF_RANGE;
 	*nDeviceIndex = wmix[r].dev[nListIndex];
-	*tmp = wmix[r].type[nListIndex];
+	*nDeviceType = wmix[r].type[nListIndex];
 	return ERR_NOERROR;
 }
 
 /* the levels of an attached input over its last nLengthInMs: one value, or left and right */
-int16_t djRecorderWasapiMixerStreamPeakLevelsGet(int16_t nRecorder, int32_t nListIndex, int32_t *nDeviceIndex, int32_t *nDT, intptr_t pointer, int32_t nLengthInMs, int32_t bRms, int32_t bStereo, int16_t nScaleType)
+int16_t djRecorderWasapiMixerStreamPeakLevelsGet(int16_t nRecorder, int32_t nListIndex, int32_t *nDeviceIndex, int32_t *nDeviceType, intptr_t pPeakLevels, int32_t nLengthInMs, int32_t bRms, int32_t bStereo, int16_t nScaleType)
 {
-	float *out = (float *)pointer;
+	float *out = (float *)pPeakLevels;
 	int d, t;
 	int64_t pos;
 	REC(nRecorder);
 	if (nListIndex < 0 || nListIndex >= wmix[r].n) return ERR_VALUE_OUT_OF_RANGE;
 	d = *nDeviceIndex = wmix[r].dev[nListIndex];
-	t = *nDT = wmix[r].type[nListIndex];
+	t = *nDeviceType = wmix[r].type[nListIndex];
 	if (!*flag(d, t)) return ERR_WASAPI_DEVICE_NOT_STARTED;
 	if (nLengthInMs <= 0 || !out || (nScaleType != 0 && nScaleType != 1)) return ERR_VALUE_OUT_OF_RANGE;
 	pos = now_ms() - ws[t][d].since;

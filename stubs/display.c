@@ -278,10 +278,10 @@ int16_t djSpectrumUseLogarithmicGet(int16_t nRecorder, int32_t *bUseLogarithmic)
 	return ERR_NOERROR;
 }
 
-int16_t djSpectrumUseLogarithmicSet(int16_t nRecorder, int32_t value)
+int16_t djSpectrumUseLogarithmicSet(int16_t nRecorder, int32_t bUseLogarithmic)
 {
 	DISP(d, nRecorder);
-	d->logarithmic = value != 0;
+	d->logarithmic = bUseLogarithmic != 0;
 	return ERR_NOERROR;
 }
 
@@ -334,11 +334,11 @@ int16_t djGetSpectrumTable(int16_t nRecorder, int16_t *tableValues, uint32_t nTa
 SE_SETTINGS(General, SPECTR_ENH_GENERAL_SETTINGS_DLL, se_gen)
 SE_SETTINGS(Wave, SPECTR_ENH_WAVE_SETTINGS_DLL, se_wave)
 
-int16_t djSpectrumEnhGetRulersSettings(int16_t nRecorder, SPECTR_ENH_RULERS_SETTINGS_DLL *settingsDll, ADJ_LOGFONT_DLL *fnt, uint16_t *cLogFontName, int32_t *nTmpLength)
+int16_t djSpectrumEnhGetRulersSettings(int16_t nRecorder, SPECTR_ENH_RULERS_SETTINGS_DLL *settingsDll, ADJ_LOGFONT_DLL *font, uint16_t *fontNameBuffer, int32_t *fontNameBufferSize)
 {
 	DISP(d, nRecorder);
 	if (settingsDll) *settingsDll = d->se_rul;
-	disp_font_get(&d->se_font, fnt, cLogFontName, nTmpLength);
+	disp_font_get(&d->se_font, font, fontNameBuffer, fontNameBufferSize);
 	return ERR_NOERROR;
 }
 
@@ -381,7 +381,7 @@ static bar_t *bar_get(int32_t h)
 
 #define BAR(b, h) bar_t *b = bar_get(h); if (!b) return ERR_INVALID_WINDOW
 
-intptr_t djGraphicBarCreateDotNet(int32_t hWndParent, int32_t nValue, int32_t nLeft, int32_t nTop, int32_t nWidth, int32_t nHeight, int32_t nColorVB)
+intptr_t djGraphicBarCreateDotNet(int32_t hWndParent, int32_t nValue, int32_t nLeft, int32_t nTop, int32_t nWidth, int32_t nHeight, int32_t nParentBackColor)
 {
 	if (!hWndParent) return fail0(ERR_INVALID_WINDOW);
 	if (nWidth < 0 || nHeight < 0) return fail0(ERR_VALUE_OUT_OF_RANGE);
@@ -439,18 +439,18 @@ int16_t djGraphicBarSetValue(int32_t hWndGraphicBar, int32_t nValue)
 	return ERR_NOERROR;
 }
 
-int16_t djGraphicBarGetSettings(int32_t hWndGraphicBar, GRAPHIC_BAR_SETTINGS_DLL *modif)
+int16_t djGraphicBarGetSettings(int32_t hWndGraphicBar, GRAPHIC_BAR_SETTINGS_DLL *settings)
 {
 	BAR(b, hWndGraphicBar);
-	if (modif) *modif = b->set;
+	if (settings) *settings = b->set;
 	return ERR_NOERROR;
 }
 
-int16_t djGraphicBarSetSettings(int32_t hWndGraphicBar, GRAPHIC_BAR_SETTINGS_DLL *modif)
+int16_t djGraphicBarSetSettings(int32_t hWndGraphicBar, GRAPHIC_BAR_SETTINGS_DLL *settings)
 {
 	BAR(b, hWndGraphicBar);
-	if (!modif) return ERR_VALUE_OUT_OF_RANGE;
-	b->set = *modif;
+	if (!settings) return ERR_VALUE_OUT_OF_RANGE;
+	b->set = *settings;
 	return ERR_NOERROR;
 }
 
@@ -495,7 +495,7 @@ static void scrollers_drop(int rec)
 
 #define SCROLLER(s, h) scroller_t *s = scroller_get(h); if (!s) return ERR_INVALID_WINDOW
 
-intptr_t djWaveformScrollerCreateDotNet(int16_t nRecorder, intptr_t hWndParent, int32_t nLeft, int32_t nTop, int32_t nWidth, int32_t nHeight, int32_t iCol)
+intptr_t djWaveformScrollerCreateDotNet(int16_t nRecorder, intptr_t hWndParent, int32_t nLeft, int32_t nTop, int32_t nWidth, int32_t nHeight, int32_t nParentBackColor)
 {
 	recorder_t *r = rec_get(nRecorder);
 	if (!r) return fail0(ERR_INVALID_RECORDER);
@@ -540,18 +540,18 @@ int16_t djWaveformScrollerSetDisplayDuration(intptr_t hWndWaveformScroller, int3
 	return ERR_NOERROR;
 }
 
-int16_t djWaveformScrollerSettingsGet(intptr_t hWndWaveformScroller, WSCROLLER_SETTINGS_DLL *wAudioOptions)
+int16_t djWaveformScrollerSettingsGet(intptr_t hWndWaveformScroller, WSCROLLER_SETTINGS_DLL *settings)
 {
 	SCROLLER(s, hWndWaveformScroller);
-	if (wAudioOptions) *wAudioOptions = s->set;
+	if (settings) *settings = s->set;
 	return ERR_NOERROR;
 }
 
-int16_t djWaveformScrollerSettingsSet(intptr_t hWndWaveformScroller, WSCROLLER_SETTINGS_DLL *wAudioOptions)
+int16_t djWaveformScrollerSettingsSet(intptr_t hWndWaveformScroller, WSCROLLER_SETTINGS_DLL *settings)
 {
 	SCROLLER(s, hWndWaveformScroller);
-	if (!wAudioOptions || wAudioOptions->fVerticalZoomFactor <= 0) return ERR_VALUE_OUT_OF_RANGE;
-	s->set = *wAudioOptions;
+	if (!settings || settings->fVerticalZoomFactor <= 0) return ERR_VALUE_OUT_OF_RANGE;
+	s->set = *settings;
 	return ERR_NOERROR;
 }
 

@@ -647,7 +647,7 @@ static int16_t bitmap(int16_t nRecorder, int32_t b, int32_t e, int32_t w, int32_
 	return err;
 }
 
-int16_t djCreateSoundWaveformOnSizedBitmap(int16_t nRecorder, int32_t nStartPos, int32_t nEndPos, int32_t nBitmapWidth, int32_t nBitmapHeight, int16_t nWaveformType, const char *strValue)
+int16_t djCreateSoundWaveformOnSizedBitmap(int16_t nRecorder, int32_t nStartPos, int32_t nEndPos, int32_t nBitmapWidth, int32_t nBitmapHeight, int16_t nWaveformType, const char *strPathname)
 {
 	return bitmap(nRecorder, nStartPos, nEndPos, nBitmapWidth, nBitmapHeight, nWaveformType, NULL, FMT_BMP);
 }
@@ -712,7 +712,7 @@ int16_t djWaveformAnalyzerSnapshotWindowSaveToFile(int16_t nRecorder, const char
 
 /* --- the window --- */
 
-int16_t djWaveformAnalyzerCreateDotNet(int16_t nRecorder, intptr_t hWndParent, int32_t nLeft, int32_t nTop, int32_t nWidth, int32_t nHeight, int32_t colorr)
+int16_t djWaveformAnalyzerCreateDotNet(int16_t nRecorder, intptr_t hWndParent, int32_t nLeft, int32_t nTop, int32_t nWidth, int32_t nHeight, int32_t nParentBackColor)
 {
 	WA(a, nRecorder);
 	if (!hWndParent) return ERR_INVALID_WINDOW;
@@ -721,7 +721,7 @@ int16_t djWaveformAnalyzerCreateDotNet(int16_t nRecorder, intptr_t hWndParent, i
 	a->created = a->shown = 1;
 	a->parent = hWndParent;
 	a->left = nLeft; a->top = nTop; a->width = nWidth; a->height = nHeight;
-	a->parent_color = colorr;
+	a->parent_color = nParentBackColor;
 	return ERR_NOERROR;
 }
 
@@ -771,7 +771,7 @@ int16_t djWaveformAnalyzerGetRectangle(int16_t nRecorder, int16_t nIdRectangle, 
 	return ERR_NOERROR;
 }
 
-int16_t djWaveformAnalyzerMouseActionRectangleGet(int16_t nRecorder, int32_t xPos, int32_t yPos, int16_t *nValue)
+int16_t djWaveformAnalyzerMouseActionRectangleGet(int16_t nRecorder, int32_t xPos, int32_t yPos, int16_t *nRectangle)
 {
 	int32_t x, y, w, h;
 	WA(a, nRecorder);
@@ -779,7 +779,7 @@ int16_t djWaveformAnalyzerMouseActionRectangleGet(int16_t nRecorder, int32_t xPo
 	for (int id = RECT_WAVEFORM; id <= RECT_SCROLLBAR_BOTTOM; id++) {
 		layout(a, id, &x, &y, &w, &h);
 		if (xPos >= x && xPos < x + w && yPos >= y && yPos < y + h) {
-			if (nValue) *nValue = (int16_t)id;
+			if (nRectangle) *nRectangle = (int16_t)id;
 			return ERR_NOERROR;
 		}
 	}
@@ -951,31 +951,31 @@ int16_t djWaveformAnalyzerViewModeSet(int16_t nRecorder, int16_t nMode)
 	return ERR_NOERROR;
 }
 
-int16_t djWaveformAnalyzerViewModeGet(int16_t nRecorder, int16_t *nValue) { WA(a, nRecorder); if (nValue) *nValue = a->view_mode; return ERR_NOERROR; }
+int16_t djWaveformAnalyzerViewModeGet(int16_t nRecorder, int16_t *nMode) { WA(a, nRecorder); if (nMode) *nMode = a->view_mode; return ERR_NOERROR; }
 
 /* --- settings --- */
 
 #define WA_SETTINGS(name, type, field) \
-	int16_t djWaveformAnalyzerGet##name##Settings(int16_t nRecorder, type *nValue) { WA(a, nRecorder); if (nValue) *nValue = a->field; return ERR_NOERROR; } \
-	int16_t djWaveformAnalyzerSet##name##Settings(int16_t nRecorder, type *nValue) { WA(a, nRecorder); if (!nValue) return ERR_VALUE_OUT_OF_RANGE; a->field = *nValue; return ERR_NOERROR; }
+	int16_t djWaveformAnalyzerGet##name##Settings(int16_t nRecorder, type *settings) { WA(a, nRecorder); if (settings) *settings = a->field; return ERR_NOERROR; } \
+	int16_t djWaveformAnalyzerSet##name##Settings(int16_t nRecorder, type *settings) { WA(a, nRecorder); if (!settings) return ERR_VALUE_OUT_OF_RANGE; a->field = *settings; return ERR_NOERROR; }
 
 WA_SETTINGS(General, WANALYZER_GENERAL_SETTINGS_DLL, gen)
 WA_SETTINGS(Scrollbars, WANALYZER_SCROLLBARS_SETTINGS_DLL, sb)
 WA_SETTINGS(Wave, WANALYZER_WAVEFORM_SETTINGS_DLL, wave)
 
-int16_t djWaveformAnalyzerGetRulersSettings(int16_t nRecorder, WANALYZER_RULERS_SETTINGS_DLL *nValue, ADJ_LOGFONT_DLL *font, uint16_t *fontNameBuffer, int32_t *fontNameBufferSize)
+int16_t djWaveformAnalyzerGetRulersSettings(int16_t nRecorder, WANALYZER_RULERS_SETTINGS_DLL *settings, ADJ_LOGFONT_DLL *font, uint16_t *fontNameBuffer, int32_t *fontNameBufferSize)
 {
 	WA(a, nRecorder);
-	if (nValue) *nValue = a->rul;
+	if (settings) *settings = a->rul;
 	disp_font_get(&a->font, font, fontNameBuffer, fontNameBufferSize);
 	return ERR_NOERROR;
 }
 
-int16_t djWaveformAnalyzerSetRulersSettings(int16_t nRecorder, WANALYZER_RULERS_SETTINGS_DLL *nValue, int32_t hFontText)
+int16_t djWaveformAnalyzerSetRulersSettings(int16_t nRecorder, WANALYZER_RULERS_SETTINGS_DLL *settings, int32_t hFontText)
 {
 	WA(a, nRecorder);
-	if (!nValue) return ERR_VALUE_OUT_OF_RANGE;
-	a->rul = *nValue;
+	if (!settings) return ERR_VALUE_OUT_OF_RANGE;
+	a->rul = *settings;
 	disp_font_from_handle(&a->font, hFontText);
 	return ERR_NOERROR;
 }
@@ -1034,37 +1034,37 @@ static int16_t item_add(int16_t nRecorder, int type, const char *name, const cha
 	return t->id;
 }
 
-int16_t djWaveformAnalyzerGraphicItemVerticalLineAddEx(int16_t nRecorder, const char *strFriendlyName, const char *strDescription, int32_t nPositionInMs, WANALYZER_VERTICAL_LINE_DLL *nValue)
+int16_t djWaveformAnalyzerGraphicItemVerticalLineAddEx(int16_t nRecorder, const char *strFriendlyName, const char *strDescription, int32_t nPositionInMs, WANALYZER_VERTICAL_LINE_DLL *settings)
 {
-	return item_add(nRecorder, GI_VLINE, strFriendlyName, strDescription, nPositionInMs, nPositionInMs, nValue, sizeof *nValue);
+	return item_add(nRecorder, GI_VLINE, strFriendlyName, strDescription, nPositionInMs, nPositionInMs, settings, sizeof *settings);
 }
 
-int16_t djWaveformAnalyzerGraphicItemHorizontalLineAddEx(int16_t nRecorder, const char *strFriendlyName, const char *strDescription, int32_t nStartPosInMs, int32_t nEndPosInMs, WANALYZER_HORIZONTAL_LINE_DLL *nValue)
+int16_t djWaveformAnalyzerGraphicItemHorizontalLineAddEx(int16_t nRecorder, const char *strFriendlyName, const char *strDescription, int32_t nStartPosInMs, int32_t nEndPosInMs, WANALYZER_HORIZONTAL_LINE_DLL *settings)
 {
-	if (nValue && (nValue->nVertPosInPerc < 0 || nValue->nVertPosInPerc > 100)) return fail0(ERR_VALUE_OUT_OF_RANGE);
-	return item_add(nRecorder, GI_HLINE, strFriendlyName, strDescription, nStartPosInMs, nEndPosInMs, nValue, sizeof *nValue);
+	if (settings && (settings->nVertPosInPerc < 0 || settings->nVertPosInPerc > 100)) return fail0(ERR_VALUE_OUT_OF_RANGE);
+	return item_add(nRecorder, GI_HLINE, strFriendlyName, strDescription, nStartPosInMs, nEndPosInMs, settings, sizeof *settings);
 }
 
-int16_t djWaveformAnalyzerGraphicItemWaveRangeAddEx(int16_t nRecorder, const char *strFriendlyName, const char *strDescription, int32_t nStartPosInMs, int32_t nEndPosInMs, WANALYZER_WAVE_RANGE_DLL *nValue)
+int16_t djWaveformAnalyzerGraphicItemWaveRangeAddEx(int16_t nRecorder, const char *strFriendlyName, const char *strDescription, int32_t nStartPosInMs, int32_t nEndPosInMs, WANALYZER_WAVE_RANGE_DLL *settings)
 {
-	return item_add(nRecorder, GI_RANGE, strFriendlyName, strDescription, nStartPosInMs, nEndPosInMs, nValue, sizeof *nValue);
+	return item_add(nRecorder, GI_RANGE, strFriendlyName, strDescription, nStartPosInMs, nEndPosInMs, settings, sizeof *settings);
 }
 
 #define ITEM_PARAMS(name, type, gi, field) \
-	int16_t djWaveformAnalyzerGraphicItem##name##GetParamsEx(int16_t nRecorder, int16_t nUniqueID, type *nValue) \
-	{ WA(a, nRecorder); ITEM(t, a, nUniqueID, gi); if (nValue) *nValue = t->p.field; return ERR_NOERROR; } \
-	int16_t djWaveformAnalyzerGraphicItem##name##SetParamsEx(int16_t nRecorder, int16_t nUniqueID, type *nValue) \
-	{ WA(a, nRecorder); ITEM(t, a, nUniqueID, gi); if (!nValue) return ERR_VALUE_OUT_OF_RANGE; t->p.field = *nValue; return ERR_NOERROR; }
+	int16_t djWaveformAnalyzerGraphicItem##name##GetParamsEx(int16_t nRecorder, int16_t nUniqueID, type *settings) \
+	{ WA(a, nRecorder); ITEM(t, a, nUniqueID, gi); if (settings) *settings = t->p.field; return ERR_NOERROR; } \
+	int16_t djWaveformAnalyzerGraphicItem##name##SetParamsEx(int16_t nRecorder, int16_t nUniqueID, type *settings) \
+	{ WA(a, nRecorder); ITEM(t, a, nUniqueID, gi); if (!settings) return ERR_VALUE_OUT_OF_RANGE; t->p.field = *settings; return ERR_NOERROR; }
 
 ITEM_PARAMS(VerticalLine, WANALYZER_VERTICAL_LINE_DLL, GI_VLINE, v)
 ITEM_PARAMS(HorizontalLine, WANALYZER_HORIZONTAL_LINE_DLL, GI_HLINE, h)
 ITEM_PARAMS(WaveRange, WANALYZER_WAVE_RANGE_DLL, GI_RANGE, w)
 
-int16_t djWaveformAnalyzerGraphicItemGetType(int16_t nRecorder, int16_t nUniqueID, int16_t *nValue)
+int16_t djWaveformAnalyzerGraphicItemGetType(int16_t nRecorder, int16_t nUniqueID, int16_t *nType)
 {
 	WA(a, nRecorder);
 	ITEM(t, a, nUniqueID, -1);
-	if (nValue) *nValue = t->type;
+	if (nType) *nType = t->type;
 	return ERR_NOERROR;
 }
 
@@ -1218,16 +1218,16 @@ void wa_playback(int idx, double from, double to)
 
 /* --- buddies: a text and a picture that go with an item; an empty text takes the text away --- */
 
-int16_t djWaveformAnalyzerGraphicItemBuddyTextSet(int16_t nRecorder, int16_t nUniqueID, const char *strText, WANALYZER_BUDDY_TEXT_DLL *nValue, ADJ_LOGFONT_DLL *font, const char *strFontName)
+int16_t djWaveformAnalyzerGraphicItemBuddyTextSet(int16_t nRecorder, int16_t nUniqueID, const char *strText, WANALYZER_BUDDY_TEXT_DLL *settings, ADJ_LOGFONT_DLL *font, const char *strFontName)
 {
 	WA(a, nRecorder);
 	ITEM(t, a, nUniqueID, -1);
-	if (!nValue || !font) return ERR_VALUE_OUT_OF_RANGE;
+	if (!settings || !font) return ERR_VALUE_OUT_OF_RANGE;
 	free(t->text);
 	free(t->font_name);
 	t->text = strText && *strText ? strdup(strText) : NULL;
 	t->font_name = t->text ? strdup(strFontName ? strFontName : "") : NULL;
-	t->tp = *nValue;
+	t->tp = *settings;
 	t->font = *font;
 	return ERR_NOERROR;
 }
@@ -1243,22 +1243,22 @@ int16_t djWaveformAnalyzerGraphicItemBuddyTextGet(int16_t nRecorder, int16_t nUn
 	return ERR_NOERROR;
 }
 
-int16_t djWaveformAnalyzerGraphicItemBuddyTextGetParams(int16_t nRecorder, int16_t nUniqueID, WANALYZER_BUDDY_TEXT_DLL *nValue)
+int16_t djWaveformAnalyzerGraphicItemBuddyTextGetParams(int16_t nRecorder, int16_t nUniqueID, WANALYZER_BUDDY_TEXT_DLL *settings)
 {
 	WA(a, nRecorder);
 	ITEM(t, a, nUniqueID, -1);
 	if (!t->text) return ERR_NOT_FOUND;
-	if (nValue) *nValue = t->tp;
+	if (settings) *settings = t->tp;
 	return ERR_NOERROR;
 }
 
-int16_t djWaveformAnalyzerGraphicItemBuddyTextSetParams(int16_t nRecorder, int16_t nUniqueID, WANALYZER_BUDDY_TEXT_DLL *nValue)
+int16_t djWaveformAnalyzerGraphicItemBuddyTextSetParams(int16_t nRecorder, int16_t nUniqueID, WANALYZER_BUDDY_TEXT_DLL *settings)
 {
 	WA(a, nRecorder);
 	ITEM(t, a, nUniqueID, -1);
 	if (!t->text) return ERR_NOT_FOUND;
-	if (!nValue) return ERR_VALUE_OUT_OF_RANGE;
-	t->tp = *nValue;
+	if (!settings) return ERR_VALUE_OUT_OF_RANGE;
+	t->tp = *settings;
 	return ERR_NOERROR;
 }
 
@@ -1273,51 +1273,51 @@ static int16_t picture_set(int16_t nRecorder, int16_t id, int32_t h, WANALYZER_B
 	return ERR_NOERROR;
 }
 
-int16_t djWaveformAnalyzerGraphicItemBuddyPictureSet(int16_t nRecorder, int16_t nUniqueID, const char *strPathname, WANALYZER_BUDDY_PICTURE_DLL *nValue)
+int16_t djWaveformAnalyzerGraphicItemBuddyPictureSet(int16_t nRecorder, int16_t nUniqueID, const char *strPathname, WANALYZER_BUDDY_PICTURE_DLL *settings)
 {
 	WA(a, nRecorder);
 	ITEM(t, a, nUniqueID, -1);
 	if (disp_picture(strPathname)) return ERR_INVALID_FILE;
-	return picture_set(nRecorder, nUniqueID, PICTURE_BASE + ++g_pictures, nValue);
+	return picture_set(nRecorder, nUniqueID, PICTURE_BASE + ++g_pictures, settings);
 }
 
-int16_t djWaveformAnalyzerGraphicItemBuddyPictureSetFromMemory(int16_t nRecorder, int16_t nUniqueID, uint8_t *buf, int32_t nBufLength, WANALYZER_BUDDY_PICTURE_DLL *nValue)
+int16_t djWaveformAnalyzerGraphicItemBuddyPictureSetFromMemory(int16_t nRecorder, int16_t nUniqueID, uint8_t *buf, int32_t nBufLength, WANALYZER_BUDDY_PICTURE_DLL *settings)
 {
 	WA(a, nRecorder);
 	ITEM(t, a, nUniqueID, -1);
 	if (!buf || nBufLength <= 0) return ERR_INVALID_FILE;
-	return picture_set(nRecorder, nUniqueID, PICTURE_BASE + ++g_pictures, nValue);
+	return picture_set(nRecorder, nUniqueID, PICTURE_BASE + ++g_pictures, settings);
 }
 
-int16_t djWaveformAnalyzerGraphicItemBuddyPictureSetFromHandle(int16_t nRecorder, int16_t nUniqueID, intptr_t hBitmap, WANALYZER_BUDDY_PICTURE_DLL *nValue)
+int16_t djWaveformAnalyzerGraphicItemBuddyPictureSetFromHandle(int16_t nRecorder, int16_t nUniqueID, intptr_t hBitmap, WANALYZER_BUDDY_PICTURE_DLL *settings)
 {
-	return picture_set(nRecorder, nUniqueID, (int32_t)hBitmap, nValue);
+	return picture_set(nRecorder, nUniqueID, (int32_t)hBitmap, settings);
 }
 
-int16_t djWaveformAnalyzerGraphicItemBuddyPictureGet(int16_t nRecorder, int16_t nUniqueID, int32_t *nValue)
+int16_t djWaveformAnalyzerGraphicItemBuddyPictureGet(int16_t nRecorder, int16_t nUniqueID, int32_t *hBitmap)
 {
 	WA(a, nRecorder);
 	ITEM(t, a, nUniqueID, -1);
 	if (!t->hpic) return ERR_NOT_FOUND;
-	if (nValue) *nValue = t->hpic;
+	if (hBitmap) *hBitmap = t->hpic;
 	return ERR_NOERROR;
 }
 
-int16_t djWaveformAnalyzerGraphicItemBuddyPictureGetParams(int16_t nRecorder, int16_t nUniqueID, WANALYZER_BUDDY_PICTURE_DLL *nValue)
+int16_t djWaveformAnalyzerGraphicItemBuddyPictureGetParams(int16_t nRecorder, int16_t nUniqueID, WANALYZER_BUDDY_PICTURE_DLL *settings)
 {
 	WA(a, nRecorder);
 	ITEM(t, a, nUniqueID, -1);
 	if (!t->hpic) return ERR_NOT_FOUND;
-	if (nValue) *nValue = t->pp;
+	if (settings) *settings = t->pp;
 	return ERR_NOERROR;
 }
 
-int16_t djWaveformAnalyzerGraphicItemBuddyPictureSetParams(int16_t nRecorder, int16_t nUniqueID, WANALYZER_BUDDY_PICTURE_DLL *nValue)
+int16_t djWaveformAnalyzerGraphicItemBuddyPictureSetParams(int16_t nRecorder, int16_t nUniqueID, WANALYZER_BUDDY_PICTURE_DLL *settings)
 {
 	WA(a, nRecorder);
 	ITEM(t, a, nUniqueID, -1);
 	if (!t->hpic) return ERR_NOT_FOUND;
-	if (!nValue) return ERR_VALUE_OUT_OF_RANGE;
-	t->pp = *nValue;
+	if (!settings) return ERR_VALUE_OUT_OF_RANGE;
+	t->pp = *settings;
 	return ERR_NOERROR;
 }

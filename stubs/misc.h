@@ -18,7 +18,7 @@ char *temp_path(const char *tag);
 void *net_multi(void);
 void net_poll(void);
 
-int16_t djDownloaderDestroy(intptr_t pValue);
+int16_t djDownloaderDestroy(intptr_t hCtrlHandle);
 int16_t djZipEntryAddFromMemory(int16_t nRecorder, const char *strEntryName, uint8_t *pBuffer, int32_t nBufferLength);
 
 #endif

@@ -66,23 +66,23 @@ static downloader_t *dl_get(intptr_t hwnd)
 	return NULL;
 }
 
-int16_t djDownloaderCreate(intptr_t pValue, int32_t nTimeoutConnectionInMs, int32_t nTimeoutDataInMs)
+int16_t djDownloaderCreate(intptr_t hCtrlHandle, int32_t nTimeoutConnectionInMs, int32_t nTimeoutDataInMs)
 {
-	if (dl_get(pValue)) return ERR_ALREADY_EXISTS;
+	if (dl_get(hCtrlHandle)) return ERR_ALREADY_EXISTS;
 	if (nTimeoutConnectionInMs < 0 || nTimeoutDataInMs < 0) return ERR_DOWNLOADER_INVALID_PARAM;
 	for (int i = 0; i < DOWNLOADERS; i++) {
 		if (g_dl[i].used) continue;
 		memset(&g_dl[i], 0, sizeof g_dl[i]);
-		g_dl[i] = (downloader_t){ .hwnd = pValue, .used = 1, .conn_ms = nTimeoutConnectionInMs, .data_ms = nTimeoutDataInMs, .parallel = 1 };
+		g_dl[i] = (downloader_t){ .hwnd = hCtrlHandle, .used = 1, .conn_ms = nTimeoutConnectionInMs, .data_ms = nTimeoutDataInMs, .parallel = 1 };
 		net_multi();
 		return ERR_NOERROR;
 	}
 	return ERR_NOT_ENOUGH_MEMORY;
 }
 
-int16_t djDownloaderSetTimeouts(intptr_t pValue, int32_t nTimeoutConnectionInMs, int32_t nTimeoutDataInMs)
+int16_t djDownloaderSetTimeouts(intptr_t hCtrlHandle, int32_t nTimeoutConnectionInMs, int32_t nTimeoutDataInMs)
 {
-	downloader_t *d = dl_get(pValue);
+	downloader_t *d = dl_get(hCtrlHandle);
 	if (!d) return ERR_DOWNLOADER_INVALID_SERVICE;
 	if (nTimeoutConnectionInMs < 0 || nTimeoutDataInMs < 0) return ERR_DOWNLOADER_INVALID_PARAM;
 	d->conn_ms = nTimeoutConnectionInMs;
@@ -91,18 +91,18 @@ int16_t djDownloaderSetTimeouts(intptr_t pValue, int32_t nTimeoutConnectionInMs,
 }
 
 /* without parallel download the sessions wait in turn */
-int16_t djDownloaderEnableParallelDownload(intptr_t pValue, int32_t bEnableParallelDownload)
+int16_t djDownloaderEnableParallelDownload(intptr_t hCtrlHandle, int32_t bEnableParallelDownload)
 {
-	downloader_t *d = dl_get(pValue);
+	downloader_t *d = dl_get(hCtrlHandle);
 	if (!d) return ERR_DOWNLOADER_INVALID_SERVICE;
 	d->parallel = bEnableParallelDownload != 0;
 	return ERR_NOERROR;
 }
 
 /* the errno of the last local file that couldn't be written, 0 when none */
-int16_t djDownloaderLastFileExceptionGet(intptr_t pValue)
+int16_t djDownloaderLastFileExceptionGet(intptr_t hCtrlHandle)
 {
-	downloader_t *d = dl_get(pValue);
+	downloader_t *d = dl_get(hCtrlHandle);
 	return d ? d->file_exc : ERR_DOWNLOADER_INVALID_SERVICE;
 }
 
@@ -157,9 +157,9 @@ static int dl_error(CURL *h, CURLcode c, int timed_out, int got)
 	}
 }
 
-int16_t djDownloaderSessionDataSizeGetDotNet(intptr_t pValue, const uint16_t *strURL, const uint16_t *strUsername, const uint16_t *strPassword, int32_t *nDataSize, int32_t *nSdkError, uint16_t *strMsg, uint32_t nLength)
+int16_t djDownloaderSessionDataSizeGetDotNet(intptr_t hCtrlHandle, const uint16_t *strURL, const uint16_t *strUsername, const uint16_t *strPassword, int32_t *nDataSize, int32_t *nSdkError, uint16_t *strMsg, uint32_t nLength)
 {
-	downloader_t *d = dl_get(pValue);
+	downloader_t *d = dl_get(hCtrlHandle);
 	char *url = w2u(strURL), *user = w2u(strUsername), *pass = w2u(strPassword), msg[CURL_ERROR_SIZE] = "";
 	curl_off_t len = -1;
 	CURL *h;
@@ -236,17 +236,17 @@ static int32_t dl_start(intptr_t hwnd, const char *url, const char *user, const 
 	return (int32_t)(s - d->s) + 1;
 }
 
-int32_t djDownloaderSessionStartToFile(intptr_t pValue, const char *strURL, const char *strUsername, const char *strPassword, const char *strDestinationPath, int32_t bDisableCache)
+int32_t djDownloaderSessionStartToFile(intptr_t hCtrlHandle, const char *strURL, const char *strUsername, const char *strPassword, const char *strDestinationPath, int32_t bDisableCache)
 {
 	if (!strDestinationPath || !*strDestinationPath) return ERR_DOWNLOADER_INVALID_PARAM;
-	return dl_start(pValue, strURL, strUsername, strPassword, strDestinationPath, NULL, 0, bDisableCache);
+	return dl_start(hCtrlHandle, strURL, strUsername, strPassword, strDestinationPath, NULL, 0, bDisableCache);
 }
 
 /* the caller's buffer must stay valid until the session is over */
-int32_t djDownloaderSessionStartToMemory(intptr_t pValue, const char *strURL, const char *strUsername, const char *strPassword, intptr_t pointer, int32_t nBufferLength, int32_t bDisableCache)
+int32_t djDownloaderSessionStartToMemory(intptr_t hCtrlHandle, const char *strURL, const char *strUsername, const char *strPassword, intptr_t pBuffer, int32_t nBufferLength, int32_t bDisableCache)
 {
-	if (!pointer || nBufferLength <= 0) return ERR_DOWNLOADER_INVALID_MEMORY;
-	return dl_start(pValue, strURL, strUsername, strPassword, NULL, (uint8_t *)pointer, nBufferLength, bDisableCache);
+	if (!pBuffer || nBufferLength <= 0) return ERR_DOWNLOADER_INVALID_MEMORY;
+	return dl_start(hCtrlHandle, strURL, strUsername, strPassword, NULL, (uint8_t *)pBuffer, nBufferLength, bDisableCache);
 }
 
 static dl_session_t *dl_session(intptr_t hwnd, int32_t id, int *err)
@@ -256,31 +256,31 @@ static dl_session_t *dl_session(intptr_t hwnd, int32_t id, int *err)
 	return *err ? NULL : &d->s[id - 1];
 }
 
-int16_t djDownloaderSessionStop(intptr_t pValue, int32_t nDllSessionUniqueId)
+int16_t djDownloaderSessionStop(intptr_t hCtrlHandle, int32_t nDllSessionUniqueId)
 {
 	int err;
-	dl_session_t *s = dl_session(pValue, nDllSessionUniqueId, &err);
+	dl_session_t *s = dl_session(hCtrlHandle, nDllSessionUniqueId, &err);
 	if (!s) return err;
 	if (s->state == 3) return ERR_INVALID_STATE;
 	dl_session_free(s, 3);
-	dl_event(pValue, DL_STOPPED, nDllSessionUniqueId, 0, 0, 0);
+	dl_event(hCtrlHandle, DL_STOPPED, nDllSessionUniqueId, 0, 0, 0);
 	return ERR_NOERROR;
 }
 
-int32_t djDownloaderSessionPathnameGetDotNet(intptr_t pValue, int32_t nDllSessionUniqueId, uint16_t *strPathname, uint32_t nLength)
+int32_t djDownloaderSessionPathnameGetDotNet(intptr_t hCtrlHandle, int32_t nDllSessionUniqueId, uint16_t *strPathname, uint32_t nLength)
 {
 	int err;
-	dl_session_t *s = dl_session(pValue, nDllSessionUniqueId, &err);
+	dl_session_t *s = dl_session(hCtrlHandle, nDllSessionUniqueId, &err);
 	if (s) put_wstr(strPathname, nLength, s->path);
 	return err;
 }
 
-int16_t djDownloaderDestroy(intptr_t pValue)
+int16_t djDownloaderDestroy(intptr_t hCtrlHandle)
 {
-	downloader_t *d = dl_get(pValue);
+	downloader_t *d = dl_get(hCtrlHandle);
 	if (!d) return ERR_DOWNLOADER_INVALID_SERVICE;
 	for (int i = 0; i < DL_SESSIONS; i++) {
-		if (d->s[i].state == 1 || d->s[i].state == 2) dl_event(pValue, DL_STOPPED, i + 1, 0, 0, 0);
+		if (d->s[i].state == 1 || d->s[i].state == 2) dl_event(hCtrlHandle, DL_STOPPED, i + 1, 0, 0, 0);
 		dl_session_free(&d->s[i], 0);
 		free(d->s[i].path);
 	}

@@ -1055,11 +1055,11 @@ int16_t djSetRecorderSilenceMinLength(int16_t nRecorder, int32_t nSilenceMinLeng
 	return ERR_NOERROR;
 }
 
-int16_t djRecorderDisableSecondaryThreads(int16_t nRecorder, int32_t bValue)
+int16_t djRecorderDisableSecondaryThreads(int16_t nRecorder, int32_t bDisable)
 {
 	rstate_t *s = rs_get(nRecorder, NULL);
 	if (!s) return ERR_INVALID_RECORDER;
-	s->threads_sync = bValue != 0;
+	s->threads_sync = bDisable != 0;
 	return ERR_NOERROR;
 }
 

@@ -209,50 +209,50 @@ static enc_t *enc_get(int16_t nRecorder)
 	return r ? &g_enc[rec_index(r)] : NULL;
 }
 
-int16_t djSetRecordingParameters(int16_t nRecorder, RECORDING_DESC *p)
+int16_t djSetRecordingParameters(int16_t nRecorder, RECORDING_DESC *desc)
 {
 	enc_t *e = enc_get(nRecorder);
 	if (!e) return ERR_INVALID_RECORDER;
-	e->format = p->nEncodeFormatForRecording;
-	g_cd_format[rec_index(rec_get(nRecorder))] = p->nEncodeFormatForCdRipping;
-	e->mp3_mode = p->nEncodeMp3Mode;
-	e->mp3_preset = p->nEncodeMp3Presets;
-	e->mp3_abr = p->nEncodeMp3ABR;
-	e->mp3_cbr = p->nEncodeMp3CBR;
-	e->mp3_downmix = p->bEncodeMp3Downmix;
-	e->ogg_mode = p->nEncodeOggMode;
-	e->ogg_quality = p->fEncodeOggQuality;
-	e->ogg_bitrate = p->nEncodeOggBitrate;
-	e->ogg_rate = p->nEncodeOggResampleFreq;
-	e->ogg_downmix = p->bEncodeOggDownmix;
+	e->format = desc->nEncodeFormatForRecording;
+	g_cd_format[rec_index(rec_get(nRecorder))] = desc->nEncodeFormatForCdRipping;
+	e->mp3_mode = desc->nEncodeMp3Mode;
+	e->mp3_preset = desc->nEncodeMp3Presets;
+	e->mp3_abr = desc->nEncodeMp3ABR;
+	e->mp3_cbr = desc->nEncodeMp3CBR;
+	e->mp3_downmix = desc->bEncodeMp3Downmix;
+	e->ogg_mode = desc->nEncodeOggMode;
+	e->ogg_quality = desc->fEncodeOggQuality;
+	e->ogg_bitrate = desc->nEncodeOggBitrate;
+	e->ogg_rate = desc->nEncodeOggResampleFreq;
+	e->ogg_downmix = desc->bEncodeOggDownmix;
 	return ERR_NOERROR;
 }
 
-int16_t djSetRecordingParametersMp2(int16_t nRecorder, RECORDING_MP2_DESC *p)
+int16_t djSetRecordingParametersMp2(int16_t nRecorder, RECORDING_MP2_DESC *desc)
 {
 	enc_t *e = enc_get(nRecorder);
 	if (!e) return ERR_INVALID_RECORDER;
-	e->mp2_mode = p->nEncodeMp2Mode;
-	e->mp2_cbr = p->nEncodeMp2CBR;
-	e->mp2_downmix = p->bEncodeMp2Downmix;
+	e->mp2_mode = desc->nEncodeMp2Mode;
+	e->mp2_cbr = desc->nEncodeMp2CBR;
+	e->mp2_downmix = desc->bEncodeMp2Downmix;
 	return ERR_NOERROR;
 }
 
-int16_t djSetRecordingParametersOpus(int16_t nRecorder, RECORDING_OPUS_DESC *p)
+int16_t djSetRecordingParametersOpus(int16_t nRecorder, RECORDING_OPUS_DESC *desc)
 {
 	enc_t *e = enc_get(nRecorder);
 	if (!e) return ERR_INVALID_RECORDER;
-	e->opus_mode = p->nEncodeOpusMode;
-	e->opus_bitrate = p->nEncodeOpusBitrate;
-	e->opus_downmix = p->nEncodeOpusDownmixMode;
+	e->opus_mode = desc->nEncodeOpusMode;
+	e->opus_bitrate = desc->nEncodeOpusBitrate;
+	e->opus_downmix = desc->nEncodeOpusDownmixMode;
 	return ERR_NOERROR;
 }
 
-int16_t djSetMiscEncodingModes(int16_t nRecorder, ENCODING_MODES_DESC *p)
+int16_t djSetMiscEncodingModes(int16_t nRecorder, ENCODING_MODES_DESC *desc)
 {
 	enc_t *e = enc_get(nRecorder);
 	if (!e) return ERR_INVALID_RECORDER;
-	e->modes = *p;
+	e->modes = *desc;
 	return ERR_NOERROR;
 }
 
@@ -265,8 +265,8 @@ int16_t djSetRawEndianness(int16_t nRecorder, int16_t nBigEndian)
 }
 
 /* AAC, AAC+ and the ACM codecs are Windows' */
-int16_t djSetRecordingParametersAac(int16_t nRecorder, RECORDING_AAC_DESC *p) { return enc_get(nRecorder) ? ERR_CODEC_NOT_AVAILABLE : ERR_INVALID_RECORDER; }
-int16_t djSetRecordingParametersAacPlus(int16_t nRecorder, RECORDING_AACP_DESC *p) { return enc_get(nRecorder) ? ERR_CODEC_NOT_AVAILABLE : ERR_INVALID_RECORDER; }
+int16_t djSetRecordingParametersAac(int16_t nRecorder, RECORDING_AAC_DESC *desc) { return enc_get(nRecorder) ? ERR_CODEC_NOT_AVAILABLE : ERR_INVALID_RECORDER; }
+int16_t djSetRecordingParametersAacPlus(int16_t nRecorder, RECORDING_AACP_DESC *desc) { return enc_get(nRecorder) ? ERR_CODEC_NOT_AVAILABLE : ERR_INVALID_RECORDER; }
 int16_t djSetCodecACM(int16_t nRecorder, int16_t nCodecIndex, int16_t nCodecFormatIndex) { return enc_get(nRecorder) ? ERR_CODEC_NOT_AVAILABLE : ERR_INVALID_RECORDER; }
 int16_t djSetCodecFormatWavData(int16_t nRecorder, uint8_t *pWavData, int32_t sizeWavData) { return enc_get(nRecorder) ? ERR_CODEC_NOT_AVAILABLE : ERR_INVALID_RECORDER; }
 int16_t djACMCreate(void) { return ERR_CODEC_NOT_AVAILABLE; }

@@ -238,7 +238,7 @@ int16_t djRecordedSoundPlaybackTempoGet(int16_t nRecorder, float *fTempoPerc) { 
 /* enumSoundDirections; the direction set plays only while the custom axis is enabled */
 int16_t djRecordedSoundDirectionEnable(int16_t nRecorder, int32_t bEnable) { SND(nRecorder); pb_update(r, d); d->dir_on = !!bEnable; return ERR_NOERROR; }
 int16_t djRecordedSoundDirectionIsEnabled(int16_t nRecorder, int32_t *bEnabled) { SND(nRecorder); *bEnabled = d->dir_on; return ERR_NOERROR; }
-int16_t djRecordedSoundDirectionGet(int16_t nRecorder, int32_t *nTemp) { SND(nRecorder); *nTemp = d->dir; return ERR_NOERROR; }
+int16_t djRecordedSoundDirectionGet(int16_t nRecorder, int32_t *nDirection) { SND(nRecorder); *nDirection = d->dir; return ERR_NOERROR; }
 
 int16_t djRecordedSoundDirectionSet(int16_t nRecorder, int16_t nDirection)
 {
@@ -273,9 +273,9 @@ float djGetPlayerVolume(int16_t nRecorder, int16_t nScaleType)
 
 /* levels of the sound in a window of nLengthInMs centred on the playback position, in the volume scales:
  * one value (all channels) or two (left, right) */
-int16_t djStreamPeakLevelsGet(int16_t nRecorder, intptr_t pointer, int32_t nLengthInMs, int32_t bRms, int32_t bStereo, int16_t nScaleType)
+int16_t djStreamPeakLevelsGet(int16_t nRecorder, intptr_t pPeakLevels, int32_t nLengthInMs, int32_t bRms, int32_t bStereo, int16_t nScaleType)
 {
-	float *out = (float *)pointer;
+	float *out = (float *)pPeakLevels;
 	int64_t a, b, n;
 	SND(nRecorder);
 	if (!out || nLengthInMs <= 0 || (nScaleType != 0 && nScaleType != 1)) return ERR_VALUE_OUT_OF_RANGE;

@@ -191,11 +191,11 @@ int16_t djFilterSetParametersRecorder(int16_t nRecorder, float fFrequency1, floa
 	return ERR_NOERROR;
 }
 
-int16_t djFilterGetParametersRecorder(int16_t nRecorder, int32_t *nFilterNameTemp, int32_t *nFilterTypeTemp, float *fFrequency1, float *fFrequency2, float *fGain, float *fTransitionTime)
+int16_t djFilterGetParametersRecorder(int16_t nRecorder, int32_t *nFilterName, int32_t *nFilterType, float *fFrequency1, float *fFrequency2, float *fGain, float *fTransitionTime)
 {
 	FX(nRecorder);
-	*nFilterNameTemp = d->flt_name;
-	*nFilterTypeTemp = d->flt_type;
+	*nFilterName = d->flt_name;
+	*nFilterType = d->flt_type;
 	*fFrequency1 = d->flt_f1;
 	*fFrequency2 = d->flt_f2;
 	*fGain = d->flt_gain;
@@ -480,7 +480,7 @@ int16_t djCustomDspUseFloatSamples(int16_t nRecorder, int32_t bUseFloatSamples) 
 int32_t djCustomDspExternalLoad(int16_t nRecorder, const char *strPathname) { FX(nRecorder); return ERR_DSP_INVALID_DLL; }
 static int16_t dsp_external(int16_t nRecorder, int32_t nIdDsp) { DSP(nRecorder, nIdDsp); return ERR_DSP_IS_NOT_EXTERNAL; }
 int16_t djCustomDspExternalEditorGetInfo(int16_t nRecorder, int32_t nIdDsp, intptr_t pInfo) { return dsp_external(nRecorder, nIdDsp); }
-int16_t djCustomDspExternalEditorShow(int16_t nRecorder, int32_t nIdDsp, int32_t bShow, intptr_t hWndParent, int32_t leftPos, int32_t topPos) { return dsp_external(nRecorder, nIdDsp); }
+int16_t djCustomDspExternalEditorShow(int16_t nRecorder, int32_t nIdDsp, int32_t bShow, intptr_t hWndParent, int32_t nLeft, int32_t nTop) { return dsp_external(nRecorder, nIdDsp); }
 int16_t djCustomDspExternalGetParameters(int16_t nRecorder, int32_t nIdDsp, intptr_t pParameters) { return dsp_external(nRecorder, nIdDsp); }
 int32_t djCustomDspExternalSendCommand(int16_t nRecorder, int32_t nIdDsp, intptr_t hWndParent, const char *strCommand) { return dsp_external(nRecorder, nIdDsp); }
 int16_t djCustomDspExternalSetFunction(int16_t nRecorder, int32_t nIdDsp, int16_t nFunctionType, const char *strFunctionName) { return dsp_external(nRecorder, nIdDsp); }
